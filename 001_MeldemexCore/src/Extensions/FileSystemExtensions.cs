@@ -1,0 +1,20 @@
+using System.IO;
+
+namespace Meldemex.Core.Extensions
+{
+    public static class FileSystemExtensions
+    {
+        /// <summary>
+        /// Bare file names give an empty folder and are skipped. CreateDirectory does nothing if
+        /// the folder already exists.
+        /// </summary>
+        public static void EnsureFolderExists(this string filePath)
+        {
+            var folder = Path.GetDirectoryName(filePath);
+            if (!string.IsNullOrWhiteSpace(folder))
+            {
+                Directory.CreateDirectory(folder);
+            }
+        }
+    }
+}

@@ -1,0 +1,50 @@
+using System.Linq;
+
+namespace Meldemex.Core.Licensing.Contracts
+{
+    public class ReleaseLicenseCapabilityResponseStatusFactoryStrategy :
+        ICapabilityResponseStatusFactoryStrategy
+    {
+        private readonly IResponseCodeToCapabilityResponseConverter converter;
+        private readonly IUnknownErrorCapabilityResponseStatusFactory unknownErrorResponseFactory;
+
+        public ReleaseLicenseCapabilityResponseStatusFactoryStrategy(IResponseCodeToCapabilityResponseConverter converter, IUnknownErrorCapabilityResponseStatusFactory unknownErrorResponseFactory)
+        {
+            this.converter = converter;
+            this.unknownErrorResponseFactory = unknownErrorResponseFactory;
+        }
+
+        public bool CanHandle(ILicenseCommand command, IAiCapabilityResponse response)
+        {
+            if (response is IAiSuccessCapabilityResponse == false)
+            {
+                return false;
+            }
+
+            return command is ReturnLicenseCommand;
+        }
+
+        public CapabilityResponseStatus Create(ILicenseCommand licenseCommand, IAiCapabilityResponse response, ParsedActivationId parsedActivationId)
+        {
+            var aiCapabilityResponse = (IAiSuccessCapabilityResponse) response;
+
+            if (aiCapabilityResponse.ResponseStatuses.Length == 0)
+            {
+                if (aiCapabilityResponse.Features.Length > 1)
+                {
+                    var features = string.Join(",\n", aiCapabilityResponse.Features.Select(x => x.Name).ToArray());
+                    return new CapabilityResponseStatus(parsedActivationId, CapabilityStatus.UnknownError, string.Format("The following features where not released: [{0}]", features));
+                }
+                return new CapabilityResponseStatus(parsedActivationId, CapabilityStatus.Released, aiCapabilityResponse.Features);
+            }
+
+            if (aiCapabilityResponse.ResponseStatuses.Length > 1)
+            {
+                return unknownErrorResponseFactory.Create(licenseCommand, aiCapabilityResponse, parsedActivationId);
+            }
+
+            var responseStatus = aiCapabilityResponse.ResponseStatuses.First();
+            return converter.ConvertCodeToCapabilityResponse(parsedActivationId, responseStatus);
+        }
+    }
+}

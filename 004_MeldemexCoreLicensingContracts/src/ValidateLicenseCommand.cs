@@ -1,0 +1,6 @@
+namespace Meldemex.Core.Licensing.Contracts
+{
+    public class ValidateLicenseCommand : ILicenseCommand
+    {
+    }
+}

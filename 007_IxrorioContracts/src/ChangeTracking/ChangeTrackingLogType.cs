@@ -1,0 +1,6 @@
+namespace Ixrorio.Contracts.ChangeTracking
+{
+    public class ChangeTrackingLogType
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace Ixrorio.Contracts.ChangeTracking
+{
+    /// <summary>
+    /// Message with no payload; its type alone carries the request.
+    /// </summary>
+    public class EnableChangeTrackingGloballyCommand
+    {
+        public EnableChangeTrackingGloballyCommand()
+        {
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace Ixrorio.Contracts.Dashboard
+{
+	/// <summary>
+	/// Count query; it has no paging or sorting members.
+	/// </summary>
+	public class GetMaintenanceStatusCountsQuery
+	{
+		public Guid UserId { get; set; }
+		public string[] IncludedFacilityTypes { get; set; }
+		public bool FilterActiveFacilities { get; set; }
+		public DateTime RangeStartDate { get; set; }
+		public DateTime RangeEndDate { get; set; }
+	}
+}

@@ -1,0 +1,11 @@
+using Ixrorio.Contracts.Domain.DataProcessingJob;
+
+namespace Ixrorio.Contracts.Domain.FieldComputer.Commands
+{
+    /// <summary>
+    /// This command carries no data; sending it is the whole instruction.
+    /// </summary>
+    public class LogSurveyReceiveCommand
+    {
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using Ixrorio.Contracts.Specification.OutputSpecification.Primitives;
+
+namespace Ixrorio.Contracts.Domain.Reports.Commands
+{
+	public class AddReportFavoriteCommand
+	{
+		/// <summary>
+		/// Storage ID to be update if a FSO record already exists.
+		/// </summary>
+		public Guid Id { get; set; }
+		public ThemeAccessLevel AccessLevel { get; set; }
+		public Guid ReportFsoId { get; set; }
+
+		/// <summary>
+		/// Null is public, when user theme - enters the user profile Id
+		/// </summary>
+		public Guid? UserProfileId { get; set; }
+	}
+}

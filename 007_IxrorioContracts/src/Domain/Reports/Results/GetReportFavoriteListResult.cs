@@ -1,0 +1,7 @@
+namespace Ixrorio.Contracts.Domain.Reports.Results
+{
+	public class GetReportFavoriteListResult
+	{
+		public ReportFavoriteListInfo[] Favorites { get; set; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace Ixrorio.Contracts.Domain.Reports.Results
+{
+	public class ReportFavoriteAddDeleteInfo
+	{
+		public bool Success { get; set; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace Ixrorio.Contracts.Domain.Reports.Results
+{
+	public class ReportFavoriteExistsResult
+	{
+		public bool Exists { get; set; }
+	}
+}

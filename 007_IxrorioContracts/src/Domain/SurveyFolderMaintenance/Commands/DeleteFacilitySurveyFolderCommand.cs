@@ -1,0 +1,9 @@
+using System;
+
+namespace Ixrorio.Contracts.Domain.SurveyFolderMaintenance.Commands
+{
+	public class DeleteFacilitySurveyFolderCommand
+	{
+		public Guid FacilitySurveyFolderId { get; set; }
+	}
+}

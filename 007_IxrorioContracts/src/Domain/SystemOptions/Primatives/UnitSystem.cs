@@ -1,0 +1,11 @@
+namespace Ixrorio.Contracts.Domain.SystemOptions.Primatives
+{
+    /// <summary>
+    /// English is 0 and is the default value.
+    /// </summary>
+    public enum UnitSystem
+    {
+        English = 0,
+        Metric = 1
+    }
+}

@@ -1,0 +1,7 @@
+namespace Ixrorio.Contracts.FieldComputer
+{
+	public class ReadDataFilesQuery
+	{
+		public string FilePath { get; set; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace Ixrorio.Contracts.FieldComputer
+{
+	public class ReadFileQuery
+	{
+		public string FilePath { get; set; }
+	}
+}

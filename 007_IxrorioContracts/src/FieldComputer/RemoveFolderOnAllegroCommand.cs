@@ -1,0 +1,7 @@
+namespace Ixrorio.Contracts.FieldComputer
+{
+	public class RemoveFolderOnAllegroCommand
+	{
+		public string Path { get; set; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace Ixrorio.Contracts.FieldComputer
+{
+	public class WriteLogFileCommand
+	{
+		public string[] LogEntries { get; set; }
+	}
+}

@@ -1,0 +1,12 @@
+using Ixrorio.Contracts.Query.Bridging.Primitives;
+
+namespace Ixrorio.Contracts.Query.Bridging.Results
+{
+    /// <summary>
+    /// Import counts per data item for a job.
+    /// </summary>
+    public class BridgeJobImportCountsResult
+    {
+        public DataItemImportCounts[] Results { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixrorio.Contracts.Query.DatabaseInfo.Queries
+{
+    public class GetDbStateInfoQuery
+    {
+    }
+}

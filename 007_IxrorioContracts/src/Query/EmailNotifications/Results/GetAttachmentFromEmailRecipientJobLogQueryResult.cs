@@ -1,0 +1,7 @@
+namespace Ixrorio.Contracts.Query.EmailNotifications.Results
+{
+   public class GetAttachmentFromEmailRecipientJobLogQueryResult
+   {
+      public byte[] Attachment { get; set; }
+   }
+}

@@ -1,0 +1,6 @@
+namespace Ixrorio.Contracts.Query.Mileposts.Queries
+{
+    public class GetComponentSeriesRelativeQuery
+    {
+    }
+}

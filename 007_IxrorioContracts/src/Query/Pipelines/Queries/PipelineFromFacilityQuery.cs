@@ -1,0 +1,9 @@
+using System;
+
+namespace Ixrorio.Contracts.Query.Pipelines.Queries
+{
+   public class PipelineFromFacilityQuery
+   {
+      public Guid FacilityId { get; set; }
+   }
+}

@@ -1,0 +1,6 @@
+namespace Ixrorio.Contracts.Query.PropertySources.Customization.Primitives
+{
+    public class EditableDerivedField 
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixrorio.Contracts.Query.PropertySources.Customization.Queries
+{
+    public class GetMetaPropertyColumnsQuery
+    {        
+    }
+}

@@ -1,0 +1,7 @@
+namespace Ixrorio.Contracts.Query.PropertySources.Customization.Results
+{
+    public class CaptionExistsQueryResult
+    {
+        public bool CaptionExists { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Ixrorio.Contracts.Query.Security.Information
+{
+    public class GetNumberOfUsersQuery
+    {
+    }
+
+    public class GetNumberOfUsersQueryResult
+    {
+        public int NumberOfUsers { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixrorio.Contracts.Query.Security.Ldap.Queries
+{
+    public class GetActiveDirectoryDomainQuery
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Ixrorio.Contracts.Query.StationarySurveyMaintenance.Primatives
+{
+    public class GetWaveFormsQuery
+    {
+        public Guid SdlId { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Ixrorio.Contracts.Query.StationarySurveyMaintenance.Queries
+{
+    public class GetStationarySurveysQuery
+    {
+        public Guid UserId { get; set; }
+    }
+}

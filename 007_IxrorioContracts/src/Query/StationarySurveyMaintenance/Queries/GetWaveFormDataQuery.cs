@@ -1,0 +1,9 @@
+using System;
+
+namespace Ixrorio.Contracts.Query.StationarySurveyMaintenance.Queries
+{
+    public class GetWaveFormDataQuery
+    {
+        public Guid WaveFormId { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Ixrorio.Contracts.Query.SurveyFolderMaintenance.Queries
+{
+    public class GetInspectionReferencesForSurveyFolderQuery
+    {
+        public Guid FacilitySurveyFolderId { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixrorio.Contracts.Query.SurveyFolderMaintenance.Queries
+{
+    public class GetSurveyFoldersForFacilityQuery
+    {
+    }
+}

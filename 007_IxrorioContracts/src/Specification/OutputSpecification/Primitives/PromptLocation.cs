@@ -1,0 +1,12 @@
+namespace Ixrorio.Contracts.Specification.OutputSpecification.Primitives
+{
+    /// <summary>
+    /// Where a prompt is placed.
+    /// </summary>
+    public enum PromptLocation
+    {
+        Top,
+        Middle,
+        List
+    }
+}

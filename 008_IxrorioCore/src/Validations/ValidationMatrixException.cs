@@ -1,0 +1,9 @@
+namespace Ixrorio.Core.Validations
+{
+	/// <summary>
+	/// Has no members.
+	/// </summary>
+	public class ValidationMatrixException
+	{
+	}
+}

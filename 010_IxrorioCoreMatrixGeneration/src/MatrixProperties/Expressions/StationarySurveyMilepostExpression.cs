@@ -1,0 +1,69 @@
+using Meldemex.Core.Container;
+using Ixrorio.Core.Matrix;
+using Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration;
+using Ixrorio.Contracts.Domain.Pipelines;
+using Ixrorio.Contracts.InputMilepost;
+using Ixrorio.Contracts.Query;
+using System;
+using Ixrorio.Metadata;
+using Ixrorio.Metadata.Wkmk;
+using Ixrorio.Metadata.MetaProperties.CodeInstalled.Mileposts;
+using Ixrorio.Core.Primitives;
+using Ixrorio.Metadata.MetaProperties.Persisted;
+
+namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
+{
+    public static class StationarySurveyMilepostExpression
+    {
+        public static string GetMilepostOutput(IExpressionScope cx)
+        {
+            var pointKey = StationarySurvey.Point;
+            var alphaKey = StationarySurvey.Alpha;
+            var pipelineIdKey = Pipeline.Id;
+            // The unchecked Guid cast throws when the row has no pipeline id, unlike
+            // SetMilepostInput, which tolerates it.
+            return MilepostExpressions.GetFormattedMilepost(
+                cx,
+                (long?)cx.GetRowValue(pointKey),
+                (string)cx.GetRowValue(alphaKey),
+                null,
+                (Guid)cx.GetRowValue(pipelineIdKey),
+                false).TrimEnd(new char[] { });
+        }
+
+        public static void SetMilepostInput(object input, IExpressionScope cx, Action callback)
+        {
+            var pointKey = StationarySurvey.Point;
+            var alphaKey = StationarySurvey.Alpha;
+            var pipelineIdKey = Pipeline.Id;
+
+            var pipelineId = (Guid?)cx.GetRowValue(pipelineIdKey);
+            // Without a pipeline the input cannot be parsed, so nothing is written and the
+            // callback still runs.
+            if (!pipelineId.HasValue)
+            {
+                callback();
+                return;
+            }
+            var result = MilepostExpressions.GetMilepostFromInput(cx, (string)input, null, pipelineId.Value);
+            // Alpha is set before point, and point is set only after alpha succeeds. Either
+            // failure calls the callback.
+            cx.SetRowValue(alphaKey, result.Alpha, () => cx.SetRowValue(pointKey, result.Point, callback, callback), callback);
+        }
+
+        public static string GetRelativeMilepostOutput(IExpressionScope cx)
+        {
+            var pointKey = StationarySurvey.Point;
+            var alphaKey = StationarySurvey.Alpha;
+            var pipelineIdKey = Pipeline.Id;
+
+            return MilepostExpressions.GetFormattedMilepost(
+                cx,
+                (long?)cx.GetRowValue(pointKey),
+                (string)cx.GetRowValue(alphaKey),
+                null,
+                (Guid)cx.GetRowValue(pipelineIdKey),
+                false).TrimEnd(new char[] { });
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using Meldemex.Core.Container;
+using Ixrorio.Core.Primitives;
+
+namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.LateResolving
+{
+    /// <summary>
+    /// Applies action expressions once an attribute is resolved late.
+    /// </summary>
+    public interface ILateResolvingActionableExpressionStrategy
+    {
+        /// <summary>
+        /// Checked before ResolveExpression to select the strategy for the attribute.
+        /// </summary>
+        bool CanHandle(string attribute);
+
+        void ResolveExpression(MetaPropertyKey metaPropertyKey, Action<object, IExpressionScope, Action> expr);
+    }
+}

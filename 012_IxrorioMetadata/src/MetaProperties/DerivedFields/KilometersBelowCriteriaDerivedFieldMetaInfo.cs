@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+
+namespace Ixrorio.Metadata.MetaProperties.DerivedFields
+{
+    /// <summary>
+    /// Invalidated only when the facility milepost changes.
+    /// </summary>
+    public class KilometersBelowCriteriaDerivedFieldMetaInfo : IDerivedFieldMetaInfo
+    {
+        public Core.Primitives.MetaPropertyKey MetaPropertyKey => Wkmk.TestPointInspection.KilometersBelowCriteria;
+
+        public IEnumerable<IDerivedFieldDependency> GetInvalidationDependencies() => new[]
+        {
+            new DerivedFieldDependency(Wkmk.Facility_Pipeline.Facility_PipelineMilepost, Wkmk.Facility.AsMetaParentKey()),
+        };
+    }
+}

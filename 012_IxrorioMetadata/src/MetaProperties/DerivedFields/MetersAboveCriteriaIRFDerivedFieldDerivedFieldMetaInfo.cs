@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+
+namespace Ixrorio.Metadata.MetaProperties.DerivedFields
+{
+    /// <summary>
+    /// Invalidated only when the facility milepost changes.
+    /// </summary>
+    public class MetersAboveCriteriaIRFDerivedFieldDerivedFieldMetaInfo : IDerivedFieldMetaInfo
+    {
+        public Core.Primitives.MetaPropertyKey MetaPropertyKey => Wkmk.TestPointInspection.MetersAboveCriteriaIRF;
+
+        public IEnumerable<IDerivedFieldDependency> GetInvalidationDependencies() => new IDerivedFieldDependency[]
+        {
+            new DerivedFieldDependency(Wkmk.Facility_Pipeline.Facility_PipelineMilepost, Wkmk.Facility.AsMetaParentKey()),
+        };
+    }
+}

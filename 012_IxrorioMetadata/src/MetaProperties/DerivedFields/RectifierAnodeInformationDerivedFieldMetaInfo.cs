@@ -1,0 +1,25 @@
+namespace Ixrorio.Metadata.MetaProperties.DerivedFields
+{
+    /// <summary>
+    /// Declares the rectifier's anode information collection, with no source fields registered to
+    /// mark it stale.
+    /// </summary>
+    public class RectifierAnodeInformationDerivedFieldMetaInfo : IDerivedFieldMetaInfo
+    {
+        public Ixrorio.Core.Primitives.MetaPropertyKey MetaPropertyKey
+        {
+            get
+            {
+                return Wkmk.RectifierInformation.RectifierInformationAnodeInformation;
+            }
+        }
+
+        /// <summary>
+        /// Empty, so no field edit invalidates this collection through this mechanism.
+        /// </summary>
+        public System.Collections.Generic.IEnumerable<IDerivedFieldDependency> GetInvalidationDependencies()
+        {
+            return new IDerivedFieldDependency[0];
+        }
+    }
+}

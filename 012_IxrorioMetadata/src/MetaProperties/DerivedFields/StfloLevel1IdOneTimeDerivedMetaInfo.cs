@@ -1,0 +1,22 @@
+using Ixrorio.Core.Primitives;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Ixrorio.Metadata.MetaProperties.DerivedFields
+{
+    /// <summary>
+    /// Describes a <see cref="StfloLevel1IdOneTimeDerivedMetaInfo" /> one time derived field.
+    /// </summary>
+    public class StfloLevel1IdOneTimeDerivedMetaInfo : IDerivedFieldMetaInfo
+    {
+        /// <inheritdoc />
+        public MetaPropertyKey MetaPropertyKey => Wkmk.SchedulingFacilityTypeFacilityLevelOverride_OTDs.Level1Id;
+
+        /// <inheritdoc />
+        public IEnumerable<IDerivedFieldDependency> GetInvalidationDependencies()
+        {
+            // Empty dependencies. The level 1 id is stored once per override row.
+            return Enumerable.Empty<IDerivedFieldDependency>();
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using Ixrorio.Core.Primitives;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Ixrorio.Metadata.MetaProperties.DerivedFields
+{
+    /// <summary>
+    /// Describes a <see cref="StfloLevel3IdOneTimeDerivedMetaInfo" /> one time derived field.
+    /// </summary>
+    public class StfloLevel3IdOneTimeDerivedMetaInfo : IDerivedFieldMetaInfo
+    {
+        /// <inheritdoc />
+        public MetaPropertyKey MetaPropertyKey => Wkmk.SchedulingFacilityTypeFacilityLevelOverride_OTDs.Level3Id;
+
+        /// <inheritdoc />
+        public IEnumerable<IDerivedFieldDependency> GetInvalidationDependencies()
+        {
+            // Empty dependencies. The level 3 id is stored once per override row.
+            return Enumerable.Empty<IDerivedFieldDependency>();
+        }
+    }
+}

@@ -1,0 +1,24 @@
+#region usings
+
+
+using Meldemex.Core.Container.Scanning;
+using Ixrorio.Core.Dsl.Types;
+using Ixrorio.Metadata.EntityLib;
+using Ixrorio.Metadata.Model;
+
+
+#endregion
+
+
+namespace Ixrorio.Metadata.MetaProperties.Installed
+{
+	public partial class InstalledMetaPropertiesDataLoader :
+		IInstalledMetaPropertiesDataLoader
+	{
+		/// <summary>
+		/// Private lock object for this loader, kept out of reach of outside code that could lock
+		/// on it.
+		/// </summary>
+		private readonly object syncRoot = new object();
+	}
+}

@@ -1,0 +1,11 @@
+namespace Ixrorio.Metadata.MetaScheduling.Installed
+{
+    /// <summary>
+    /// Loads installed scheduling type items once Initialize has run.
+    /// </summary>
+    public interface IInstalledMetaSchedulingTypeItemDataLoader
+    {
+        void Initialize();
+        MetaSchedulingTypeItem[] GetMetaSchedulingTypeItems();
+    }
+}

@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using Ixrorio.Contracts.Specification.OutputSpecification.Primitives.DynaForm;
+
+namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.DynaFormLayoutTheme
+{
+    /// <summary>
+    /// Supplies the overriding form layouts.
+    /// </summary>
+    public interface IOverrideDynaFormLayoutThemeProvider
+    {
+        IEnumerable<DynaFormLayout> GetLayouts();
+    }
+}

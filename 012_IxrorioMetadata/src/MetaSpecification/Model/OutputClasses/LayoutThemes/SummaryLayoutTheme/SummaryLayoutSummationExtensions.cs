@@ -1,0 +1,76 @@
+using System;
+using Ixrorio.Contracts.Specification.OutputSpecification.Primitives;
+using Ixrorio.Contracts.Specification.OutputSpecification.Primitives.Summary;
+using Ixrorio.Core.Primitives;
+using Ixrorio.Metadata.MetaProperties;
+
+namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.SummaryLayoutTheme
+{
+	public static class SummaryLayoutSummationExtensions
+	{
+		/// <summary>
+		/// Returns the property a summation totals over, or null for NumericValue and Constant,
+		/// which total no property. Unknown operations throw.
+		/// </summary>
+		public static MetaPropertyKey SummationMetaPropertyKey(this SummaryLayoutSummation summation)
+		{
+			switch (summation.Operation)
+			{
+				case SummationOperation.Total:
+				case SummationOperation.Minimum:
+				case SummationOperation.Maximum:
+				case SummationOperation.Average:
+				case SummationOperation.Difference:
+				case SummationOperation.Percentage:
+					// Basic operations use the property the user picked.
+					return summation.BasicOperationPropertyKey.ToMetaPropertyKey();
+				case SummationOperation.Corridors:
+				case SummationOperation.NetEffectiveCorridors:
+					return Wkmk.RightOfWay.Id;
+				case SummationOperation.Miles:
+				case SummationOperation.Sections:
+					return Wkmk.Facility.Id;
+				case SummationOperation.InspectionNeeds:
+					return Wkmk.FacilityInspection.Id;
+				case SummationOperation.MaintenanceNeeds:
+					return Wkmk.FacilityMaintenance.Id;
+				case SummationOperation.NumericValue:
+				case SummationOperation.Constant:
+					return null;
+				case SummationOperation.ProratedShareWithinDenominator:
+					// Prorated shares use the property summed within total facilities instead of
+					// the basic one.
+					return summation.SumWithinTotalFacilitiesPropertyKey.ToMetaPropertyKey();
+				default:
+					throw new ArgumentOutOfRangeException();
+			}
+		}
+
+		/// <summary>
+		/// Clears whichever property key the operation does not use, so only the key read by
+		/// SummationMetaPropertyKey stays set. Operations not listed, which map to fixed or no
+		/// properties, keep neither key.
+		/// </summary>
+		public static void CleanupUninteresingFields(this SummaryLayoutSummation summation)
+		{
+			switch (summation.Operation)
+			{
+				case SummationOperation.Total:
+				case SummationOperation.Minimum:
+				case SummationOperation.Maximum:
+				case SummationOperation.Average:
+				case SummationOperation.Difference:
+				case SummationOperation.Percentage:
+					summation.SumWithinTotalFacilitiesPropertyKey = null;
+					break;
+				case SummationOperation.ProratedShareWithinDenominator:
+					summation.BasicOperationPropertyKey = null;
+					break;
+				default:
+					summation.SumWithinTotalFacilitiesPropertyKey = null;
+					summation.BasicOperationPropertyKey = null;
+					break;
+			}
+		}
+	}
+}

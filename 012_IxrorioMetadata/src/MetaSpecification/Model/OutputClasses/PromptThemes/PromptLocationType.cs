@@ -1,0 +1,13 @@
+using System;
+using System.CodeDom.Compiler;
+
+namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.PromptThemes
+{
+    [Serializable]
+    [GeneratedCode("xsd", "2.0.50727.3038")]
+    public enum PromptLocationType
+    {
+        Top = 0,
+        Middle = 1
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Ixrorio.Metadata.PropertySources
+{
+	[AttributeUsage(AttributeTargets.Interface, AllowMultiple = false, Inherited = false)]
+	public class AbstractTemplatePropertiesAttribute : Attribute
+	{
+	}
+}

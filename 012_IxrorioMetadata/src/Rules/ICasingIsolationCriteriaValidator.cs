@@ -1,0 +1,10 @@
+namespace Ixrorio.Metadata.Rules
+{
+    /// <summary>
+    /// Checks a value against casing isolation criteria.
+    /// </summary>
+    public interface ICasingIsolationCriteriaValidator
+    {
+        CasingCriteriaResult CheckCriteria(object valueToCheck, CasingCriteriaViolatedParameters parameters);
+    }
+}

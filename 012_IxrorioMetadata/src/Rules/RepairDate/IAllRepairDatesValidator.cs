@@ -1,0 +1,7 @@
+namespace Ixrorio.Metadata.Rules.RepairDate
+{
+    public interface IAllRepairDatesValidator
+    {
+        RepairDateResult Validate(RepairDateValidatorParameters parameters);
+    }
+}

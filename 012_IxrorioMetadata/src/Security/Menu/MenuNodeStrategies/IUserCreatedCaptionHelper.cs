@@ -1,0 +1,9 @@
+using System;
+
+namespace Ixrorio.Metadata.Security.Menu.MenuNodeStrategies
+{
+    public interface IUserCreatedCaptionHelper
+    {
+        bool IsUserCreatedCaption(Guid fsoiId);
+    }
+}

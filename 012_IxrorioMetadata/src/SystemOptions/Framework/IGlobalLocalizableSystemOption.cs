@@ -1,0 +1,7 @@
+namespace Ixrorio.Metadata.SystemOptions.Framework
+{
+    public interface IGlobalLocalizableSystemOption
+    {
+        string Caption { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using Ixrorio.Core.Domain;
+using Ixrorio.Metadata.SystemOptions.Framework;
+
+namespace Ixrorio.Metadata.SystemOptions
+{
+    public interface IDomainRepository : IEntityRepository<Domain>, IDeleteRepository,
+        IBulkQueryableEntityRepository<Domain>, IBulkQueryableRepository<Domain>
+    {
+        /// <summary>
+        /// Returns the merged entity, so callers should use the result and not the argument.
+        /// </summary>
+        Domain Merge(Domain entity);
+    }
+}

@@ -1,0 +1,9 @@
+using Ixrorio.Metadata.SystemOptions.Framework;
+
+namespace Ixrorio.Metadata.SystemOptions
+{
+    public interface ILandOnOptions
+    {
+        bool GetValue();
+    }
+}

@@ -1,0 +1,17 @@
+using Ai.Wpf.Charting.Utils;
+using Ixrorio.DataViewer.Core.Core;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Ixrorio.DataViewer.Screens.Viewer
+{
+    public partial class DataHistoryFileView : UserControl
+    {             
+        public DataHistoryFileView()
+        {
+            // Loads the XAML content; named elements stay null until this runs.
+            this.InitializeComponent();
+        }
+
+    }
+}
