@@ -45,8 +45,8 @@ namespace Meldemex.Core.Commands
         public CommandResult(ValidationResult validationResult, bool metadataSchemaChanged = false)
         {
             Validation = validationResult;
-            // The result converts to bool: true gives Successful, false gives Unsuccessful.
-            Status = validationResult ? CommandStatus.Successful : CommandStatus.Unsuccessful;
+            // The result converts to bool: true gives Successful, false gives FailedValidation.
+            Status = validationResult ? CommandStatus.Successful : CommandStatus.FailedValidation;
             MetadataSchemaChanged = metadataSchemaChanged;
         }
 

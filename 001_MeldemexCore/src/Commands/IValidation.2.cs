@@ -1,0 +1,9 @@
+namespace Meldemex.Core.Commands
+{
+	/// <summary>
+	/// Base of every validation, whatever its command type.
+	/// </summary>
+	public interface IValidation
+	{
+	}
+}

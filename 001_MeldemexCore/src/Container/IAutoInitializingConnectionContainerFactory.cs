@@ -1,0 +1,10 @@
+namespace Meldemex.Core.Container
+{
+    public interface IAutoInitializingConnectionContainerFactory : IConnectionContainerFactory
+    {
+    }
+
+    public interface ILightweightConnectionContainerFactory : IConnectionContainerFactory
+    {
+    }
+}

@@ -1,0 +1,51 @@
+using System.Globalization;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace Meldemex.Core.Extensions
+{
+	public static class StringExtensions
+	{
+		/// <summary>
+		/// XORs each input char with the key, cycling through the key. Applying it twice with the
+		/// same key restores the input. An empty key throws DivideByZeroException.
+		/// </summary>
+		public static string XorIt(this string key, string input)
+		{
+			var builder = new StringBuilder();
+			for (var c = 0; c < input.Length; c++)
+				builder.Append((char)(input[c] ^ key[c % key.Length]));
+			var returnVal = builder.ToString();
+			return returnVal;
+		}
+
+		public static string FormatWith(this string format, params object[] args)
+		{
+			return string.Format(format, args);
+		}
+
+		public static bool IsEmpty(this string value)
+		{
+			return value == string.Empty;
+		}
+
+		public static bool IsNullOrEmpty(this string value)
+		{
+			return string.IsNullOrEmpty(value);
+		}
+
+		/// <summary>
+		/// Lower-cases the text and puts an underscore between a letter and a following digit or
+		/// capital: CodTron2 gives cod_tron_2.
+		/// </summary>
+		public static string LowerCaseUnderscore(this string value)
+		{
+			return Regex.Replace(value, "(?<=[a-z])(?=[A-Z0-9])|(?<=[0-9])(?=[A-Za-z])", "_").ToLowerInvariant();
+		}
+
+		public static string ToTitleCase(this string value)
+		{
+			return CultureInfo.CurrentCulture.TextInfo.ToTitleCase(value);
+		}
+	}
+}

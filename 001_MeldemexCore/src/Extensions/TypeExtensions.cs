@@ -1,0 +1,42 @@
+using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
+
+namespace Meldemex.Core.Extensions
+{
+    public static class TypeExtensions
+    {
+        /// <summary>
+        /// True for a compiler-generated anonymous type.
+        /// </summary>
+        public static bool IsAnonymousType(Type type)
+        {
+            return type.IsDefined(typeof(CompilerGeneratedAttribute), false)
+                && type.Name.Contains("AnonymousType");
+        }
+
+        public static bool IsAssignableTo<T>(this Type type)
+        {
+            return type.IsAssignableTo(typeof(T));
+        }
+
+        public static bool IsAssignableTo(this Type type, Type target)
+        {
+            return target.IsAssignableFrom(type);
+        }
+
+        public static object GetDefaultValue(this Type type)
+        {
+            return type.IsValueType ? Activator.CreateInstance(type) : null;
+        }
+
+        /// <summary>
+        /// True when the type is, or implements, a closed form of the open generic interface.
+        /// </summary>
+        public static bool ImplementsInterfaceTemplate(this Type type, Type interfaceTemplate)
+        {
+            return new[] { type }.Concat(type.GetInterfaces())
+                .Any(x => x.IsGenericType && x.GetGenericTypeDefinition() == interfaceTemplate);
+        }
+    }
+}

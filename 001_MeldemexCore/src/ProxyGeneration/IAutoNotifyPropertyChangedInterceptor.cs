@@ -1,0 +1,8 @@
+using Castle.DynamicProxy;
+
+namespace Meldemex.Core.ProxyGeneration
+{
+    public interface IAutoNotifyPropertyChangedInterceptor : IInterceptor
+    {
+    }
+}

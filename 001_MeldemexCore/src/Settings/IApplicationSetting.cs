@@ -1,0 +1,9 @@
+namespace Meldemex.Core.Settings
+{
+    /// <summary>
+    /// Marks a settings object; the bootstrapper registers every one it finds in a scan.
+    /// </summary>
+    public interface IApplicationSetting
+    {
+    }
+}
