@@ -1,5 +1,4 @@
 using Meldemex.Core.Localization;
-using Meldemex.Core.Xml;
 using Ixrorio.Core.Primitives;
 using System;
 using System.Linq;

@@ -5,7 +5,6 @@ using Meldemex.Core.Container.Scanning;
 using Ixrorio.Core.Matrix;
 using Ixrorio.Core.Notifications;
 using Meldemex.Core.Threading;
-using Ixrorio.Core.Localization.StringifyFormatters;
 
 namespace Ixrorio.Core
 {

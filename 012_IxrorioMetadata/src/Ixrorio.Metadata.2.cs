@@ -7,11 +7,8 @@ namespace Ixrorio.Metadata
     using Meldemex.Core.Data;
     using Ixrorio.Core.Data;
     using Ixrorio.Core.Dsl;
-    using Ixrorio.Core.Entity;
     using Ixrorio.Core.Metadata;
     using Ixrorio.Core.Primitives;
-    using Ixrorio.Core.Xml;
-    using Ixrorio.Contracts.ApplicationSetting;
 
     public partial class Wkmk
     {

@@ -3,7 +3,6 @@ using Ixrorio.Core;
 using Ixrorio.Core.Dsl;
 using Ixrorio.Core.Metadata;
 using Ixrorio.Core.Primitives;
-using Ixrorio.Core.Querying;
 
 namespace Ixrorio.Metadata
 {

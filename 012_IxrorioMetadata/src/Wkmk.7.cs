@@ -1,26 +1,10 @@
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
-using Ai.Data;
-using Ai.Data.Dml.Template;
-using Ai.Data.Statement;
-using Ai.Text;
-using Ai.Time;
-using Ai.Xml;
-using Ai.Dynamic;
 using Castle.DynamicProxy;
 using Ixrorio;
 using Ixrorio.Core;
 using Ixrorio.Core.Primitives;
-using Ixrorio.ClientBuffer;
-using Ixrorio.Data;
-using Ixrorio.Data.Dml;
-using Ixrorio.Data.Dml.Template;
-using Ixrorio.Dispatching.Extending;
 using Ixrorio.Metadata;
-using Ixrorio.Realizing.Localizing;
-using Ixrorio.Text;
-using Ixrorio.Time;
-using Ixrorio.Xml;
 namespace Ixrorio.Metadata
 {
     public partial class Wkmk {

@@ -1,6 +1,5 @@
 namespace Ixrorio.Metadata {
     using System.Collections.Immutable;
-    using All = Ixrorio.Core.Primitives.Unannotated;
     using Ùtë = Ixrorio.Core.Primitives;
 
     public partial class Wkmk {

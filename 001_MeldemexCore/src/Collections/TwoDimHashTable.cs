@@ -35,6 +35,16 @@ namespace Meldemex.Core.Collections
             _byPassGuardsForPerformance = byPassGuardsForPerformance;
         }
 
+        /// <summary>
+        /// With ignoreCase the X keys, which must then be strings, are compared ignoring case.
+        /// </summary>
+        public TwoDimHashtable(bool byPassGuardsForPerformance = false, bool ignoreCase = false)
+            : this(byPassGuardsForPerformance)
+        {
+            if (ignoreCase)
+                _lookup = new Dictionary<TKeyX, Dictionary<TKeyY, TValue>>((IEqualityComparer<TKeyX>)StringComparer.OrdinalIgnoreCase);
+        }
+
         #endregion
 
         #region Public Methods

@@ -128,4 +128,23 @@ namespace Ixrorio.Core.Annotations
 
 	[AttributeUsage(AttributeTargets.Method | AttributeTargets.Parameter, Inherited = true)]
 	public sealed class RazorSectionAttribute : Attribute { }
+
+	/// <summary>
+	/// Marks an element whose value must never be null.
+	/// </summary>
+	[AttributeUsage(AttributeTargets.Method | AttributeTargets.Parameter | AttributeTargets.Property | AttributeTargets.Delegate | AttributeTargets.Field, AllowMultiple = false, Inherited = true)]
+	public sealed class NotNullAttribute : Attribute { }
+
+	/// <summary>
+	/// Marks a string parameter or property that holds a path, relative to BasePath when one is given.
+	/// </summary>
+	[AttributeUsage(AttributeTargets.Parameter | AttributeTargets.Method)]
+	public class PathReferenceAttribute : Attribute
+	{
+		public PathReferenceAttribute() { }
+
+		public PathReferenceAttribute([PathReference] string basePath) { BasePath = basePath; }
+
+		public string BasePath { get; private set; }
+	}
 }

@@ -1,7 +1,6 @@
 using Meldemex.Core.Collections;
 using Meldemex.Core.Container;
 using Meldemex.Core.Container.Scanning;
-using Meldemex.Core.ExtensionMethodsAiplus;
 using Meldemex.Core.Primitives;
 using Ixrorio.Core.Primitives;
 using System;

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Dynamic;
+using Ixrorio.Core.Primitives;
 
 namespace Ixrorio.Core.Matrix
 {

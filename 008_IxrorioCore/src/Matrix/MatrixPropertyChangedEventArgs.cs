@@ -1,4 +1,5 @@
 using System;
+using Ixrorio.Core.Primitives;
 
 namespace Ixrorio.Core.Matrix
 {

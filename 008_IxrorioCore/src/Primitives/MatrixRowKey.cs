@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Meldemex.Core.Utilities;
 using Meldemex.Core.Extensions;
 
 namespace Ixrorio.Core.Primitives

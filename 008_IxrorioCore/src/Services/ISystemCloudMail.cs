@@ -4,6 +4,7 @@ namespace Ixrorio.Core.Services
 {
     /// <summary>
     /// Sends one message to one recipient. Implementations may ignore smtpHost, enableSsl or from.
+    /// Unlike the net mailer, this contract has no credentials step before sending.
     /// </summary>
     public interface ISystemCloudMail
     {

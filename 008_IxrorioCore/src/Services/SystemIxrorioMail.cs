@@ -2,8 +2,6 @@ using System;
 using Ixrorio.Domain.Mail;
 using System.Net.Mail;
 using System.Net;
-using Ixrorio.Core.Localization;
-using Meldemex.Core.DataContext;
 using Meldemex.Core.Localization;
 using Meldemex.Core.Extensions;
 using System.Net.Configuration;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Meldemex.Core.Entities;
 
 namespace Ixrorio.Core.Validations {
     public interface IValidationRule<in T> where T : class {

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
-using Meldemex.Core.Exceptions;
 using Ixrorio.Core.Primitives;
-using Ixrorio.Metadata.Bridging.Abstraction;
 using Ixrorio.Metadata.Dsl;
-using Ixrorio.Metadata.MetaModels;
 using Ixrorio.Metadata.MetaProperties.Installed;
 
 namespace Ixrorio.Metadata.Bridging {

@@ -1,13 +1,7 @@
 using Meldemex.Core.Extensions;
-using Ixrorio.Core.Clr;
 using Ixrorio.Core.Extensions;
 using Ixrorio.Core.Primitives;
-using Ixrorio.Dsl.Core.Abstraction;
-using Ixrorio.Metadata.Bridging.Abstraction;
-using Ixrorio.Metadata.Bridging.Abstraction.Core;
 using Ixrorio.Metadata.Dsl;
-using Ixrorio.Metadata.MetaModels;
-using Ixrorio.Metadata.MetaModels.Serialization;
 using Ixrorio.Metadata.MetaProperties.Installed;
 
 namespace Ixrorio.Metadata.Bridging {

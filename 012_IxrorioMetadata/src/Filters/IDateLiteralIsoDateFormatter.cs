@@ -1,4 +1,3 @@
-using Ixrorio.Core.Filters.Primitives;
 
 
 namespace Ixrorio.Metadata.Filters

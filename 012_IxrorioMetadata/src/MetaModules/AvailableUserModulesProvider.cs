@@ -4,7 +4,6 @@ namespace Ixrorio.Metadata.MetaModules
     using System.Collections.Generic;
     using System.Linq;
     using Meldemex.Core.Queries;
-    using Ixrorio.Contracts.Metadata.MetaFacilities;
     using Ixrorio.Contracts.Metadata.MetaModules;
     using Ixrorio.Contracts.Specification.OutputSpecification.Primitives;
     using Ixrorio.Contracts.Specification.OutputSpecification.Queries;

@@ -4,7 +4,6 @@ using Meldemex.Core.Data;
 using Ixrorio.Core.Data;
 using Ixrorio.Core.Domain;
 using Ixrorio.Core.Metadata;
-using Ixrorio.Core.Metadata.Entities;
 using System.Linq;
 
 namespace Ixrorio.Metadata.MetadataSchemaVersion

@@ -3,14 +3,10 @@ using System.Linq;
 using Meldemex.Core;
 using Meldemex.Core.Extensions;
 using Ixrorio.Contracts.Metadata.MetaModules;
-using Ixrorio.Contracts.Query.Mileposts.Parameters;
 using Ixrorio.Core;
 using Ixrorio.Metadata.MetaProperties;
 using Ixrorio.Metadata.MetaProperties.CodeInstalled;
 using Ixrorio.Metadata.MetaProperties.CodeInstalled.Mileposts;
-using Ixrorio.Metadata.MetaProperties.Compounds;
-using Ixrorio.Metadata.MetaProperties.Contracts;
-using Ixrorio.Metadata.MetaSpec;
 
 namespace Ixrorio.Metadata.Resolvers
 {

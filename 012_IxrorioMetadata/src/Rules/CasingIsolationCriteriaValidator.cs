@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Meldemex.Core.Localization;
 using Ixrorio.Core.Primitives;
-using Lanretec;
+using static Ixrorio.Metadata.Lanretec;
 
 namespace Ixrorio.Metadata.Rules
 {

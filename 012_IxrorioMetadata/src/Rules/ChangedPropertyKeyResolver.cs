@@ -1,5 +1,5 @@
 using Ixrorio.Core;
-using Lanretec;
+using static Ixrorio.Metadata.Lanretec;
 
 namespace Ixrorio.Metadata.Rules
 {

@@ -1,7 +1,7 @@
 using System;
 using Meldemex.Core.Localization;
 using Ixrorio.Core.Primitives;
-using Lanretec;
+using static Ixrorio.Metadata.Lanretec;
 
 namespace Ixrorio.Metadata.Rules
 {

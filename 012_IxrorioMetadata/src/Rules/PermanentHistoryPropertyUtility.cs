@@ -1,5 +1,4 @@
 using Ixrorio.Core.Primitives;
-using Ixrorio.Metadata.MetaProperties.WellKnownMetaKeysAndNames;
 
 namespace Ixrorio.Metadata.Rules
 {

@@ -1,7 +1,5 @@
 using Meldemex.Core;
 using Castle.Core;
-using Ixrorio.Metadata.Contracts;
-using Ixrorio.Metadata.MetaParents.Dsl;
 using System;
 namespace Ixrorio.Metadata.MetaParents.Additions
 {

@@ -1,7 +1,6 @@
 using Meldemex.Core;
 using Meldemex.Core.Extensions;
 using Ixrorio.Core.Primitives;
-using Wkmk = Ixrorio.Common.CorrosionAddIn.SqlTables.MetaDataColumns;
 
 namespace Ixrorio.Metadata.MetaProperties.CodeInstalled
 {

@@ -1,16 +1,16 @@
 using Ixrorio.Core.Primitives;
-using Lanretec;
+using static Ixrorio.Metadata.Lanretec;
 using Ixrorio.Core.Dsl;
 using Meldemex.Core.Container;
 using Meldemex.Core.Container.Scanning;
-using Meldemex.Core.Container.Conventions;
 using Meldemex.Core.Extensions;
-using Ixrorio.Metadata.Validation;
 using Ixrorio.Core;
 using Ixrorio.Core.Domain;
 
 namespace Ixrorio.Metadata.MetaProperties.CodeInstalled
 {
+    using Series = Wkmk.Series;
+
     public class SeriesCodeInstalledPropertyConfiguration : MetaPropertyConfigBase, ICodeInstalledPropertyConfiguration
     {
 		public SeriesCodeInstalledPropertyConfiguration()

@@ -1,6 +1,5 @@
 using Meldemex.Core.Extensions;
 using Ixrorio.Core.Primitives;
-using Wkmk = Ixrorio.Common.CorrosionAddIn. SqlTables.MetaDataColumns;
 
 namespace Ixrorio.Metadata.MetaProperties.CodeInstalled
 {

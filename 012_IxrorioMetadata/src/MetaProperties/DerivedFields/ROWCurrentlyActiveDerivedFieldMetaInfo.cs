@@ -1,7 +1,7 @@
 namespace Ixrorio.Metadata.MetaProperties.DerivedFields
 {
     using System.Collections.Generic;
-    using Wkmk;
+    using static Wkmk;
 
     /// <summary>
     /// Declares the pipeline's CurrentlyActive, which depends on the Active flag and the effective

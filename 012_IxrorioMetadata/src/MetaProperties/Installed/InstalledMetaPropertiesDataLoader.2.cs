@@ -2,9 +2,6 @@
 
 
 using Meldemex.Core.Container.Scanning;
-using Ixrorio.Core.Dsl.Types;
-using Ixrorio.Metadata.EntityLib;
-using Ixrorio.Metadata.Model;
 
 
 #endregion

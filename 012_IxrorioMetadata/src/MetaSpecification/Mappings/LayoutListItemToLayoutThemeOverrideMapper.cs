@@ -5,8 +5,6 @@ namespace Ixrorio.Metadata.MetaSpecification.Mappings {
     using Ixrorio.Contracts.Domain.Themes.Layout;
     using Ixrorio.Core.Domain;
     using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts;
-    using Ixrorio.Core.Data.QueryProviders;
-    using Ixrorio.Metadata.MetaSpecification.MetaProperties;
     /// <summary>
     /// The layout list item to layout theme mapper.
     /// </summary>

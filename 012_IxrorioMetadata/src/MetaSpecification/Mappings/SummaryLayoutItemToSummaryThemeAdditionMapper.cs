@@ -4,10 +4,8 @@ namespace Ixrorio.Metadata.MetaSpecification.Mappings {
 
     using Ixrorio.Contracts.Specification.OutputSpecification.Primitives.Summary;
     using Ixrorio.Core.Domain;
-    using Ixrorio.Metadata.MetaSpecification.MetaProperties;
     using Ixrorio.Metadata.MetaSpecification.Model.Preferences;
     using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts;
-    using Ixrorio.Core.Data.QueryProviders;
 
     /// <summary>
     /// The summary layout item to summary theme mapper.

@@ -11,8 +11,6 @@ using Ixrorio.Contracts.Specification.OutputSpecification.Primitives.OutputOptio
 using Ixrorio.Contracts.Specification.OutputSpecification.Primitives.Summary;
 using Ixrorio.Core;
 using Ixrorio.Core.Primitives;
-using Ixrorio.Core.Primitives.PropertyAttributes;
-using Ixrorio.Core.Reflection;
 using Ixrorio.Metadata.MetaProperties;
 using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts;
 using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Sorts;

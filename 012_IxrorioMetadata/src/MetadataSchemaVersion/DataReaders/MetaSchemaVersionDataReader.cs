@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Meldemex.Core.Data;
-using Ixrorio.Core.Metadata.Entities;
 
 namespace Ixrorio.Metadata.MetadataSchemaVersion.DataReaders
 {

@@ -4,8 +4,6 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Criteria
 
   using Ixrorio.Contracts.Domain.SystemOptions.Primatives;
   using Ixrorio.Metadata.SystemOptions.Framework;
-  using Ixrorio.Metadata.SystemOptions.Framework.Dependency;
-  using Ixrorio.Metadata.SystemOptions.Framework.Validation;
 
   /// <summary>
   /// Global setting for the minimum PS to CS difference, with a default of 0.100, stored under

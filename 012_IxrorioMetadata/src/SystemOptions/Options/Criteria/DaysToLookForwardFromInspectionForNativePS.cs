@@ -2,7 +2,6 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Criteria
 {
   using Ixrorio.Contracts.Domain.SystemOptions.Primatives;
   using Ixrorio.Metadata.SystemOptions.Framework;
-  using Ixrorio.Metadata.SystemOptions.Framework.Validation;
 
   /// <summary>
   /// Global default scope on a user option; the value looks forward 0 days by default, stored under

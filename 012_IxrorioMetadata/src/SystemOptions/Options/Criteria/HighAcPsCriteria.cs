@@ -4,8 +4,6 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Criteria
 
   using Ixrorio.Contracts.Domain.SystemOptions.Primatives;
   using Ixrorio.Metadata.SystemOptions.Framework;
-  using Ixrorio.Metadata.SystemOptions.Framework.Dependency;
-  using Ixrorio.Metadata.SystemOptions.Framework.Validation;
 
   /// <summary>
   /// Global, hidden setting with a default of 3.000; entries must carry exactly three decimal

@@ -1,6 +1,5 @@
 using System;
 using Ixrorio.Contracts.Domain.SystemOptions.Primatives;
-using Ixrorio.Metadata.SystemOptions.CustomControls.Editors;
 using Ixrorio.Metadata.SystemOptions.Framework;
 
 namespace Ixrorio.Metadata.SystemOptions.Options.Email

@@ -3,7 +3,6 @@ namespace Ixrorio.Metadata.SystemOptions.Options.FieldComputer {
 
   using Ixrorio.Contracts.Domain.SystemOptions.Primatives;
   using Ixrorio.Metadata.SystemOptions.Framework;
-  using Ixrorio.Metadata.SystemOptions.Framework.Validation;
 
   /// <summary>
   /// Global setting that stays hidden from the settings screen and holds at most 255 characters,

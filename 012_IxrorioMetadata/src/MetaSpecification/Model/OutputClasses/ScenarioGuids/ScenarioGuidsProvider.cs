@@ -1,22 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Meldemex.Core.Container.ApplicationRuntime;
 using Meldemex.Core.Container.Scanning;
-using Meldemex.Core.Container.Wire;
-using Meldemex.Core.Util;
 using Ixrorio.Contracts.Specification;
 using Ixrorio.Contracts.Specification.OutputSpecification.Primitives;
-using Ixrorio.Contracts.Specification.OutputSpecification.Requests;
-using Ixrorio.Contracts.Specification.VisualizationOfSpecifications;
-using Ixrorio.Core.System;
 using Ixrorio.Core.Primitives;
 using Ixrorio.Metadata.MetaFacilities;
 using Ixrorio.Metadata.MetaSpecification;
-using Ixrorio.Metadata.MetaSpecification.BspnSpecification;
-using Ixrorio.Metadata.MetaSpecification.BspnSpecification.Dtos;
-using Ixrorio.Metadata.MetaSpecification.Model.Constraints;
-using Ixrorio.Contracts.Specification.FacilitySpecificOutputDocumentation;
 
 namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.ScenarioGuids
 {

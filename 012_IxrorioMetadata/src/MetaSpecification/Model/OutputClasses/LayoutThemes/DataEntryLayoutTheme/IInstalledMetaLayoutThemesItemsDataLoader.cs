@@ -1,4 +1,3 @@
-using Ixrorio.Contracts.Domain.Filters;
 
 namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.DataEntryLayoutTheme
 {

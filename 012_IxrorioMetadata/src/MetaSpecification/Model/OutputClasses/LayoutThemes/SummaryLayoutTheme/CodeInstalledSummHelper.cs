@@ -10,9 +10,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Su
 	using Contracts.Specification.OutputSpecification.Primitives.Summary;
 	using Contracts;
 	using MetaProperties;
-	using Contracts.Domain.DataTypes;
 	using Contracts.Query.Filters.Primitives;
-	using Contracts.Domain.MetaStructure;
 	using Meldemex.Core.Extensions;
 	using Contracts.Domain.Themes;
 	using System.Linq;

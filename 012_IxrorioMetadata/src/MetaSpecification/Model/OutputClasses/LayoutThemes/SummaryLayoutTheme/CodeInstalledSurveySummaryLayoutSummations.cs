@@ -8,9 +8,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Su
 	using Core.Primitives;
 	using Contracts.Specification.OutputSpecification.Primitives;
 	using Contracts.Specification.OutputSpecification.Primitives.Summary;
-	using Contracts.Domain.DataTypes;
 	using Contracts.Query.Filters.Primitives;
-	using Contracts.Domain.MetaStructure;
 	using Contracts;
 	using Contracts.Domain.Themes;
 

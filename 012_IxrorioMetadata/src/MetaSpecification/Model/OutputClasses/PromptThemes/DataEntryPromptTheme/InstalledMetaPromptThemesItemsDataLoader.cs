@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Meldemex.Core;
-using Meldemex.Core.Container.Config;
 using Meldemex.Core.Container.Scanning;
-using Ai.Ixrorio.Metadata.MetaSpecification.ConfigClasses.PromptThemes.DataEntryPromptTheme;
 
 namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.PromptThemes.DataEntryPromptTheme
 {

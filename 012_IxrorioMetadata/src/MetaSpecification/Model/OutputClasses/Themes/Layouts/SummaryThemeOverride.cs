@@ -9,6 +9,8 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts
 {
     /// <summary>
     /// Represents a user based theme, that overrides an existing user or plan made output
+    /// Summary theme that stores its layout both as separate properties and as serialized content;
+    /// the two only agree after AddContent or SetSerializedContent is called with matching data.
     /// </summary>
     /// <seealso cref="Ixrorio.Core.Domain.Entity" />
     public class SummaryThemeOverride : Entity, IAggregateRoot
@@ -22,6 +24,10 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts
         public virtual PaperSettings PaperSettings { get; set; }
         public virtual SummaryPrintOptions PrintOptions { get; set; }
         public virtual SummaryLayoutRowField[] RowFields { get; set; }
+        /// <summary>
+        /// Set only through SetSerializedContent; it is not refreshed when the layout properties
+        /// change.
+        /// </summary>
         public virtual string SerializedContent { get; protected set; }
         public virtual SummaryLayoutSummation[] Summations { get; set; }
         public virtual ThemeAccessLevel ThemeAccessLevel { get; set; }
@@ -36,6 +42,8 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts
         /// <summary>
         /// Properties are assigned by reference from contents, and null members overwrite existing
         /// values.
+        /// Copies all five layout parts from the payload, overwriting each one, including with
+        /// null; a null payload throws.
         /// </summary>
         public virtual void AddContent(SummaryThemeSerializedContent contents)
         {
@@ -49,6 +57,8 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts
         /// <summary>
         /// Rebuilds the content from the properties on every call, so SerializedContent must be set
         /// from this result before a save for the change to persist.
+        /// Builds a fresh payload from the current properties and serializes it; it does not read
+        /// or update SerializedContent.
         /// </summary>
         public virtual string GetSerializedContent(IObjectSerializer serializer)
         {

@@ -1,0 +1,7 @@
+namespace Ixrorio.Core.Commands {
+	/// <summary>
+	/// Base of every asynchronous universal command handler, whatever its command and result types.
+	/// </summary>
+	public interface IAsyncUniversalCommandHandler {
+	}
+}

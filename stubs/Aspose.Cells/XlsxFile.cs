@@ -1,0 +1,89 @@
+// Stand-in for Aspose.Cells (paid; not used), handing on to ClosedXML 0.105.1 (MIT).
+// Reads and writes xlsx through ClosedXML for Workbook.
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using ClosedXML.Excel;
+
+namespace Aspose.Cells
+{
+    internal static class XlsxFile
+    {
+        /// <summary>
+        /// Each sheet by name with its rows of non-blank cells, zero-based and in order. Formula cells
+        /// give the value last saved in the file. The rows are read as they are enumerated.
+        /// </summary>
+        internal static IEnumerable<KeyValuePair<string, IEnumerable<KeyValuePair<int, IEnumerable<Cell>>>>> Read(Stream stream, bool keepFormatting)
+        {
+            using (var workbook = new XLWorkbook(stream))
+                foreach (var sheet in workbook.Worksheets.OrderBy(s => s.Position))
+                    yield return new KeyValuePair<string, IEnumerable<KeyValuePair<int, IEnumerable<Cell>>>>(sheet.Name, ReadRows(sheet, keepFormatting));
+        }
+
+        internal static void Write(Stream stream, IEnumerable<Worksheet> sheets)
+        {
+            using (var workbook = new XLWorkbook())
+            {
+                foreach (var sheet in sheets)
+                {
+                    var xlSheet = workbook.Worksheets.Add(sheet.Name);
+                    foreach (var row in sheet.Cells.Rows)
+                        foreach (var cell in row.Value)
+                        {
+                            var xlCell = xlSheet.Cell(cell.Row + 1, cell.Column + 1);
+                            xlCell.Value = XLCellValue.FromObject(cell.Value, CultureInfo.CurrentCulture);
+                            if (!string.IsNullOrEmpty(cell.NumberFormat))
+                                xlCell.Style.NumberFormat.Format = cell.NumberFormat;
+                        }
+                }
+
+                workbook.SaveAs(stream);
+            }
+        }
+
+        private static IEnumerable<KeyValuePair<int, IEnumerable<Cell>>> ReadRows(IXLWorksheet sheet, bool keepFormatting)
+        {
+            foreach (var row in sheet.RowsUsed())
+            {
+                var rowIndex = row.RowNumber() - 1;
+                yield return new KeyValuePair<int, IEnumerable<Cell>>(rowIndex, ReadCells(row, rowIndex, keepFormatting));
+            }
+        }
+
+        private static IEnumerable<Cell> ReadCells(IXLRow row, int rowIndex, bool keepFormatting)
+        {
+            foreach (var xlCell in row.CellsUsed())
+            {
+                var value = ToObject(xlCell.CachedValue);
+                if (value == null)
+                    continue;
+
+                var format = keepFormatting ? xlCell.Style.NumberFormat.Format : null;
+                var shownText = keepFormatting ? xlCell.GetFormattedString() : null;
+                yield return new Cell(rowIndex, xlCell.Address.ColumnNumber - 1, value, string.IsNullOrEmpty(format) ? null : format, shownText);
+            }
+        }
+
+        private static object ToObject(XLCellValue value)
+        {
+            switch (value.Type)
+            {
+                case XLDataType.Boolean:
+                    return value.GetBoolean();
+                case XLDataType.Number:
+                    return value.GetNumber();
+                case XLDataType.Text:
+                    return value.GetText();
+                case XLDataType.DateTime:
+                    return value.GetDateTime();
+                case XLDataType.TimeSpan:
+                    return value.GetTimeSpan();
+                case XLDataType.Error:
+                    return value.ToString(CultureInfo.CurrentCulture);
+                default:
+                    return null;
+            }
+        }
+    }
+}
