@@ -17,7 +17,7 @@ namespace Aspose.Cells
             LoadFormat = loadFormat;
         }
 
-        public LoadFormat LoadFormat { get; }
+        internal LoadFormat LoadFormat { get; }
 
         /// <summary>
         /// When set, the loaded cells are handed to it one by one and are not kept in the workbook.

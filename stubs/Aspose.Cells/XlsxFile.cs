@@ -44,25 +44,32 @@ namespace Aspose.Cells
 
         private static IEnumerable<KeyValuePair<int, IEnumerable<Cell>>> ReadRows(IXLWorksheet sheet, bool keepFormatting)
         {
-            foreach (var row in sheet.RowsUsed())
-            {
-                var rowIndex = row.RowNumber() - 1;
-                yield return new KeyValuePair<int, IEnumerable<Cell>>(rowIndex, ReadCells(row, rowIndex, keepFormatting));
-            }
-        }
-
-        private static IEnumerable<Cell> ReadCells(IXLRow row, int rowIndex, bool keepFormatting)
-        {
-            foreach (var xlCell in row.CellsUsed())
+            // One pass over the used cells, which come row by row, is much faster than asking each
+            // used row for its cells.
+            var rowIndex = -1;
+            List<Cell> cells = null;
+            foreach (var xlCell in sheet.CellsUsed())
             {
                 var value = ToObject(xlCell.CachedValue);
                 if (value == null)
                     continue;
 
+                var address = xlCell.Address;
+                if (address.RowNumber - 1 != rowIndex)
+                {
+                    if (cells != null)
+                        yield return new KeyValuePair<int, IEnumerable<Cell>>(rowIndex, cells);
+                    rowIndex = address.RowNumber - 1;
+                    cells = new List<Cell>();
+                }
+
                 var format = keepFormatting ? xlCell.Style.NumberFormat.Format : null;
                 var shownText = keepFormatting ? xlCell.GetFormattedString() : null;
-                yield return new Cell(rowIndex, xlCell.Address.ColumnNumber - 1, value, string.IsNullOrEmpty(format) ? null : format, shownText);
+                cells.Add(new Cell(rowIndex, address.ColumnNumber - 1, value, string.IsNullOrEmpty(format) ? null : format, shownText));
             }
+
+            if (cells != null)
+                yield return new KeyValuePair<int, IEnumerable<Cell>>(rowIndex, cells);
         }
 
         private static object ToObject(XLCellValue value)
