@@ -6,6 +6,11 @@ namespace Meldemex.Core.Licensing.Contracts
     public enum AiCapabilityRequestType
     {
         Request,
-        Status
+        Status,
+
+        // The licence-server processor's names: Request goes to the server, Status reads the
+        // features kept in trusted storage.
+        Capability = Request,
+        FeaturesFromTrustedStorage = Status
     }
 }

@@ -13,6 +13,13 @@ namespace Meldemex.Core.Licensing.Contracts {
             Message = message;
             Features = features;
         }
+        /// <summary>
+        /// No features; without a type the response is FailedForceUuid, the enum's default.
+        /// </summary>
+        public AiExceptionCapabilityResponse(IAiCapabilityRequestOptions requestOptions, Exception ex, AiExceptionCapabilityResponseType exceptionCapabilityResponseType = AiExceptionCapabilityResponseType.FailedForceUuid, string message = null)
+            : this(requestOptions, ex, exceptionCapabilityResponseType, message, new LicensedApplicationFeature[0]) {
+        }
+
         public Exception Exception { get; }
 
         public AiExceptionCapabilityResponseType ExceptionCapabilityResponseType { get; }

@@ -9,6 +9,17 @@ namespace Meldemex.Core.Licensing.Contracts
         ServerUnavailable,
         CorruptResponse,
         FailedRetry,
-        InvalidDeviceId
+        InvalidDeviceId,
+
+        /// <summary>
+        /// A raw transport failure (socket, web, protocol); handled like ServerUnavailable.
+        /// </summary>
+        NetworkIssue,
+
+        // The licence-server processor's names for the members above.
+        LicenseServerOrNetworkProblem = ServerUnavailable,
+        ActivationIdOrLicenseServerMismatch = InvalidDeviceId,
+        LicenseServerResponseAltered = CorruptResponse,
+        MaximumBorrowIntervalTooLarge = FailedRetry
     }
 }

@@ -204,5 +204,98 @@ namespace Meldemex.Core.Licensing.Contracts
         BOS_ERR_FILE_DOWNLOAD_BAD_SIGNATURE = 0x0000400C,       // downloaded file's digital signature is incorrect
         [Description("FNC Server Invalid language")]
         BOS_ERR_INVALID_LANGUAGE = 0x0000400D,       // the requested language was not available on the server
+
+        /// <summary>
+        /// The licence client's own status codes, mapped by name. They are numbered from 0x10000 so
+        /// that they never meet the 0 to 73 and 0x4000 ranges, which pass through by number.
+        /// </summary>
+        Success = 0x00010000,
+        ErrorEvaluation,
+        ErrorNoEntitlement,
+        ErrorFirstNotFound,
+        ErrorObsoleteEntitlement,
+        ErrorNotEnoughPool,
+        ErrorNotMetDependencies,
+        ErrorMetExcludes,
+        ErrorServerApi,
+        ErrorNoMatch,
+        ErrorCheckoutNotAllowed,
+        ErrorOutOfMaxPerLicense,
+        ErrorNotEnoughBuckets,
+        ErrorExpirePeriodLtDuration,
+        ErrorNotEnoughBytes,
+        ErrorFutureLicense,
+        NoLicenseSources,
+        ErrorUserExcluded,
+        ErrorUserNotIncluded,
+        ErrorHostExcluded,
+        ErrorHostNotIncluded,
+        ErrorActivatableExcluded,
+        ErrorActivatableNotIncluded,
+        ErrorReservationBelowMinimum,
+        ErrorReservationGreaterThanMaximum,
+        ErrorReservationIncorrectType,
+        ErrorReservationNonExistentStartingDate,
+        ErrorReservationNonExistentEndingDate,
+        ErrorNotEnoughStartTimeTokens,
+        ErrorEndTimeTokensExpired,
+        ErrorActivatableExpired,
+        ErrorActivatableNotActive,
+        ErrorIncorrectActivatableClass,
+        ErrorCheckoutDurationGreaterThanMaximum,
+        ErrorStringsNotSet,
+        ErrorActivationKeyNotFound,
+        ErrorLicenseChanged,
+        ErrorReservationNameBelowMinimum,
+        ErrorReservationNameGreaterThanMaximum,
+        ErrorReservationVersionBelowMinimum,
+        ErrorReservationVersionGreaterThanMinimum,
+        ErrorReservationViewBelowMinimum,
+        ErrorReservationViewGreaterThanMaximum,
+        ErrorNameVersionMismatch,
+        ErrorReservationGreaterThanMaxLicenseSet,
+        FullStatusQueryNonSubscriptionEntitlements,
+        ErrorClientAdhesion,
+
+        /// <summary>
+        /// Response codes that the response-code converter turns into a capability status.
+        /// </summary>
+        AllFeaturesLicenses,
+        GoodCapabilityResponse,
+        GoodCapabilityRequest,
+        LicenseManagementServerWillSendDeactivationConfirmationCode,
+        ActivationIdDoesNotExist,
+        BadStringFormatEncountered,
+        ActivationIdAlreadyFulfilled,
+        ActivationIdNotFulfilled,
+        ActivationQuantityAlreadyConsumed,
+        NoIdenticalLicenseFound,
+        DeviceAssociatedWithOrganizationNotListedInEntitlement,
+        OlderVersionActionsFailed,
+        LicenseServerUnavailable,
+        CommunicationFailure,
+        HostNotFound,
+        ConnectionFailure,
+        ConnectionTimeout,
+
+        /// <summary>
+        /// Other names for the members above with the same description.
+        /// </summary>
+        LICENSE_DENIED_ACTIVATIONIDINVALID = MS_CODE_ACTIVATION_ID_INVALID,
+        LICENSE_DENIED_ACTIVATIONIDDENIED = MS_CODE_ACTIVATION_ID_DENIED,
+        LICENSE_DENIED_ACTIVATIONIDFORBIDDEN = MS_CODE_ACTIVATION_ID_NOT_PERMITTED,
+        LICENSE_DENIED_ACTIVATIONIDINVALIDCOPIES = MS_CODE_ACTIVATION_ID_COUNT_INVALID,
+        LICENSE_DENIED_ACTIVATIONIDEXPIRED = MS_CODE_ACTIVATION_ID_EXPIRED,
+        LICENSE_DENIED_ACTIVATIONIDNOMORECOPIESAVAILABLE = MS_CODE_ACTIVATION_ID_COUNT_EXCEEDED,
+        LICENSE_DENIED_OWNERMISMATCH = MS_CODE_ACTIVATION_ID_MISMATCH,
+        LICENSE_DENIED_ACTIVATIONIDCANNOTINCREASECOPIES = MS_CODE_ACTIVATION_ID_NO_INCREASE,
+        LICENSE_DENIED_TOTALAIDCOPIES_REQUESTED_EXCEEDS_ENTITLEMENT = MS_CODE_ACTIVATION_ID_OVER_COMMITTED,
+        LICENSE_DENIED_ACTIVATIONIDHASNOMORECOPIESAVAILABLE = MS_CODE_ACTIVATION_ID_UNAVAILABLE,
+        LICENSE_DENIED_ACTIVATIONIDCANNOTDECREASECOPIES = MS_CODE_ACTIVATION_ID_NO_DECREASE,
+        SERVER_ERROR_INTERNALSERVERERROR = BOS_ERR_SERVER_EXCEPTION,
+        CLIENT_ERROR_INTERNALCLIENTERROR = BOS_ERR_CLIENT_INTERNAL,
+        CLIENT_ERROR_CLIENTCOMMUNICATIONERROR = BOS_ERR_CLIENT_COMM,
+        SERVER_ERROR_INTERNALFNSERVERERROR = BOS_ERR_SERVER_INTERNAL,
+        CLIENT_ERROR_OPERATIONBLOCKEDUNTILTIMEPASSES = MS_CODE_SERVER_BUSY_PROCESSING_RESERVATIONS,
     }
 }

@@ -13,5 +13,11 @@ namespace Meldemex.Core.Licensing.Contracts
         MS_TYPE_PUBLIC,
         [Description("External")]
         MS_TYPE_EXTERNAL,
+        /// <summary>
+        /// The licence client's status types, numbered after the members above.
+        /// </summary>
+        Continue,
+        Ok,
+        Error,
     }
 }

@@ -13,6 +13,10 @@ namespace Meldemex.Core.Licensing.Contracts {
             Details = details;
         }
 
+        public AiResponseStatus(AiMessageStatusType type, string typeDescription, AiMessageStatusCode code, string codeDescription)
+            : this(type, typeDescription, code, codeDescription, string.Empty) {
+        }
+
         public AiMessageStatusType Type { get; }
 
         public string TypeDescription { get; }

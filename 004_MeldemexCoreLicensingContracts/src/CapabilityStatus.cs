@@ -79,6 +79,12 @@ namespace Meldemex.Core.Licensing.Contracts
         /// <summary>
         /// The device ID belongs to a different organisation
         /// </summary>
-        WrongOrganization
+        WrongOrganization,
+
+        // The response-code converter's names for the members above.
+        LicenseServerNotFound = ServerUnavailable,
+        DeviceNotListedInEntitlement = WrongOrganization,
+        OlderVersion = UnknownError,
+        Undefined = UnknownError
     }
 }

@@ -20,6 +20,7 @@ namespace Meldemex.Core.Licensing.Contracts
                         CapabilityStatus.InvalidDeviceId,
                         exceptionCapabilityResponse.Message);
                     break;
+                case AiExceptionCapabilityResponseType.NetworkIssue:
                 case AiExceptionCapabilityResponseType.ServerUnavailable:
                     status = exceptionCapabilityResponse.RequestOptions.IgnoreServerUnavailable
                         ? new CapabilityResponseStatus(
@@ -43,6 +44,12 @@ namespace Meldemex.Core.Licensing.Contracts
                             exceptionCapabilityResponse.RequestOptions.ParsedActivationId,
                             CapabilityStatus.CorruptResponse,
                             exceptionCapabilityResponse.Message);
+                    break;
+                case AiExceptionCapabilityResponseType.FailedRetry:
+                    status = new CapabilityResponseStatus(
+                        exceptionCapabilityResponse.RequestOptions.ParsedActivationId,
+                        CapabilityStatus.RetryRequest,
+                        exceptionCapabilityResponse.Message);
                     break;
                 default:
                     throw new System.NotSupportedException(

@@ -1,6 +1,6 @@
 namespace Meldemex.Core.Licensing.Contracts
 {
-    public class InMemoryLicensingTrustedStorageLocationProvider : ILicensingTrustedStorageLocationProvider
+    public class InMemoryLicensingTrustedStorageLocationProvider : ITrustedStorageLocationProvider
     {
         /// <summary>
         /// Always returns null; no storage folder is supplied.

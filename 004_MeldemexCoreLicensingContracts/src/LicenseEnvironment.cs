@@ -8,5 +8,6 @@ namespace Meldemex.Core.Licensing.Contracts
         Unknown,
         Production,
         Uat,
+        UAT = Uat,
     }
 }

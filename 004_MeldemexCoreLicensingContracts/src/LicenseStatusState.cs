@@ -14,6 +14,11 @@ namespace Meldemex.Core.Licensing.Contracts
         NotActivated            = 0x00000000,
 
         /// <summary>
+        /// No state flag is set; the same value as NotActivated.
+        /// </summary>
+        None                    = NotActivated,
+
+        /// <summary>
         /// License is activated
         /// </summary>
         Activated               = 0x00000001,

@@ -21,6 +21,13 @@ namespace Meldemex.Core.Licensing.Contracts {
             IsKnown = isKnown;
         }
 
+        /// <summary>
+        /// A known, non-perpetual feature.
+        /// </summary>
+        public LicensedApplicationFeature(string featureName, string code, int acquiredCount, int availableCount, bool isCounted, DateTime? issueDate, DateTime? expiration, DateTime? startDate)
+            : this(featureName, code, acquiredCount, availableCount, isCounted, issueDate, expiration, startDate, false, true) {
+        }
+
         public int AcquiredCount { get; set; }
 
         public int AvailableCount { get; set; }

@@ -13,6 +13,14 @@ namespace Meldemex.Core.Licensing.Contracts
         }
 
         /// <summary>
+        /// The other settings take the defaults of a new settings file.
+        /// </summary>
+        public LocallyStoredSettings(string activationId, DateTime? licenseLastSyncDateTime, bool hasAcceptedLicenseAgreement, bool concurrentLicenseModel)
+            : this(activationId, licenseLastSyncDateTime, hasAcceptedLicenseAgreement, concurrentLicenseModel, 90, TimeUnits.Days, false, 3, TimeUnits.Days, true, 30, TimeUnits.Days, 6, TimeUnits.Days, null, new LicensedApplicationFeature[0])
+        {
+        }
+
+        /// <summary>
         /// Fills every setting at once. The parameterless constructor leaves the numeric periods at
         /// zero and the dates and features null.
         /// </summary>

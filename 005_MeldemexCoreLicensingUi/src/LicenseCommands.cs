@@ -1,4 +1,4 @@
-using Meldemex.Ui.Core.Command;
+using Meldemex.Ui.Core.Commands;
 
 namespace Meldemex.Core.Licensing.Ui
 {

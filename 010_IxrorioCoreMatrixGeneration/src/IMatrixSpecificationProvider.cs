@@ -24,9 +24,9 @@ namespace Ixrorio.Core.MatrixGeneration
         /// </summary>
         MatrixSpecification GetSpecificationForRoutes(ModuleCode moduleCode, IMatrixGridCache matrixGridCache);
         /// <summary>
-        /// Report specification. With no mode given, OutputOptionsMode.Default applies.
+        /// Report specification. With no mode given, OutputOptionsMode.Normal applies.
         /// </summary>
-        MatrixReportSpecification GetSpecificationForReports(ActiveFso activeFso, IMatrixGridCache matrixGridCache, OutputOptionsMode outputOptionsMode = OutputOptionsMode.Default);
+        MatrixReportSpecification GetSpecificationForReports(ActiveFso activeFso, IMatrixGridCache matrixGridCache, OutputOptionsMode outputOptionsMode = OutputOptionsMode.Normal);
         /// <summary>
         /// Specification used by the field computer for a module.
         /// </summary>

@@ -3,7 +3,7 @@ using System.Linq;
 using Ixrorio.Core.Matrix;
 using Ixrorio.Core.MatrixGeneration.Configuration;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration;
-using Ixrorio.Core.MatrixGeneration.MatrixProperties.TraitType;
+using static Ixrorio.Core.MatrixGeneration.MatrixProperties.TraitType;
 using Ixrorio.Core.Primitives;
 
 namespace Ixrorio.Core.MatrixGeneration

@@ -11,7 +11,6 @@ using Ixrorio.Metadata.PropertySources;
 using System.Collections.Generic;
 using System.Linq;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties;
-using Ixrorio.Metadata.MetaProperties.AttributeInterpreters;
 
 namespace Ixrorio.Core.MatrixGeneration
 {

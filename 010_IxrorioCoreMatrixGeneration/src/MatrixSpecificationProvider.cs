@@ -27,7 +27,7 @@ using Ixrorio.Core.Security;
 using Ixrorio.Metadata;
 using Ixrorio.Metadata.MetaFacilities;
 using Ixrorio.Metadata.MetaProperties;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 
 namespace Ixrorio.Core.MatrixGeneration
 {
@@ -232,7 +232,7 @@ namespace Ixrorio.Core.MatrixGeneration
         /// Call this API in the case of DataOutput tab, details. matrix, Fso Reports and Group Reports
         /// </summary>
         public MatrixReportSpecification GetSpecificationForReports(ActiveFso activeFso,
-            IMatrixGridCache matrixGridCache, OutputOptionsMode outputOptionsMode = OutputOptionsMode.None)
+            IMatrixGridCache matrixGridCache, OutputOptionsMode outputOptionsMode = OutputOptionsMode.Normal)
         {
             // Uses the signed-in user's id; the email path passes the email report id in this slot
             // instead.
@@ -340,7 +340,7 @@ namespace Ixrorio.Core.MatrixGeneration
             // The active FSO is built with Guid.Empty as its second value, and the email report id
             // takes the user-profile slot.
             return MatrixReportSpecification(new ActiveFso(fsoInstanceId, Guid.Empty), matrixGridCache, emailReportId,
-                OutputOptionsMode.RequestEmail);
+                OutputOptionsMode.EmailReport);
         }
 
         /// <summary>

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Meldemex.Core.Collections;
-using Meldemex.Core.MetaProperties;
 
 using Ixrorio.Core.Matrix;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties;
@@ -42,7 +41,7 @@ namespace Ixrorio.Core.MatrixGeneration
         {
             var definitionsArray = definitions.ToArray();
 
-            string[] attributeNames = { nameof(IMetaPropertyBase.OutputExpression),
+            string[] attributeNames = { nameof(IPropertyModel.OutputExpression),
                 "InheritedOutputExpression",
                 "PriorityInheritedOutputExpression" 
             };

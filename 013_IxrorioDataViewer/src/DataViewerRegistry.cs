@@ -10,7 +10,6 @@ using Meldemex.Ui.Core.MVVM;
 using Ixrorio.Core.Dsl;
 using Ixrorio.Core.Matrix;
 using Ixrorio.DataViewer.BootStrapping;
-using Ixrorio.DataViewer.Captions;
 using Ixrorio.DataViewer.Domain.Tracking;
 using Ixrorio.DataViewer.License;
 using Ixrorio.DataViewer.Menu;

@@ -8,7 +8,6 @@ using Meldemex.Core.Localization;
 using Meldemex.Ui.Core.AsyncTasks;
 using Meldemex.Ui.Core.MVVM;
 using DevExpress.Xpf.Core;
-using Ixrorio.DataViewer.Captions;
 using Ixrorio.DataViewer.License;
 using Ixrorio.DataViewer.Screens;
 using Ixrorio.DataViewer.Screens.Shell;

@@ -16,5 +16,14 @@ namespace Meldemex.Core.Extensions
                 Directory.CreateDirectory(folder);
             }
         }
+
+        /// <summary>
+        /// True when the error is a sharing or lock violation: another process holds the file open.
+        /// </summary>
+        public static bool IsFileBeingUsedByAnotherProcess(this IOException exception)
+        {
+            var errorCode = exception.HResult & 0xFFFF;
+            return errorCode == 32 || errorCode == 33;
+        }
     }
 }

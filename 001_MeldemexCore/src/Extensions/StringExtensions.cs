@@ -29,6 +29,19 @@ namespace Meldemex.Core.Extensions
 			return value == string.Empty;
 		}
 
+		public static bool IsNotEmpty(this string value)
+		{
+			return !value.IsEmpty();
+		}
+
+		/// <summary>
+		/// True when the text holds at least one HTML tag, e.g. "&lt;b&gt;" or "&lt;br/&gt;".
+		/// </summary>
+		public static bool IsHtml(this string value)
+		{
+			return value != null && Regex.IsMatch(value, @"</?[a-zA-Z][a-zA-Z0-9]*(\s[^<>]*)?/?>");
+		}
+
 		public static bool IsNullOrEmpty(this string value)
 		{
 			return string.IsNullOrEmpty(value);

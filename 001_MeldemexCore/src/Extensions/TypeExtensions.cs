@@ -38,5 +38,24 @@ namespace Meldemex.Core.Extensions
             return new[] { type }.Concat(type.GetInterfaces())
                 .Any(x => x.IsGenericType && x.GetGenericTypeDefinition() == interfaceTemplate);
         }
+
+        /// <summary>
+        /// True when the type derives from Enumeration&lt;T, TValue&gt;.
+        /// </summary>
+        public static bool IsEnumeration(this Type type)
+        {
+            for (var t = type; t != null; t = t.BaseType)
+                if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(Meldemex.Core.Enumeration.Enumeration<,>))
+                    return true;
+            return false;
+        }
+
+        /// <summary>
+        /// T for Nullable&lt;T&gt;, the type itself otherwise; null stays null (an untyped null).
+        /// </summary>
+        public static Type GetTypeOrUnderlyingNullableType(this Type type)
+        {
+            return type == null ? null : Nullable.GetUnderlyingType(type) ?? type;
+        }
     }
 }

@@ -4,6 +4,7 @@ namespace Meldemex.Core.Licensing.Flexera
 
 	using Contracts;
 	using VelriVia;
+	using ILicenseManager = VelriVia.ILicenseManager;
 	using Mapper;
 
 	#endregion

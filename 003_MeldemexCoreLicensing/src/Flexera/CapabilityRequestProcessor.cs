@@ -8,6 +8,7 @@ using Meldemex.Core.Licensing.Contracts;
 using Meldemex.Core.Localization;
 using Meldemex.Core.Mapper;
 using VelriVia;
+using ILicenseManager = VelriVia.ILicenseManager;
 using WebException = System.Net.WebException;
 
 namespace Meldemex.Core.Licensing.Flexera

@@ -12,7 +12,7 @@ namespace Meldemex.Core.Licensing.Flexera
     {
         #region Public Constructors
 
-        public DebugFlexeraLicensingFactory(ILicensingTrustedStorageLocationProvider trustedStorageLocationProvider,
+        public DebugFlexeraLicensingFactory(ITrustedStorageLocationProvider trustedStorageLocationProvider,
             ILicensingAssemblyInformationProvider licensingAssemblyInformationProvider,
             ISystemDriveSerialNumberProvider serialNumberProvider,
             IEnvironmentUserInfoProvider environmentUserInfoProvider,

@@ -13,11 +13,11 @@ namespace Meldemex.Core.Licensing.Flexera
     /// Builds licensing client instances and the per-user host id they are bound to; the host id
     /// has the form "user|HOSTID" or "user|HOSTID-SUFFIX".
     /// </summary>
-    public class FlexeraLicensingFactory : IFlexeraLicensingFactory
+    public class FlexeraLicensingFactory : IFlexeraLicensingFactory, IHostIdFactory
     {
         #region Protected Fields
 
-        protected readonly ILicensingTrustedStorageLocationProvider _trustedStorageLocationProvider;
+        protected readonly ITrustedStorageLocationProvider _trustedStorageLocationProvider;
         private readonly ILicensingAssemblyInformationProvider _licensingAssemblyInformationProvider;
         protected readonly ISystemDriveSerialNumberProvider _serialNumberProvider;
         protected readonly IEnvironmentUserInfoProvider _environmentUserInfoProvider;
@@ -40,7 +40,7 @@ namespace Meldemex.Core.Licensing.Flexera
 
         #region Public Constructors
 
-        public FlexeraLicensingFactory(ILicensingTrustedStorageLocationProvider trustedStorageLocationProvider,
+        public FlexeraLicensingFactory(ITrustedStorageLocationProvider trustedStorageLocationProvider,
             ILicensingAssemblyInformationProvider licensingAssemblyInformationProvider,
             ISystemDriveSerialNumberProvider serialNumberProvider,
             IEnvironmentUserInfoProvider environmentUserInfoProvider, IFactory<ParsedActivationId> parsedActivationIdFactory)

@@ -56,7 +56,7 @@ namespace Meldemex.Core.Licensing.Flexera
 
 			// Code-based, not text-based: only an InsufficientDataException carrying exactly this
 			// error code counts as an altered server response.
-			if (ex is InsufficientDataException idEx && idEx.ErrorCode == RequestDataInvalidErrorCode)
+			if (ex is InsufficientDataException idEx && idEx.Code == RequestDataInvalidErrorCode)
 			{
 				capabilityResponse = new AiExceptionCapabilityResponse(requestOptions, ex, AiExceptionCapabilityResponseType.LicenseServerResponseAltered, _localizedStrings["license_server_response_altered"]);
 				return true;

@@ -14,7 +14,7 @@ namespace Meldemex.Ui.Core.AsyncTasks
             this IAsyncTaskProcessor asyncTaskProcessor,
             IDoAsyncTasks doAsyncTasks,
             Action<TaskBuilder> build,
-            string content)
+            string content = null)
         {
             return asyncTaskProcessor.DoAsyncSequential(doAsyncTasks, build, NullAction.DoNothing, content);
         }

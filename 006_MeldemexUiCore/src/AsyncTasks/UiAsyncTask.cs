@@ -11,6 +11,7 @@ namespace Meldemex.Ui.Core.AsyncTasks
         Completed
     }
 
+#if UI_ASYNC_TASK_REPEAT // A repeat of AsyncTask: the built copy is AsyncTask.cs, which also has Execute (called by AsyncTaskProcessor).
     /// <summary>
     /// One step in a chain; State moves from Waiting through Processing to Completed, as driven by
     /// the processor.
@@ -52,4 +53,5 @@ namespace Meldemex.Ui.Core.AsyncTasks
 
         private AsyncTaskState _state;
     }
+#endif
 }

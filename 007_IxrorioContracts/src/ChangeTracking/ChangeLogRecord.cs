@@ -1,6 +1,5 @@
 using System;
 using Ixrorio.Core.Primitives;
-using Ixrorio.Core.Meta.Primitives;
 
 namespace Ixrorio.Contracts.ChangeTracking
 {

@@ -12,6 +12,7 @@ namespace Ixrorio.Core.Primitives
         InspectionHasLinkedSubInspections,
         ExceptionOccurred,
         InspectionHasLinkedMaintenance,
-        MaintenanceHasLinkedInspection
+        MaintenanceHasLinkedInspection,
+        UnknownRequestFailure
     }
 }

@@ -5,7 +5,6 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
     using System.Linq;
     using Ast;
     using Irony.Interpreter.Ast;
-    using Ixrorio.Core.Dsl.Interfaces;
 
     /// <summary>
     /// Collects the system fields an expression tree reads by walking it from the root. Only

@@ -20,7 +20,7 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
 				{typeof(NumberNode), node => Build((NumberNode)node)},
 				{typeof(DateNode), node => Build((DateNode)node)},
 				{typeof(BooleanNode), node => Build((BooleanNode)node)},
-				{typeof(NullNode), node => Build((NullNode)node)},
+				{typeof(NilNode), node => Build((NilNode)node)},
 				{typeof(BinaryExpressionNode), node => Build((BinaryExpressionNode)node)},
 				{typeof(UnaryExpressionNode), node => Build((UnaryExpressionNode)node)},
 				{typeof(TupleNode), node => Build((TupleNode)node)},
@@ -110,7 +110,7 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
 			return node.Value ? True : False;
 		}
 
-		private static string Build(NullNode node)
+		private static string Build(NilNode node)
 		{
 			// A null literal has no form in the engine syntax, so any expression that contains one
 			// builds to null.

@@ -1,6 +1,6 @@
 using Ixrorio.Core.Matrix;
 using Ixrorio.Core.Primitives;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 
 namespace Ixrorio.Core.MatrixGeneration.Configuration
 {

@@ -1,7 +1,6 @@
 using System;
 using Meldemex.Core.Queries;
 using Ixrorio.Contracts.Domain.InjectionPoint;
-using Ixrorio.Contracts.EventSourcing.Security;
 using Ixrorio.Contracts.Query.InjectionPoint;
 
 namespace Ixrorio.Core.MatrixGeneration.InjectionPoint

@@ -1,5 +1,6 @@
 using Ixrorio.Contracts.Metadata;
 using Ixrorio.Core.Primitives;
+using Ixrorio.Metadata;
 using Ixrorio.Metadata.MetaFacilities;
 using Ixrorio.Metadata.MetaProperties.SelectionExpansion;
 using Ixrorio.Metadata.MetaPropertyAttributes;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Meldemex.Core.Extensions;
-using Meldemex.Core.MetaProperties;
 
 using Ixrorio.Core.Matrix;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Meldemex.Core.Container.Scanning;
 using Ixrorio.Core.Primitives;
+using Ixrorio.Metadata.MetaParents.Installed;
 using Ixrorio.Metadata.MetaProperties;
 
 namespace Ixrorio.Metadata.MetaParents

@@ -6,6 +6,7 @@ using Meldemex.Core.Reflection;
 using Ixrorio.Core;
 using Ixrorio.Core.Primitives;
 using Ixrorio.Metadata.MetaParents;
+using Ixrorio.Metadata.MetaParents.Installed;
 using Ixrorio.Metadata.MetaProperties;
 using Ixrorio.Metadata.MetaProperties.Installed;
 

@@ -3,6 +3,8 @@ using Ixrorio.Metadata.SystemOptions.Framework;
 
 namespace Ixrorio.Metadata.SystemOptions
 {
+    using Domain = Ixrorio.Metadata.SystemOptions.Framework.Domain;
+
     public interface IDomainRepository : IEntityRepository<Domain>, IDeleteRepository,
         IBulkQueryableEntityRepository<Domain>, IBulkQueryableRepository<Domain>
     {

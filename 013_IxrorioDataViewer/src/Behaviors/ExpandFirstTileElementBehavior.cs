@@ -1,5 +1,4 @@
 using System.Windows;
-using Meldemex.Ui.Core.Extensions;
 using DevExpress.Xpf.LayoutControl;
 using DevExpress.Mvvm.UI.Interactivity;
 

@@ -1,6 +1,5 @@
 using Meldemex.Core.Licensing.Contracts;
 using Meldemex.Core.Serialization;
-using SecurityException = Meldemex.Core.Licensing.Ui.Exceptions.SecurityException;
 
 namespace Ixrorio.DataViewer.License
 {

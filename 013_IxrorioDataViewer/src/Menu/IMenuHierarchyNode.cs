@@ -1,9 +1,7 @@
-using Meldemex.Core.MVVM.MenuItemManager;
 using Caliburn.Micro;
 using Meldemex.Core.Licensing.Contracts;
 using Meldemex.Ui.Core.Controls.Buttons;
 using Meldemex.Ui.Core.MVVM;
-using Ixrorio.DataViewer.Licensing;
 using Ixrorio.DataViewer.Menu.Builders;
 using Ixrorio.DataViewer.Menu.Configuration;
 using Ixrorio.DataViewer.Screens.Shell;

@@ -1,4 +1,3 @@
-using Meldemex.Core.MVVM.MenuItemManager;
 using Meldemex.Ui.Core.Controls.Buttons;
 
 namespace Ixrorio.DataViewer.Menu

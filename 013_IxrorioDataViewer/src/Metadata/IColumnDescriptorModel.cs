@@ -3,9 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using Ixrorio.Contracts.Domain.FieldComputer;
 using Ixrorio.Core.PickLists;
 using Ixrorio.DataViewer.Screens.Viewer;
-using Ixrorio.Core.PickLists.Builders;
 using Ixrorio.Core.Primitives;
-using Ixrorio.DataViewer.Core.Dsl.Visitors;
 using Ixrorio.DataViewer.Ui.Core;
 
 namespace Ixrorio.DataViewer.Metadata

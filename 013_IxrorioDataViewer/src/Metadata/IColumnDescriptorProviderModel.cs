@@ -1,5 +1,4 @@
 using Ixrorio.DataViewer.Screens.Viewer;
-using Ixrorio.Core.PickLists.Builders;
 using Ixrorio.Core.Primitives;
 
 namespace Ixrorio.DataViewer.Metadata

@@ -1,5 +1,4 @@
 using System.Collections.Concurrent;
-using Ixrorio.Core.PickLists.Builders;
 using Ixrorio.Core.Primitives;
 
 namespace Ixrorio.DataViewer.Metadata

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Linq.Expressions;
 using Meldemex.Core.ProxyGeneration;
 using Meldemex.Core.Reflection;

@@ -1,7 +1,5 @@
 using System;
-using Ixrorio.Core.Json;
 using Ixrorio.Core.Primitives;
-using Ixrorio.Core.Utilities.Matrix;
  
 namespace Ixrorio.Contracts.Domain.DataModificationUtility
 {

@@ -1,4 +1,3 @@
-using Ixrorio.Contracts.Domain.DatabaseMaintenance.Models;
 using Ixrorio.Core;
 
 namespace Ixrorio.Contracts.Domain.DatabaseMaintenance

@@ -1,7 +1,7 @@
 namespace Ixrorio.Contracts.Domain.FieldComputer
 {
     /// <summary>
-    /// Values are implicit, 0 to 2, as the trailing comments show. Inserting a member before the
+    /// Values are implicit, 0 to 3, as the trailing comments show. Inserting a member before the
     /// end renumbers those after it.
     /// </summary>
     public enum FieldComputerReceiveSurveyAssignment
@@ -10,6 +10,8 @@ namespace Ixrorio.Contracts.Domain.FieldComputer
 
         AutomaticAssignment, // 1
 
-        ManualAssignment // 2
+        ManualAssignment, // 2
+
+        UseRecorded // 3
     }
 }

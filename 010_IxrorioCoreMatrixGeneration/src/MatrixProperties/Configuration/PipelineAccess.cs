@@ -6,7 +6,7 @@ using Meldemex.Core.Container;
 using Ixrorio.Core.Matrix;
 using Ixrorio.Core.Security;
 using Ixrorio.Metadata.Hierarchy;
-using Ixrorio.Metadata.Lanretec;
+using static Ixrorio.Metadata.Lanretec;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration
 {

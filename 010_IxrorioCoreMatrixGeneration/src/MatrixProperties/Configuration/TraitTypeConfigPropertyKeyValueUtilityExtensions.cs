@@ -1,7 +1,5 @@
 using System.Linq;
 using Meldemex.Core.Container;
-using Meldemex.Core.Languages;
-using Ixrorio.Contracts.DataLibrary;
 using Ixrorio.Core.Matrix;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.Background;
@@ -9,7 +7,6 @@ using Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.Fore
 using Ixrorio.Core.Primitives;
 using Ixrorio.Metadata;
 using Ixrorio.Metadata.MetaProperties.Installed;
-using Ixrorio.Metadata.Names.Routing;
 using Ixrorio.Metadata.SystemOptions;
 using Ixrorio.Metadata.SystemOptions.Options.Security;
 

@@ -3,7 +3,7 @@ using Meldemex.Core.Localization;
 using Ixrorio.Contracts.Metadata.Memo;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration;
 using Ixrorio.Metadata;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 using System;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions

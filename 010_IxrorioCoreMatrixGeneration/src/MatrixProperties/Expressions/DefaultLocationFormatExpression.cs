@@ -2,7 +2,7 @@ using Meldemex.Core.Container;
 using Meldemex.Core.Extensions;
 using Meldemex.Core.Localization;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 using System.Collections.Generic;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions

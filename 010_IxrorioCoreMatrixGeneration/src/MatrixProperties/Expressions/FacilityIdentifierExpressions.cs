@@ -1,7 +1,7 @@
 using Meldemex.Core.Container;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration;
 using Ixrorio.Metadata;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 using System;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions

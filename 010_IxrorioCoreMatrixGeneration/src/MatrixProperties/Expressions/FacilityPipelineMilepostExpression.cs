@@ -3,7 +3,7 @@ using System.Linq;
 using Meldemex.Core.Container;
 using Ixrorio.Core.Matrix;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
 {

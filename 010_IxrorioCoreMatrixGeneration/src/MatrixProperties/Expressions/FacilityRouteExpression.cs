@@ -1,6 +1,6 @@
 using Meldemex.Core.Container;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 using System;
 using System.Collections.Generic;
 

@@ -6,7 +6,7 @@ using Ixrorio.Core.Primitives;
 using Ixrorio.Core.Matrix;
 using Ixrorio.Metadata.MetaParents;
 using Ixrorio.Metadata.MetaProperties.Installed;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 using Ixrorio.Metadata.MetaProperties;
 using Ixrorio.Contracts.Domain.ContinuousSurveys;
 using Ixrorio.Contracts.Query.Mileposts.Results;

@@ -5,7 +5,6 @@ using Meldemex.Core.Container;
 using Meldemex.Core.Extensions;
 using Meldemex.Core.Helpers;
 using Meldemex.Core.Serialization;
-using Meldemex.Core.SysExtensions;
 using Ixrorio.Contracts.Query.Filters.Primitives;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.PickList;

@@ -2,7 +2,6 @@ using Meldemex.Core.Container;
 using Ixrorio.Core.Matrix;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration;
 using Ixrorio.Core.Primitives;
-using Ixrorio.Core.UiInput.CustomControls.Complex.MatrixDropdown;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
 {

@@ -3,7 +3,7 @@ using Meldemex.Core.Container;
 using Ixrorio.Contracts.Query.Mileposts.Results;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration;
 using Ixrorio.Metadata.MetaProperties.CodeInstalled.Mileposts;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
 {

@@ -4,7 +4,7 @@ using Meldemex.Core.Services;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration;
 using Ixrorio.Metadata;
 using Ixrorio.Metadata.MetaScheduling;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 using Ixrorio.Metadata.Series;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions

@@ -5,7 +5,7 @@ using Meldemex.Core.Services;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration;
 using Ixrorio.Core.Matrix;
 using Ixrorio.Metadata.MetaScheduling;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
 {

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Meldemex.Core.Container;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
 {

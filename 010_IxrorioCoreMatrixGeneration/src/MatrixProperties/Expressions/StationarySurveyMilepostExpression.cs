@@ -1,15 +1,12 @@
 using Meldemex.Core.Container;
 using Ixrorio.Core.Matrix;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration;
-using Ixrorio.Contracts.Domain.Pipelines;
-using Ixrorio.Contracts.InputMilepost;
 using Ixrorio.Contracts.Query;
 using System;
 using Ixrorio.Metadata;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 using Ixrorio.Metadata.MetaProperties.CodeInstalled.Mileposts;
 using Ixrorio.Core.Primitives;
-using Ixrorio.Metadata.MetaProperties.Persisted;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
 {

@@ -8,7 +8,7 @@ using Ixrorio.Core.Primitives;
 using Ixrorio.Core.SubTables;
 using Ixrorio.Metadata;
 using Ixrorio.Metadata.MetaScheduling;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 using Meldemex.Core.Extensions;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration;
 

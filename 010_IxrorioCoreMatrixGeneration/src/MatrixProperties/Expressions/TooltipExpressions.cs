@@ -5,8 +5,6 @@ using Ixrorio.Contracts.Domain.PropertySources.Results;
 using Ixrorio.Core.Primitives;
 using Ixrorio.Metadata;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration;
-using Ixrorio.Core.UserControls;
-using Ixrorio.Core.Utilities.Converters;
 using Meldemex.Core.Extensions;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions

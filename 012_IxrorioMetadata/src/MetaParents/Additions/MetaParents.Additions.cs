@@ -1,6 +1,7 @@
 using Meldemex.Core;
 using Castle.Core;
 using System;
+using Ixrorio.Metadata.MetaParents.Installed;
 namespace Ixrorio.Metadata.MetaParents.Additions
 {
     /// <summary>

@@ -11,11 +11,12 @@ using Ixrorio.Core.SystemOptions;
 using Ixrorio.Metadata.SystemOptions;
 
 using Ixrorio.Contracts.Domain.SystemOptions.Primatives;
-using Hierarchy = Ixrorio.Metadata.SystemOptions.Options.Hierarchy;
 using static Ixrorio.Core.SystemOptions.SystemOptionsProviderExtensions;
 
 namespace Ixrorio.Metadata.SystemOptions.Framework
 {
+	using Hierarchy = Ixrorio.Metadata.SystemOptions.Options.Hierarchy;
+
 	/// <summary>
 	/// Each property creates a fresh options provider and reads the global value, so changes show
 	/// up on the next read and nothing is cached.

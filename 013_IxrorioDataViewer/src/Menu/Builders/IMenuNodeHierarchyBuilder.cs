@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Meldemex.Core.Container;
-using Meldemex.Core.MVVM.MenuItemManager;
 using Meldemex.Ui.Core.Controls.Buttons;
 
 namespace Ixrorio.DataViewer.Menu.Builders

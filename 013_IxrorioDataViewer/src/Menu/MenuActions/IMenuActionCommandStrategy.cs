@@ -1,5 +1,4 @@
 using Meldemex.Core.Container;
-using Meldemex.Core.MVVM.MenuItemManager;
 using Meldemex.Ui.Core.Controls.Buttons;
 using Meldemex.Ui.Core.MVVM;
 using Ixrorio.DataViewer.Screens.Shell;

@@ -9,9 +9,8 @@ namespace Ixrorio.DataViewer.Metadata.Dsl
     using Contracts.Query.Filters.Primitives;
     using Core;
     using Core.Dsl;
-    using Core.Matrix;
-    using Core.Primitives;
-    using DataViewer.MetaProperties.ColumnDescriptors;
+    using Ixrorio.Core.Matrix;
+    using Ixrorio.Core.Primitives;
 
     public class ExpressionContext : IExpressionContext
     {

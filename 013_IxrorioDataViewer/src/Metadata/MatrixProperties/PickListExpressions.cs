@@ -10,15 +10,15 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties
     using Caliburn.Micro;
     using Contracts.Query.Filters.Primitives;
     using Core;
-    using Core.Matrix;
-    using Core.PickLists;
-    using Core.Primitives;
+    using Ixrorio.Core.Matrix;
+    using Ixrorio.Core.PickLists;
+    using Ixrorio.Core.Primitives;
     using DataViewer.Metadata.MatrixProperties.Configuration;
     using DataViewer.Metadata.MatrixProperties.Expressions.Strategies.PickList;
     using DataViewer.Metadata.MetaProperties;
     using DataViewer.Metadata.MetaProperties.Types;
     using DataViewer.Ui.Core.Matrix;
-    using IMatrix = Core.Matrix.IMatrix;
+    using IMatrix = Ixrorio.Core.Matrix.IMatrix;
 
     public static class PickListExpressions
     {

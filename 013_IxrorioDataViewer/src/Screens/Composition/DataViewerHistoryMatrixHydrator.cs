@@ -4,7 +4,6 @@ using System.Linq;
 using Ixrorio.Core;
 using Ixrorio.Core.Matrix;
 using Ixrorio.Core.Primitives;
-using Ixrorio.DataViewer.Ui.Core.Facades;
 using Ixrorio.DataViewer.Ui.Core.Matrix;
 using Ixrorio.Core.Scope;
 using Meldemex.Core.Primitives;

@@ -7,7 +7,6 @@ using Ixrorio.Core;
 using Ixrorio.Core.Matrix;
 using Ixrorio.Core.Primitives;
 using DevExpress.Xpf.Grid;
-using Ixrorio.DataViewer.Metadata.Dsl.DslVariableStrategies.Environment.MetaProperties;
 
 namespace Ixrorio.DataViewer.Screens.Composition
 {

@@ -1,7 +1,6 @@
 using System.Linq;
 using Meldemex.Core.Extensions;
 using Meldemex.Core.Localization;
-using Ixrorio.DataViewer.ExtensionMethods;
 using Ixrorio.DataViewer.Metadata;
 using Ixrorio.DataViewer.Screens.Composition.Containers;
 using Ixrorio.DataViewer.Screens.Viewer;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Controls;
-using Meldemex.Core.MVVM.MenuItemManager;
 using Meldemex.Ui.Core.AsyncTasks;
 using Meldemex.Ui.Core.Controls.Buttons;
 using Meldemex.Ui.Core.MVVM;

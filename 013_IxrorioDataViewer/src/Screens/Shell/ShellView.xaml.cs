@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using Ixrorio.DataViewer.Ui.Core.Helpers;
-using Ixrorio.DataViewer.Ui.Core.Screens;
 
 namespace Ixrorio.DataViewer.Screens.Shell
 {

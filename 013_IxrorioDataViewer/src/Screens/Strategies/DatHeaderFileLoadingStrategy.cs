@@ -7,7 +7,6 @@ using Ixrorio.Contracts.DataViewer;
 using Ixrorio.Contracts.Domain.FieldComputer;
 using Ixrorio.Contracts.Metadata.MetaProperties.Types;
 using Ixrorio.Contracts.Query.Filters.Primitives;
-using Ixrorio.Contracts.Query.Projections.Primitives;
 using Ixrorio.Core;
 using Ixrorio.Core.Extensions;
 using Ixrorio.Core.Primitives;
@@ -16,7 +15,6 @@ using Ixrorio.DataViewer.Metadata.MetaProperties;
 using Ixrorio.DataViewer.Screens.Viewer;
 using Ixrorio.DataViewer.Screens.Viewer.Controllers;
 using Ixrorio.Core.PickLists;
-using Ixrorio.Core.Query.Projections;
 
 namespace Ixrorio.DataViewer.Screens.Strategies
 {

@@ -1,5 +1,4 @@
 using Ixrorio.DataViewer.Metadata;
-using Ixrorio.DataViewer.Metadata.Dsl.DslVariableStrategies.Environment.MetaProperties;
 using Ixrorio.Core.Matrix;
 
 namespace Ixrorio.DataViewer.Screens.Strategies

@@ -16,7 +16,6 @@ using Caliburn.Micro;
 using Ixrorio.Core.Matrix;
 using Ixrorio.Core.Primitives;
 using Ixrorio.DataViewer.Metadata;
-using Ixrorio.DataViewer.Metadata.CollectionDescriptorProviders;
 using Ixrorio.DataViewer.Metadata.MatrixProperties;
 using Ixrorio.DataViewer.Screens.Composition;
 using Ixrorio.DataViewer.Screens.Controls.Grid;

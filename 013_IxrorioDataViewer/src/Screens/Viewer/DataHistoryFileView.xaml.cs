@@ -1,5 +1,4 @@
 using Ai.Wpf.Charting.Utils;
-using Ixrorio.DataViewer.Core.Core;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -16,26 +16,17 @@ using DevExpress.Mvvm;
 using Ixrorio.Contracts.DataViewer;
 using Ixrorio.Contracts.Domain.FieldComputer;
 using Ixrorio.Contracts.Metadata;
-using Ixrorio.Contracts.Views;
-using Ixrorio.Core.Domain.Services.Validators;
 using Ixrorio.Core.Matrix;
 using Ixrorio.Core.Primitives;
 using Ixrorio.DataViewer.Domain;
 using Ixrorio.DataViewer.FileIO;
 using Ixrorio.DataViewer.Metadata;
-using Ixrorio.DataViewer.Metadata.PublicApi;
 using Ixrorio.DataViewer.Screens.Coordinators;
-using Ixrorio.DataViewer.Ui.Controls.Databinding;
 using Ixrorio.DataViewer.Ui.Controls.Input;
 using Ixrorio.DataViewer.Ui.Controls.Input.Builder;
 using Ixrorio.DataViewer.Ui.Controls.Input.Builder.Strategies;
-using Ixrorio.DataViewer.Ui.Controls.Tables.Builder.CellTemplateSelector;
-using Ixrorio.DataViewer.Ui.Controls.Tables.Services;
 using Ixrorio.DataViewer.Ui.Core.Controls;
-using Ixrorio.DataViewer.Ui.Core.Controls.Input.Builder.Stratgies;
 using Ixrorio.DataViewer.Ui.Core.Mvvm;
-using Ixrorio.DataViewer.Ui.Mvvm.Domain.Model;
-using Ixrorio.DataViewer.Ui.Validation;
 using DelegateCommand = DevExpress.Mvvm.DelegateCommand;
 
 namespace Ixrorio.DataViewer.Screens.Viewer

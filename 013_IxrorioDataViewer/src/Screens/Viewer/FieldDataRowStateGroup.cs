@@ -1,5 +1,4 @@
 using DevExpress.Xpf.Grid;
-using FrameMaintenanceCounts = System.Collections.Generic.IDictionary<Ixrorio.Contracts.Domain.FieldComputer.FrameMaintenanceStatus, int>;
 using Ixrorio.Core.Matrix;
 
 namespace Ixrorio.DataViewer.Screens.Viewer

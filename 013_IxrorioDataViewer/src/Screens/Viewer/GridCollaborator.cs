@@ -4,36 +4,19 @@ using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Meldemex.Core.Container;
-using Meldemex.Core.Dsl;
 using Meldemex.Core.Extensions;
 using Meldemex.Core.Helpers;
 using Meldemex.Core.Localization;
-using Meldemex.Ui.Core.Common;
-using Meldemex.Ui.Core.Dialogs;
 using Meldemex.Ui.Core.MVVM;
-using Meldemex.Ui.Core.Xceed.Extensions;
 using Caliburn.Micro;
-using Ixrorio.Core.Macro;
-using Ixrorio.DataViewer.Composition;
-using Ixrorio.DataViewer.Dialogs;
 using Ixrorio.DataViewer.Domain;
-using Ixrorio.DataViewer.Lafoto;
-using Ixrorio.DataViewer.Matrix;
 using Ixrorio.DataViewer.Metadata;
 using Ixrorio.DataViewer.Metadata.MatrixProperties;
-using Ixrorio.DataViewer.Ramzor;
-using Ixrorio.DataViewer.Schema;
 using Ixrorio.DataViewer.Screens.Composition;
 using Ixrorio.DataViewer.Screens.Coordinators;
 using Ixrorio.DataViewer.Screens.Viewer.Validation;
-using Ixrorio.DataViewer.Term;
-using Ixrorio.DataViewer.Utilities;
-using Ixrorio.DataViewer.Windows.Ui.Workers;
-using Ixrorio.Contracts.Job;
 using Ixrorio.Core.Matrix;
 using Ixrorio.Core.Primitives;
-using Ixrorio.DataViewer.Ui.Core.Workers;
-using Ixrorio.Core.Metadata;
 
 namespace Ixrorio.DataViewer.Screens.Viewer
 {

@@ -10,7 +10,6 @@ using Ixrorio.DataViewer.Screens.Controls.Grid;
 using Ixrorio.DataViewer.Screens.Strategies;
 using Ixrorio.Core.Matrix;
 using Ixrorio.Core.Primitives;
-using Ixrorio.DataViewer.Licensing;
 
 namespace Ixrorio.DataViewer.Screens.Viewer
 {

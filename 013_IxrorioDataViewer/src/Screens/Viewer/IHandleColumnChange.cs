@@ -1,6 +1,5 @@
 using Meldemex.Core.Licensing.Contracts;
 using Ixrorio.Core.Matrix;
-using Ixrorio.DataViewer.Licensing;
 
 namespace Ixrorio.DataViewer.Screens.Viewer
 {

@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using Meldemex.Ui.Core.Common;
 using Meldemex.Ui.Core.MVVM;
-using Ixrorio.DataViewer.Ui.Core.Screens.Viewer;
 
 namespace Ixrorio.DataViewer.Screens.Viewer
 {

@@ -4,8 +4,6 @@ using System.Windows.Threading;
 using DevExpress.Xpf.Grid;
 using Ixrorio.DataViewer.Screens.Composition;
 using Ixrorio.DataViewer.Ui.Controls.Common;
-using Ixrorio.DataViewer.Ui.Controls.Matrix;
-using Ixrorio.DataViewer.Ui.Core.Screens.Viewer;
 
 namespace Ixrorio.DataViewer.Screens.Viewer
 {

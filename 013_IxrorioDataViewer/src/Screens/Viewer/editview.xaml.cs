@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Markup;
-using Meldemex.Ui.Core.Xceed.Extensions;
 using Meldemex.Ui.Core.MVVM;
 
 namespace Ixrorio.DataViewer.Screens.Viewer

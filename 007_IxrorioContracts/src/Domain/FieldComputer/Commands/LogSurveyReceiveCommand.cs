@@ -1,4 +1,3 @@
-using Ixrorio.Contracts.Domain.DataProcessingJob;
 
 namespace Ixrorio.Contracts.Domain.FieldComputer.Commands
 {

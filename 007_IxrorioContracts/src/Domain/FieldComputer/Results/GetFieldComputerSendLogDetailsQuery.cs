@@ -1,5 +1,4 @@
 using System;
-using Ixrorio.Contracts.Query.Core;
 
 namespace Ixrorio.Contracts.Domain.FieldComputer.Results
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Runtime.Serialization;
-using Meldemex.Core.Contracts;
 using Newtonsoft.Json;
 
 namespace Ixrorio.Contracts.Domain.MobileSurvey.Incoming

@@ -1,4 +1,3 @@
-using Meldemex.Core.Contracts;
 using Ixrorio.Core.Primitives;
 using Newtonsoft.Json;
 

@@ -1,5 +1,4 @@
 using Ixrorio.Core.Primitives;
-using Meldemex.Core.Contracts;
 using Newtonsoft.Json;
 
 namespace Ixrorio.Contracts.Domain.MobileSurvey.Outgoing

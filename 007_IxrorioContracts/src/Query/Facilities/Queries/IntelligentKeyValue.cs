@@ -1,5 +1,4 @@
 using System;
-using Meldemex.Core.Domain;
 using Ixrorio.Core.Primitives;
 
 namespace Ixrorio.Contracts.Query.Facilities.Queries

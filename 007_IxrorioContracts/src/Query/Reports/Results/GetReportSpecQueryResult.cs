@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Ixrorio.Contracts.DataOutput;
 using Ixrorio.Contracts.Domain.Themes.Layout;
-using Ixrorio.Contracts.Persistence.Reports.Themes;
 using Ixrorio.Contracts.Query.Filters.Primitives;
 using Ixrorio.Contracts.Specification;
 using Ixrorio.Contracts.Specification.OutputSpecification.Primitives;

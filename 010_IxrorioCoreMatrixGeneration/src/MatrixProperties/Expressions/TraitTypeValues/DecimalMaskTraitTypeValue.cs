@@ -6,7 +6,7 @@ using Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration;
 using Ixrorio.Core.Primitives;
 using Ixrorio.Metadata;
 using Ixrorio.Metadata.MetaProperties.Installed;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.TraitTypeValues
 {

@@ -1,4 +1,5 @@
 using Ixrorio.Contracts.Domain.Security.Primitives;
+using Ixrorio.Core.Security;
 
 namespace Ixrorio.Metadata.Security.Menu.Visitors
 {

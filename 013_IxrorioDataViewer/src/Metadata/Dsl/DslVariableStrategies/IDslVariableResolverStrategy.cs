@@ -1,6 +1,5 @@
 using Meldemex.Core.Container;
 using System;
-using Foundation = Ixrorio.DataViewer.Metadata.Dsl.DslVariableStrategies.Environment.MetaProperties;
 
 namespace Ixrorio.DataViewer.Metadata.Dsl.DslVariableStrategies
 {

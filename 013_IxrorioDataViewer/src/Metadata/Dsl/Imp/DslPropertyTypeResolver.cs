@@ -3,8 +3,7 @@ namespace Ixrorio.DataViewer.Metadata.Dsl.Imp
     using System;
     using Core.Dsl;
     using Core.Dsl.ExpressionBuilding;
-    using Core.Primitives;
-    using DataViewer.MetaProperties.ColumnDescriptors;
+    using Ixrorio.Core.Primitives;
     using DataViewer.Screens.Viewer;
 
     public class DslPropertyTypeResolver : IDslPropertyTypeResolver

@@ -2,8 +2,8 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties.Configuration
 {
     using System;
     using Meldemex.Core.Container;
-    using Core.Matrix;
-    using Core.Primitives;
+    using Ixrorio.Core.Matrix;
+    using Ixrorio.Core.Primitives;
     using Ui.Core.Matrix;
 
     public static class ExpressionContainerExtensions

@@ -1,6 +1,6 @@
 namespace Ixrorio.DataViewer.Metadata.MatrixProperties.Configuration
 {
-    using Core.Primitives;
+    using Ixrorio.Core.Primitives;
 
     public static class MatrixPropertyTraitExtensions
     {

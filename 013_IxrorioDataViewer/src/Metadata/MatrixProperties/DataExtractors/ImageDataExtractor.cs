@@ -22,7 +22,7 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties.DataExtractors
 
         public string ExtractReading(
             FieldComputerPromptData reading,
-            Core.Primitives.MetaPropertyKey mpk,
+            Ixrorio.Core.Primitives.MetaPropertyKey mpk,
             FieldComputerFrame frame = null)
         {
             // No value, "0" or an empty value shows as no images rather than a count of zero.

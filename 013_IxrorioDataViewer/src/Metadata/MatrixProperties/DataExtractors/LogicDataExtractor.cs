@@ -11,7 +11,7 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties.DataExtractors
 
         public string ExtractReading(
             FieldComputerPromptData reading,
-           Core.Primitives.MetaPropertyKey mpk, 
+           Ixrorio.Core.Primitives.MetaPropertyKey mpk, 
            FieldComputerFrame frame = null)
         {
             if (string.IsNullOrEmpty(reading.Value))

@@ -29,7 +29,7 @@ namespace Ixrorio.DataViewer.Screens.Composition.Containers
         /// <param name="column">The column.</param>
         /// <param name="disableHeaderWrapping">if set to <c>true</c> [disable header wrapping].</param>
         /// <returns></returns>
-        public GridColumn Create(Core.Primitives.MatrixProperty column, bool disableHeaderWrapping)
+        public GridColumn Create(Ixrorio.Core.Primitives.MatrixProperty column, bool disableHeaderWrapping)
         {
             // Header and HeaderTemplate are mutually exclusive: with wrapping disabled the plain
             // caption string is used, otherwise the caption is rendered by a wrapping TextBlock

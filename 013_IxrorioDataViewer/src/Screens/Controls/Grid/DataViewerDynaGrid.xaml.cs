@@ -1,5 +1,4 @@
 using Meldemex.Core.Extensions;
-using Meldemex.Core.LicensingUi.Controls;
 using Meldemex.Ui.Core;
 using DevExpress.Data;
 using DevExpress.Mvvm.UI.Interactivity;
@@ -8,7 +7,6 @@ using DevExpress.Xpf.Core;
 using DevExpress.Xpf.Grid;
 using Ixrorio.Core.Primitives;
 using Ixrorio.DataViewer.Screens.Viewer;
-using static Ixrorio.DataViewer.Screens.Controls.Grid.DataViewerDynaGridViewModel;
 
 namespace Ixrorio.DataViewer.Screens.Controls.Grid
 {

@@ -3,8 +3,6 @@ using Meldemex.Ui.Core.Controls.Buttons;
 using DevExpress.Mvvm;
 using DevExpress.Xpf.Bars;
 using DevExpress.Xpf.Grid;
-using Ixrorio.Contracts.Presentation;
-using Ixrorio.Contracts.Presentation.Grid;
 using Ixrorio.DataViewer.Screens.Composition;
 using Ixrorio.DataViewer.Screens.Viewer;
 using Ixrorio.Core;

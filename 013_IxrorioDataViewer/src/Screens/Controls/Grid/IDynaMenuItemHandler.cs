@@ -1,4 +1,3 @@
-using Ixrorio.DataViewer.Ui.Controls.Grid.Constructs;
 
 namespace Ixrorio.DataViewer.Screens.Controls.Grid
 {

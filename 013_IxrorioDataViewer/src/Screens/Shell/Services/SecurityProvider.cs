@@ -1,6 +1,5 @@
 using Meldemex.Core.Commands;
 using Meldemex.Core.Queries;
-using Ixrorio.DataViewer.Core.Security;
 
 namespace Ixrorio.DataViewer.Screens.Shell.Services
 {

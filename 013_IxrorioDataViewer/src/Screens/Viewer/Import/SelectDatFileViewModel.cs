@@ -10,8 +10,6 @@ using Ixrorio.Core;
 using Ixrorio.DataViewer.BootStrapping;
 using Ixrorio.DataViewer.FileIO;
 using Ixrorio.DataViewer.FileIO.HeaderFile;
-using Ixrorio.DataViewer.FileIO.TestFileTrait;
-using Ixrorio.DataViewer.FileIO.TestFileTrait.TestFileTraitNaming;
 using Ixrorio.DataViewer.Screens.Strategies;
 using Ixrorio.DataViewer.Screens.Viewer.Controllers;
 using System;

@@ -8,7 +8,6 @@ using Ixrorio.Core.Matrix;
 using Ixrorio.Core.Primitives;
 using Ixrorio.Core.Validations;
 using Ixrorio.DataViewer.Metadata;
-using Ixrorio.DataViewer.Metadata.FileSystem;
 using Ixrorio.DataViewer.Metadata.MatrixProperties;
 using Ixrorio.DataViewer.Screens.Coordinators;
 using Ixrorio.DataViewer.Ui.Core.Matrix;

@@ -1,6 +1,5 @@
 using Meldemex.Core.Container;
 using Meldemex.Core.Extensions;
-using Meldemex.Ui.Core.Extensions;
 using DevExpress.Xpf.Editors;
 using Ixrorio.Contracts.Specification.OutputSpecification.Primitives.DynaForm;
 using Ixrorio.Core.Matrix;

@@ -84,7 +84,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList
             }
         }
 
-        public IEnumerable<Core.PickLists.PickListItem> SelectedItemsSource
+        public IEnumerable<Ixrorio.Core.PickLists.PickListItem> SelectedItemsSource
         {
             get
             {
@@ -96,7 +96,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList
             }
         }
 
-        public Core.PickLists.PickListDefinition Definition
+        public Ixrorio.Core.PickLists.PickListDefinition Definition
         {
             get
             {
@@ -151,7 +151,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList
         /// Only this builder carries ValuesWhenSelecting over. The other item kinds have no such
         /// property.
         /// </summary>
-        private Primitives.MultiColumnPickListItemViewModel BuildSeriesPickListItem(Core.PickLists.PickListDisplayFormatter pickListDisplayFormatter, Core.PickLists.PickListItem pickListItem)
+        private Primitives.MultiColumnPickListItemViewModel BuildSeriesPickListItem(Ixrorio.Core.PickLists.PickListDisplayFormatter pickListDisplayFormatter, Ixrorio.Core.PickLists.PickListItem pickListItem)
         {
             return new Primitives.MultiColumnPickListItemViewModel(pickListDisplayFormatter)
             {
@@ -164,7 +164,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList
             };
         }
 
-        private Primitives.MultiPickListListBoxItemViewModel BuildMultiPickListItem(Core.PickLists.PickListDisplayFormatter pickListDisplayFormatter, Core.PickLists.PickListItem pickListItem)
+        private Primitives.MultiPickListListBoxItemViewModel BuildMultiPickListItem(Ixrorio.Core.PickLists.PickListDisplayFormatter pickListDisplayFormatter, Ixrorio.Core.PickLists.PickListItem pickListItem)
         {
             return new Primitives.MultiPickListListBoxItemViewModel(pickListDisplayFormatter)
             {
@@ -176,7 +176,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList
             };
         }
 
-        private Primitives.SinglePickListItemViewModel BuildSinglePickListItem(Core.PickLists.PickListDisplayFormatter pickListDisplayFormatter, Core.PickLists.PickListItem pickListItem)
+        private Primitives.SinglePickListItemViewModel BuildSinglePickListItem(Ixrorio.Core.PickLists.PickListDisplayFormatter pickListDisplayFormatter, Ixrorio.Core.PickLists.PickListItem pickListItem)
         {
             return new Primitives.SinglePickListItemViewModel(pickListDisplayFormatter)
             {

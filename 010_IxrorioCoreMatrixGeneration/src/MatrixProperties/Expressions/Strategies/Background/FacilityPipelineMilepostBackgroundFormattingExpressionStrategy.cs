@@ -10,7 +10,7 @@ using Ixrorio.Metadata.MetaProperties;
 using Ixrorio.Metadata.MetaProperties.CodeInstalled.Mileposts;
 using Ixrorio.Metadata.MetaProperties.Installed;
 using Ixrorio.Metadata.Series;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.Background

@@ -10,7 +10,7 @@ using Ixrorio.Metadata;
 using Ixrorio.Metadata.MetaFacilities;
 using Ixrorio.Metadata.MetaFacilities.Installed;
 using Ixrorio.Metadata.MetaProperties.Installed;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.PickList
 {

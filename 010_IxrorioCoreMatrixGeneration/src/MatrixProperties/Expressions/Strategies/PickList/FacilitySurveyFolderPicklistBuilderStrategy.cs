@@ -1,10 +1,9 @@
 using System.Linq;
 using Meldemex.Core.Container;
-using Ixrorio.Contracts.WalkMatrix;
 using Ixrorio.Core.PickLists;
 using Ixrorio.Core.Primitives;
 using Ixrorio.Metadata.FacilitySurvey;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.PickList
 {

@@ -9,7 +9,7 @@ using Ixrorio.Contracts.Query.Filters.Primitives;
 using Ixrorio.Core.PickLists;
 using Ixrorio.Core.Primitives;
 using Ixrorio.Metadata.MetaProperties;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.PickList
 {

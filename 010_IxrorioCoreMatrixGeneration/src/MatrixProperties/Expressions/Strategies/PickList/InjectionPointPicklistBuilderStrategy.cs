@@ -5,7 +5,7 @@ using Ixrorio.Contracts.Domain.InjectionPoint;
 using Ixrorio.Core.PickLists;
 using Ixrorio.Core.Primitives;
 using Ixrorio.Metadata.MetaProperties;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.PickList
 {

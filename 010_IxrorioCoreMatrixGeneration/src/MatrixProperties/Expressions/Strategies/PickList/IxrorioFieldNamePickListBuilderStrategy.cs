@@ -4,7 +4,7 @@ using Meldemex.Core.Container;
 using Ixrorio.Core.PickLists;
 using Ixrorio.Core.Primitives;
 using Ixrorio.Metadata;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.PickList
 {

@@ -13,7 +13,7 @@ using Ixrorio.Core.Primitives;
 using Ixrorio.Metadata;
 using Ixrorio.Metadata.MetaProperties;
 using Ixrorio.Metadata.MetaProperties.Installed;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.PickList
 {

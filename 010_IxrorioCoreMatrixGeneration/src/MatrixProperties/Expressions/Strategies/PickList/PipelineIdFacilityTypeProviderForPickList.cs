@@ -7,7 +7,7 @@ using Ixrorio.Contracts.Domain.HierarchySelection;
 using Ixrorio.Core.Matrix;
 using Ixrorio.Core.Primitives;
 using Ixrorio.Metadata.MetaProperties;
-using Ixrorio.Metadata.Wkmk;
+using static Ixrorio.Metadata.Wkmk;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.PickList
 {

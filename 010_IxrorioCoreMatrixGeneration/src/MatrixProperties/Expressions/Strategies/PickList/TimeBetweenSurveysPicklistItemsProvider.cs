@@ -6,7 +6,6 @@ using Ixrorio.Core.PickLists;
 using Ixrorio.Metadata.MetaFacilities;
 using Ixrorio.Metadata.MetaProperties.Installed;
 using Ixrorio.Metadata.MetaScheduling;
-using Ixrorio.Metadata.MetaScheduling.Exceptions;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.PickList
 {

@@ -2,7 +2,6 @@ namespace Ixrorio.DataViewer.Ui.Controls.Input.Strategies
 {
     using System;
     using System.Linq.Expressions;
-    using Meldemex.Ui.Core.Extensions;
     using Builder;
     using Grid.Dyna.Common;
     using Ixrorio.Core.Matrix;

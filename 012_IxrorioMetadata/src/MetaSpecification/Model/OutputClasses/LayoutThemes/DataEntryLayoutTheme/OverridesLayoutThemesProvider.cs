@@ -14,10 +14,10 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Da
     /// </summary>
     public class OverridesLayoutThemesProvider : IOverridesLayoutThemesProvider
     {
-        private readonly BulkLayoutThemeOverrideRepository _layoutThemeOverrideRepository;
+        private readonly IBulkLayoutThemeOverrideRepository _layoutThemeOverrideRepository;
         private readonly IObjectSerializer _objectSerializer;
 
-        public OverridesLayoutThemesProvider(BulkLayoutThemeOverrideRepository layoutThemeOverrideRepository,
+        public OverridesLayoutThemesProvider(IBulkLayoutThemeOverrideRepository layoutThemeOverrideRepository,
             IObjectSerializer objectSerializer)
         {
             _layoutThemeOverrideRepository = layoutThemeOverrideRepository;

@@ -3,7 +3,7 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties.Expressions.Strategies.Pi
     using System.Collections.Generic;
     using System.Linq;
     using Core;
-    using Core.Primitives;
+    using Ixrorio.Core.Primitives;
 
     /// <summary>
     /// Maps each dynamic pick-list column to the key of the parent column whose value filters it.

@@ -1,5 +1,4 @@
 using Ixrorio.DataViewer.Screens.Composition.Containers;
-using Ixrorio.Core.PickLists.Builders;
 using Ixrorio.Core.Primitives;
 
 namespace Ixrorio.DataViewer.Metadata.MatrixProperties.Expressions.Strategies.PickList

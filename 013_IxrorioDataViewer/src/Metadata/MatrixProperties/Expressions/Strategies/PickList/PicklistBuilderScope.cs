@@ -1,8 +1,8 @@
 namespace Ixrorio.DataViewer.Metadata.MatrixProperties.Expressions.Strategies.PickList
 {
     using Meldemex.Core.Container;
-    using Core.PickLists;
-    using Core.Primitives;
+    using Ixrorio.Core.PickLists;
+    using Ixrorio.Core.Primitives;
 
     /// <summary>
     /// Hands parent-value lookups to the injected provider, which dynamic pick lists use to filter

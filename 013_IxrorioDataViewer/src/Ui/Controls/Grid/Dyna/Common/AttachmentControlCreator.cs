@@ -4,7 +4,6 @@ using System.Windows.Markup;
 using Meldemex.Core.Extensions;
 using Antlr3.ST;
 using Ixrorio.Core.StringTemplate;
-using Ixrorio.DataViewer.Screens.Common.Controls.Attachments;
 
 namespace Ixrorio.DataViewer.Ui.Controls.Grid.Dyna.Common
 {

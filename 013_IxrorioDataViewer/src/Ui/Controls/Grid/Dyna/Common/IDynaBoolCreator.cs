@@ -1,4 +1,3 @@
-using Ixrorio.DataViewer.Ui.Core.ValueConverters;
 using Ixrorio.Core.Primitives;
 using System;
 using System.Windows;

@@ -3,9 +3,7 @@ using System.Windows.Data;
 using System.Windows.Controls;
 using System.Windows.Markup;
 using Ixrorio.DataViewer.Ui.Core.Controls;
-using Ixrorio.DataViewer.Ui.Core.ValueConverters;
 using Ixrorio.Core.Primitives;
-using Ixrorio.DataViewer.Ui.Controls.Common.Renderers;
 using Ixrorio.DataViewer.Ui.Controls.Input;
 using Ixrorio.DataViewer.Ui.Core;
 namespace Ixrorio.DataViewer.Ui.Controls.Grid.Dyna.Common

@@ -1,4 +1,3 @@
-using Meldemex.Ui.WpfEditorExtensions.Converters;
 using System;
 using System.Windows;
 using System.Windows.Controls;

@@ -8,7 +8,6 @@ using DevExpress.Xpf.Grid;
 using Ixrorio.Core.Dsl;
 using Ixrorio.Core.Matrix;
 using Ixrorio.Core.Primitives;
-using Ixrorio.Core.Utility;
 using Ixrorio.DataViewer.Metadata;
 using Ixrorio.DataViewer.Screens.Composition.Converters;
 using Ixrorio.DataViewer.Screens.Viewer;

@@ -1,0 +1,9 @@
+namespace Ixrorio.Contracts.Specification.OutputSpecification.Primitives.DynaForm
+{
+    /// <summary>
+    /// One item placed on a form layout.
+    /// </summary>
+    public class DynaFormItem
+    {
+    }
+}

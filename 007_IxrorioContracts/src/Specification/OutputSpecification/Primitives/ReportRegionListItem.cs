@@ -1,0 +1,9 @@
+namespace Ixrorio.Contracts.Specification.OutputSpecification.Primitives
+{
+    /// <summary>
+    /// A region of a report list, sent as the payload of GetReportRegionListItemQuery.
+    /// </summary>
+    public class ReportRegionListItem
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Ixrorio.Contracts.Specification.Reports.Primitives
+{
+    /// <summary>
+    /// The sort theme last used for a report.
+    /// </summary>
+    public class SortTheme
+    {
+    }
+}

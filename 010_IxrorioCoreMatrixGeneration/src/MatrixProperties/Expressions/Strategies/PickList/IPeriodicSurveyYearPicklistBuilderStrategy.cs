@@ -1,0 +1,6 @@
+namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.PickList
+{
+    public interface IPeriodicSurveyYearPicklistBuilderStrategy : IPickListBuilderStrategy
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Ixrorio.Metadata.Bridging
+{
+    /// <summary>
+    /// One finding of IBridgeDefinitionValidator.
+    /// </summary>
+    public class BridgeValidationResult
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using Meldemex.Core.Mapper;
+using Ixrorio.Contracts.Metadata.MetaScheduling.Primatives;
+
+namespace Ixrorio.Metadata.MetaScheduling.Additions
+{
+    public interface IScheduleDefinitionDataForQueryToScheduleDefinitionDataMapper
+        : IPropertyMapper<ScheduleDefinitionDataForQuery, ScheduleDefinitionData>
+    {
+    }
+}

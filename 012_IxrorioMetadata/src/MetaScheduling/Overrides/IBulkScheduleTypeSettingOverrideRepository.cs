@@ -1,0 +1,8 @@
+using Ixrorio.Core.Domain;
+
+namespace Ixrorio.Metadata.MetaScheduling.Overrides
+{
+    public interface IBulkScheduleTypeSettingOverrideRepository : IBulkEntityRepository<ScheduleTypeSettingOverride>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.DataEntryLayoutTheme
+{
+    /// <summary>
+    /// Identifies an installed layout theme, as listed by IInstalledThemeKeyProvider.
+    /// </summary>
+    public class ThemeKey
+    {
+    }
+}

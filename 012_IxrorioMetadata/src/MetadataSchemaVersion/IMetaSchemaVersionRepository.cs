@@ -1,0 +1,8 @@
+using Ixrorio.Core.Domain;
+
+namespace Ixrorio.Metadata.MetadataSchemaVersion
+{
+    public interface IMetaSchemaVersionRepository : IEntityRepository<MetaSchemaVersion>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Ixrorio.Metadata.Security
+{
+    /// <summary>
+    /// A user role that ships with the product, given by IInstalledRoleProvider.
+    /// </summary>
+    public class InstalledRole
+    {
+    }
+}

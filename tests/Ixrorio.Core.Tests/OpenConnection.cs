@@ -1,0 +1,33 @@
+using System.Data;
+
+namespace Ixrorio.Core.Tests
+{
+    /// <summary>An already open connection whose transactions count commits and rollbacks: SQL Server can't be had here.</summary>
+    public class OpenConnection : IDbConnection
+    {
+        public static int Committed;
+        public static int RolledBack;
+
+        public string ConnectionString { get; set; }
+        public int ConnectionTimeout { get { return 0; } }
+        public string Database { get { return "test"; } }
+        public ConnectionState State { get { return ConnectionState.Open; } }
+        public IDbTransaction BeginTransaction() { return new Transaction(this, IsolationLevel.ReadCommitted); }
+        public IDbTransaction BeginTransaction(IsolationLevel il) { return new Transaction(this, il); }
+        public void ChangeDatabase(string databaseName) { }
+        public void Close() { }
+        public IDbCommand CreateCommand() { return new System.Data.SqlClient.SqlCommand(); }
+        public void Open() { }
+        public void Dispose() { }
+
+        private class Transaction : IDbTransaction
+        {
+            public Transaction(IDbConnection connection, IsolationLevel level) { Connection = connection; IsolationLevel = level; }
+            public IDbConnection Connection { get; private set; }
+            public IsolationLevel IsolationLevel { get; private set; }
+            public void Commit() { Committed++; }
+            public void Rollback() { RolledBack++; }
+            public void Dispose() { }
+        }
+    }
+}

@@ -1,0 +1,131 @@
+using System;
+using System.Threading;
+using Meldemex.Core;
+using Meldemex.Core.Bootstrap;
+using Meldemex.Core.Container;
+using Meldemex.Core.Eventing;
+using Meldemex.Core.Licensing.Contracts;
+using Meldemex.Core.Licensing.Ui;
+using Meldemex.Core.Localization;
+using Meldemex.Core.ProxyGeneration;
+using Meldemex.Ui.Core.App;
+using Meldemex.Ui.Core.AsyncTasks;
+using Xunit;
+
+namespace Meldemex.Ui.Core.Tests
+{
+    public class DeviceIds : IHostIdFactory
+    {
+        public bool Fail { get; set; }
+        public string CreateHostId() => Fail ? throw new InvalidOperationException("no disk serial") : "HOST-1";
+    }
+
+    public class NoFeatures : ApplicationFeatureProviderBase
+    {
+        protected override ApplicationFeature[] BuildApplicationFeatures() => new ApplicationFeature[0];
+    }
+
+    /// <summary>
+    /// The licence server cannot be had here: every request is refused.
+    /// </summary>
+    public class RefusingLicenceServer : ICapabilityRequestProcessor
+    {
+        public IAiCapabilityResponse SendCapabilityRequest(IAiCapabilityRequestOptions capabilityRequestOptions) =>
+            throw new InvalidOperationException("The licence server refuses every request.");
+    }
+
+    /// <summary>
+    /// The licence screen as the program builds it: 001, 004 and 005 scanned with their registries
+    /// (LicensingUiRegistry joins the mapper), 004's LicenseManager over its in-memory settings
+    /// store, and the screen made as the container makes view models (a proxy).
+    /// </summary>
+    public class LicenseScreenTests
+    {
+        private readonly DeviceIds _deviceIds = new DeviceIds();
+        private readonly IFreezableConfigContainer _container;
+
+        public LicenseScreenTests()
+        {
+            _container = new AiCoreBootstrapper().Initialize(
+                new[] { typeof(AiCoreRegistry).Assembly, typeof(LicenseManager).Assembly, typeof(LicensingUiRegistry).Assembly },
+                c =>
+                {
+                    c.Set<ILocalizedStringsResourceManagerProvider, AiCoreBootstrapper.NullLocalizedStringsResourceManagerProvider>();
+                    c.Set<IHostIdFactory>(_deviceIds);
+                    c.Set<ICapabilityRequestProcessor, RefusingLicenceServer>();
+                    c.Set<IApplicationFeatureProvider, NoFeatures>();
+                    c.Set<ILocallyStoredSettingsRepository, InMemoryLocallyStoredSettingsRepository>(true);
+                }, null);
+        }
+
+        private LicenseViewModel Screen() => _container.Get<IProxyCreator>().Create<LicenseViewModel>(
+            new DispatcherProxy(), new AsyncTaskProcessor(new EventManager()), null, null,
+            _container.Get<ILocalizedStrings>(), _container.Get<ILicenseManager>(), null,
+            _container.Get<ILicenseStatusToLicenseViewMessageStateMapper>(),
+            _container.Get<ILicensingAssemblyInformationProvider>(), null, _container.Get<IAiEventAggregator>(), null);
+
+        [Fact]
+        public void Licence_screen_asks_for_a_key_and_refuses_a_malformed_one()
+        {
+            var screen = Screen();
+
+            screen.Initialize();
+            Assert.Equal("HOST-1", screen.DeviceId);
+            Assert.Equal(LicenseStates.NotActivated, screen.LicenseState);
+            Assert.Equal("Enter Product Key", screen.Header);
+            Assert.Equal("Enter Product Key Message", screen.Status);
+
+            screen.ActivationId = "  not-a-key  ";
+            screen.EnterActivationIdCommand();
+            Assert.True(SpinWait.SpinUntil(() => !screen.IsBusy, 5000));
+
+            Assert.Equal("not-a-key", screen.ActivationId);
+            Assert.Equal(LicenseStates.InvalidProductKey, screen.LicenseState);
+            Assert.Equal("Enter Product Key", screen.Header);
+            Assert.False(_container.Get<ILicenseManager>().GetLicenseStatusEvaluator().HasBeenActivated());
+        }
+
+        [Fact]
+        public void Licence_screen_shows_an_error_and_no_status_when_the_device_id_cannot_be_read()
+        {
+            _deviceIds.Fail = true;
+            var screen = Screen();
+
+            screen.Initialize();
+
+            Assert.Null(screen.DeviceId);
+            Assert.Equal(LicenseStates.UnknownError, screen.LicenseState);
+            Assert.Equal("License Server Unknown Error Header", screen.Header);
+            Assert.Equal("Licensing Error While Obtaining Deviceid", screen.Status);
+            Assert.Contains("no disk serial", screen.StatusDetail);
+        }
+
+        [Fact]
+        public void Status_mapper_puts_errors_first_then_activation_agreement_and_validation()
+        {
+            var mapper = _container.Get<ILicenseStatusToLicenseViewMessageStateMapper>();
+            LicenseViewMessageState Map(LicenseStatusState state, bool concurrent = false) => mapper.Map(new LicenseStatus(null, state, null, null,
+                new LicenseModel(concurrent, 90, TimeUnits.Days, 3, TimeUnits.Days, false, 30, TimeUnits.Days, 6, TimeUnits.Days), "msg", "detail"));
+            const LicenseStatusState good = LicenseStatusState.Activated | LicenseStatusState.HasAcceptedLicenseAgreement | LicenseStatusState.Validated;
+
+            var unavailable = Map(good | LicenseStatusState.ServerUnavailable);
+            Assert.Equal(LicenseStates.ServerUnavailable, unavailable.LicenseState);
+            Assert.Equal("License Server Unavailable Header", unavailable.Header);
+            Assert.Equal("msg", unavailable.Message);
+            Assert.Equal("detail", unavailable.Detail);
+
+            var notActivated = Map(LicenseStatusState.NotActivated);
+            Assert.Equal(LicenseStates.NotActivated, notActivated.LicenseState);
+            Assert.Equal("Enter Product Key Message", notActivated.Message);
+            Assert.Null(notActivated.Detail);
+
+            Assert.Equal(LicenseStates.AcceptLicenseAgreement, Map(LicenseStatusState.Activated | LicenseStatusState.Validated).LicenseState);
+            Assert.Equal(LicenseStates.Valid, Map(good).LicenseState);
+            Assert.Equal(LicenseStates.Notify, Map(good | LicenseStatusState.NotifyUser).LicenseState);
+            Assert.Equal(LicenseStates.SingleUserLicenseExpired, Map(good | LicenseStatusState.Expired).LicenseState);
+            Assert.Equal(LicenseStates.NoConcurrentLicenseAvailable, Map(good, concurrent: true).LicenseState);
+            Assert.Equal(LicenseStates.UnknownError, Map(LicenseStatusState.Activated | LicenseStatusState.HasAcceptedLicenseAgreement).LicenseState);
+            Assert.Throws<ArgumentNullException>(() => mapper.Map(null));
+        }
+    }
+}
