@@ -70,5 +70,7 @@ public enum DataLevel
     subfacinfo,
     
     facinspmaint,
+
+    inv,
     
 }

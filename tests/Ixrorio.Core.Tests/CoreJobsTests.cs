@@ -1,3 +1,4 @@
+using Meldemex.Core.Tests;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -103,10 +103,15 @@ namespace Ixrorio.Core.Tests
             var badSender = mail.SendMail("ops@example.com", "not an address", "Readings", "body", "127.0.0.1", false);
             Assert.Equal(SendMailStatus.Error, badSender.Status);
 
+            // With credentials set the client does not fall back to the process identity.
+            mail.SetCredentials("survey", "secret");
             var attachment = new SystemNetAttachment { Name = "r.csv", MediaType = "text/csv", Stream = new MemoryStream(Encoding.UTF8.GetBytes("a,b")) };
             var noServer = mail.SendMail("ops@example.com", "survey@example.com", "Readings", "body", "127.0.0.1", false, new[] { attachment });
             Assert.Equal(SendMailStatus.Error, noServer.Status);
-            Assert.NotEqual(badSender.ErrorMessage.Split('\n')[0], noServer.ErrorMessage.Split('\n')[0]);
+            // Only an SMTP failure carries the localized SMTP caption first.
+            var smtpCaption = CoreJobsTests.Root.Value.Get<Meldemex.Core.Localization.ILocalizedStrings>()["smtp_exception"];
+            Assert.StartsWith(smtpCaption, noServer.ErrorMessage);
+            Assert.False(badSender.ErrorMessage.StartsWith(smtpCaption));
         }
 
         [Fact]

@@ -2,10 +2,11 @@ using System.Data;
 
 namespace Meldemex.Core.Tests
 {
-    /// <summary>An already open connection whose transactions only count commits: SQL Server can't be had here.</summary>
+    /// <summary>An already open connection whose transactions count commits and rollbacks: SQL Server can't be had here.</summary>
     public class OpenConnection : IDbConnection
     {
         public static int Committed;
+        public static int RolledBack;
 
         public string ConnectionString { get; set; }
         public int ConnectionTimeout { get { return 0; } }
@@ -25,7 +26,7 @@ namespace Meldemex.Core.Tests
             public IDbConnection Connection { get; private set; }
             public IsolationLevel IsolationLevel { get; private set; }
             public void Commit() { Committed++; }
-            public void Rollback() { }
+            public void Rollback() { RolledBack++; }
             public void Dispose() { }
         }
     }

@@ -4,6 +4,7 @@ using Meldemex.Core;
 using Meldemex.Core.Bootstrap;
 using Meldemex.Core.Container;
 using Meldemex.Core.Eventing;
+using Meldemex.Core.Licensing;
 using Meldemex.Core.Licensing.Contracts;
 using Meldemex.Core.Licensing.Ui;
 using Meldemex.Core.Localization;
@@ -14,10 +15,15 @@ using Xunit;
 
 namespace Meldemex.Ui.Core.Tests
 {
-    public class DeviceIds : IHostIdFactory
+    /// <summary>
+    /// The system drive's serial number, which the device id is made from (no such drive here).
+    /// </summary>
+    public class SystemDrive : ISystemDriveSerialNumberProvider
     {
         public bool Fail { get; set; }
-        public string CreateHostId() => Fail ? throw new InvalidOperationException("no disk serial") : "HOST-1";
+        public string GetOSHardDriveSerialNumber() => GetHardDriveSerialNumber("C");
+        public string GetCryptoOSHardDriveSerialNumber() => GetHardDriveSerialNumber("C");
+        public string GetHardDriveSerialNumber(string driveLetter) => Fail ? throw new InvalidOperationException("no disk serial") : "5E1A77C3";
     }
 
     public class NoFeatures : ApplicationFeatureProviderBase
@@ -26,38 +32,32 @@ namespace Meldemex.Ui.Core.Tests
     }
 
     /// <summary>
-    /// The licence server cannot be had here: every request is refused.
-    /// </summary>
-    public class RefusingLicenceServer : ICapabilityRequestProcessor
-    {
-        public IAiCapabilityResponse SendCapabilityRequest(IAiCapabilityRequestOptions capabilityRequestOptions) =>
-            throw new InvalidOperationException("The licence server refuses every request.");
-    }
-
-    /// <summary>
-    /// The licence screen as the program builds it: 001, 004 and 005 scanned with their registries
-    /// (LicensingUiRegistry joins the mapper), 004's LicenseManager over its in-memory settings
-    /// store, and the screen made as the container makes view models (a proxy).
+    /// The licence screen as the program builds it: 001, 004, 003 and 005 scanned with their
+    /// registries (LicensingUiRegistry joins the mapper), 004's LicenseManager over its in-memory
+    /// settings store and 003's requests to the licence client stand-in, whose server refuses;
+    /// the screen is made as the container makes view models (a proxy). The system drive's serial
+    /// number comes from the test (no such drive here).
     /// </summary>
     public class LicenseScreenTests
     {
-        private readonly DeviceIds _deviceIds = new DeviceIds();
+        private readonly SystemDrive _drive = new SystemDrive();
         private readonly IFreezableConfigContainer _container;
 
         public LicenseScreenTests()
         {
             _container = new AiCoreBootstrapper().Initialize(
-                new[] { typeof(AiCoreRegistry).Assembly, typeof(LicenseManager).Assembly, typeof(LicensingUiRegistry).Assembly },
+                new[] { typeof(AiCoreRegistry).Assembly, typeof(LicenseManager).Assembly, typeof(LicensingRegistry).Assembly, typeof(LicensingUiRegistry).Assembly },
                 c =>
                 {
                     c.Set<ILocalizedStringsResourceManagerProvider, AiCoreBootstrapper.NullLocalizedStringsResourceManagerProvider>();
-                    c.Set<IHostIdFactory>(_deviceIds);
-                    c.Set<ICapabilityRequestProcessor, RefusingLicenceServer>();
+                    c.Set<ISystemDriveSerialNumberProvider>(_drive);
                     c.Set<IApplicationFeatureProvider, NoFeatures>();
                     c.Set<ILocallyStoredSettingsRepository, InMemoryLocallyStoredSettingsRepository>(true);
                 }, null);
         }
 
+        // The nulls are the window manager, message boxes, agreement dialog, exception dialog and
+        // clipboard: WPF, and not reached on these paths.
         private LicenseViewModel Screen() => _container.Get<IProxyCreator>().Create<LicenseViewModel>(
             new DispatcherProxy(), new AsyncTaskProcessor(new EventManager()), null, null,
             _container.Get<ILocalizedStrings>(), _container.Get<ILicenseManager>(), null,
@@ -65,12 +65,12 @@ namespace Meldemex.Ui.Core.Tests
             _container.Get<ILicensingAssemblyInformationProvider>(), null, _container.Get<IAiEventAggregator>(), null);
 
         [Fact]
-        public void Licence_screen_asks_for_a_key_and_refuses_a_malformed_one()
+        public void Licence_screen_asks_for_a_key_refuses_a_malformed_one_and_shows_the_server_refusal()
         {
             var screen = Screen();
 
             screen.Initialize();
-            Assert.Equal("HOST-1", screen.DeviceId);
+            Assert.EndsWith("|5E1A77C3", screen.DeviceId);
             Assert.Equal(LicenseStates.NotActivated, screen.LicenseState);
             Assert.Equal("Enter Product Key", screen.Header);
             Assert.Equal("Enter Product Key Message", screen.Status);
@@ -83,12 +83,19 @@ namespace Meldemex.Ui.Core.Tests
             Assert.Equal(LicenseStates.InvalidProductKey, screen.LicenseState);
             Assert.Equal("Enter Product Key", screen.Header);
             Assert.False(_container.Get<ILicenseManager>().GetLicenseStatusEvaluator().HasBeenActivated());
+
+            screen.ActivationId = "0123-4567-89AB-CDEF-0123-4567-89AB-CDEF";
+            screen.EnterActivationIdCommand();
+            Assert.True(SpinWait.SpinUntil(() => !screen.IsBusy, 5000));
+            Assert.Equal(LicenseStates.ServerUnavailable, screen.LicenseState);
+            Assert.Equal("License Server Unavailable Header", screen.Header);
+            Assert.False(_container.Get<ILicenseManager>().GetLicenseStatusEvaluator().HasBeenValidated());
         }
 
         [Fact]
         public void Licence_screen_shows_an_error_and_no_status_when_the_device_id_cannot_be_read()
         {
-            _deviceIds.Fail = true;
+            _drive.Fail = true;
             var screen = Screen();
 
             screen.Initialize();

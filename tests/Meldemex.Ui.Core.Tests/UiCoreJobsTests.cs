@@ -32,7 +32,7 @@ namespace Meldemex.Ui.Core.Tests
 
     public class VersionProvider : IAssemblyInformationProvider
     {
-        public AssemblyInformation GetAssemblyInformation() => new AssemblyInformation(new DateTime(2024, 5, 1), "17", "2.4.1", null, "Company", "Viewer");
+        public AssemblyInformation GetAssemblyInformation() => new AssemblyInformation(new DateTime(2024, 5, 1), "17", "2.4.1", "(c) Company", "Company", "Viewer");
     }
 
     public class EventManager : IApplicationEventManager

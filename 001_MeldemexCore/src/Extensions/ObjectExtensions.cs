@@ -20,6 +20,11 @@ namespace Meldemex.Core.Extensions
             return value != null;
         }
 
+        public static bool NotNull(this object value)
+        {
+            return value != null;
+        }
+
         public static bool IsInList<T>(this T value, params T[] list)
         {
             return list.Contains(value);
@@ -28,6 +33,34 @@ namespace Meldemex.Core.Extensions
         public static IEnumerable<T> WrapInEnumerable<T>(this T value)
         {
             yield return value;
+        }
+
+        /// <summary>
+        /// The value itself when it is a T, otherwise null.
+        /// </summary>
+        public static object IsTypeOf<T>(this object value)
+        {
+            return value is T ? value : null;
+        }
+
+        /// <summary>
+        /// The day of the value, without its time.
+        /// </summary>
+        public static System.DateTime ToDate(this System.DateTime value)
+        {
+            return value.Date;
+        }
+
+        /// <summary>
+        /// The value and all its descendants, each parent before its children.
+        /// </summary>
+        public static IEnumerable<T> FlattenHierarchy<T>(this T value, System.Func<T, IEnumerable<T>> getChildren)
+        {
+            yield return value;
+            foreach (var descendant in (getChildren(value) ?? Enumerable.Empty<T>()).SelectMany(child => child.FlattenHierarchy(getChildren)))
+            {
+                yield return descendant;
+            }
         }
     }
 }

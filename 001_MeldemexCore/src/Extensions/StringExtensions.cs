@@ -60,5 +60,18 @@ namespace Meldemex.Core.Extensions
 		{
 			return CultureInfo.CurrentCulture.TextInfo.ToTitleCase(value);
 		}
+
+		public static bool NullOrEmpty(this string value)
+		{
+			return string.IsNullOrEmpty(value);
+		}
+
+		/// <summary>
+		/// The words of a name written in capitals: TestPointName gives Test, Point, Name.
+		/// </summary>
+		public static string[] SplitOnCapitalLetters(this string value)
+		{
+			return Regex.Split(value, "(?<=[a-z0-9])(?=[A-Z])");
+		}
 	}
 }

@@ -57,5 +57,15 @@ namespace Meldemex.Core.Extensions
         {
             return type == null ? null : Nullable.GetUnderlyingType(type) ?? type;
         }
+
+        /// <summary>
+        /// Nullable&lt;T&gt; for a value type T; reference types and nullable types stay as they are.
+        /// </summary>
+        public static Type EnsureTypeIsNullable(this Type type)
+        {
+            return type.IsValueType && Nullable.GetUnderlyingType(type) == null
+                ? typeof(Nullable<>).MakeGenericType(type)
+                : type;
+        }
     }
 }

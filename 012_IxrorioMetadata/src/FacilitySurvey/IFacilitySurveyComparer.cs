@@ -1,10 +1,12 @@
+using System.Collections.Generic;
 using Ixrorio.Contracts.Query.SurveyFolderMaintenance.Primitives;
 
 namespace Ixrorio.Metadata.FacilitySurvey
 {
-    public interface IFacilitySurveyComparer
+    /// <summary>
+    /// Orders survey folders (as query items and as stored entities).
+    /// </summary>
+    public interface IFacilitySurveyComparer : IComparer<FacilitySurveyFolderItem>, IComparer<FacilitySurveyFolder>
     {
-        int Compare(FacilitySurveyFolderItem x, FacilitySurveyFolderItem y);
-        int Compare(FacilitySurveyFolder x, FacilitySurveyFolder y);
     }
 }

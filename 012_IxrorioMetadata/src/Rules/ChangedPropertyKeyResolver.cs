@@ -1,5 +1,6 @@
 using Ixrorio.Core;
 using static Ixrorio.Metadata.Lanretec;
+using static Ixrorio.Metadata.Wkmk;
 
 namespace Ixrorio.Metadata.Rules
 {

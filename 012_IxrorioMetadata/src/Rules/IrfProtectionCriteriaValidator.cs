@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Meldemex.Core.Localization;
 using Ixrorio.Core.Primitives;
 using static Ixrorio.Metadata.Lanretec;
+using static Ixrorio.Metadata.Wkmk;
 
 namespace Ixrorio.Metadata.Rules
 {

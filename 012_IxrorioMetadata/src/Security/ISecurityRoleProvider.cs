@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Ixrorio.Core.Security;
 
 namespace Ixrorio.Metadata.Security
 {

@@ -1,5 +1,6 @@
 using System;
 using Meldemex.Core;
+using Meldemex.Core.Extensions;
 using Ixrorio.Contracts.Domain.Security.Primitives;
 using Ixrorio.Core.Primitives;
 using Ixrorio.Metadata.Security.Menu;

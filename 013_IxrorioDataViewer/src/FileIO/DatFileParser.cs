@@ -110,7 +110,7 @@ namespace Ixrorio.DataViewer.FileIO
                     // new-facility prompt with no id, or when its Table is the facility table for
                     // this version.
                     if (currentFrame.IsNewFacility && string.IsNullOrEmpty(prompt.FacilityPipelineId) ||
-                        prompt.Table == FieldComputerPromptDataExtensions.GetFacilityTableNameComponent(currentFrame.Version))
+                        prompt.Table == Metadata.MatrixProperties.FieldComputerPromptDataExtensions.GetFacilityTableNameComponent(currentFrame.Version))
                     {
                         prompt.FacilityPipelineId = currentFrame.FacilityPipelineId;
                         prompt.FacilityCode = currentFrame.FacilityCode;

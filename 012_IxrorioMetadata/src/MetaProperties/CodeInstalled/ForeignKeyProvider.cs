@@ -61,7 +61,7 @@ namespace Ixrorio.Metadata.MetaProperties.CodeInstalled
                 .GetAllProperties()
                 .Where(mpk =>
                     mpk.MetaPropertyKey.PropertyName == ForeignKeyRefByNamingConvention(tableName)
-                    && mpk.FieldType.GetValueOrDefault() == PropertyFieldType.Base
+                    && mpk.FieldType.GetValueOrDefault() == Installed.FieldType.Database
                     && IsUniqueIdentifierSqlType(mpk.MetaPropertyKey)
                 )
                 .Select(mpk => new ForeignKeyReference(tableName, ForeignKeyRefByNamingConvention(tableName), mpk.MetaPropertyKey.ParentKey.ParentName))

@@ -5,7 +5,6 @@ using Meldemex.Core.Container;
 using Meldemex.Core.Container.Scanning;
 using Meldemex.Core.Extensions;
 using Ixrorio.Contracts.Domain.Security.Primitives;
-using Ixrorio.Core.Security;
 using Ixrorio.Metadata.Security.Menu.Visitors;
 
 namespace Ixrorio.Metadata.Security.Menu

@@ -1,16 +1,18 @@
 namespace Ixrorio.DataViewer.Metadata.Dsl
 {
     using global::System;
+    using global::System.Linq;
     using Meldemex.Core.Container;
     using Meldemex.Core.Extensions;
     using Meldemex.Core.Helpers;
     using Meldemex.Core.Localization;
     using Meldemex.Core.Services;
     using Contracts.Query.Filters.Primitives;
-    using Core;
-    using Core.Dsl;
+    using Ixrorio.Core;
+    using Ixrorio.Core.Dsl;
     using Ixrorio.Core.Matrix;
     using Ixrorio.Core.Primitives;
+    using Ixrorio.DataViewer.Metadata.Dsl.DslVariableStrategies;
 
     public class ExpressionContext : IExpressionContext
     {
@@ -39,6 +41,15 @@ namespace Ixrorio.DataViewer.Metadata.Dsl
         public DateTime GetCurrentDateTime()
         {
             return _currentDateTime.Now();
+        }
+
+        public object GetObjectVariableValue(string objectName, string variableName)
+        {
+            // The first strategy that accepts the object name resolves the value, as in
+            // DslObjectPropertyTypeResolver.
+            return _expressionScope.GetAll<IDslVariableResolverStrategy>()
+                .First(x => x.CanResolve(objectName))
+                .ResolveVariableValue(objectName, variableName, _expressionScope);
         }
 
         public object GetLocalizedString(string key, params object[] values)

@@ -466,7 +466,7 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties {
         /// </summary>
         /// <param name="version">Game Sidewinder version 7 or above. The possible values are version 7.0 (7) and 7.5 (8).</param>
         /// <returns>Facility pipeline table name.</returns>
-        public static string GetFacilityPipelineTableName(int version) {
+        public static string GetFacilityPipelineTableName(this int version) {
             switch (version) {
                 case 7: return "facility";
                 case 8: return "Facility_Pipeline";
@@ -481,7 +481,7 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties {
         /// </summary>
         /// <param name="version">Game Sidewinder version 7 or above. The possible values are version 7.0 (7) and 7.5 (8).</param>
         /// <returns>Facility maintenance table name.</returns>
-        public static string GetFacilityMaintenanceTableName(int version) {
+        public static string GetFacilityMaintenanceTableName(this int version) {
             switch (version) {
                 case 7: return "facmaint";
                 default: return "FacilityMaintenance";
@@ -505,7 +505,7 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties {
         /// </summary>
         /// <param name="version">Game Sidewinder version 7 or above. The possible values are version 7.0 (7) and 7.5 (8).</param>
         /// <returns>Info table name suffix.</returns>
-        public static string GetInfoTableNameComponent(int version) {
+        public static string GetInfoTableNameComponent(this int version) {
             switch (version) {
                 case 7: return "info";
                 default: return "Information";
@@ -518,7 +518,7 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties {
         /// </summary>
         /// <param name="version">Game Sidewinder version 7 or above. The possible values are version 7.0 (7) and 7.5 (8).</param>
         /// <returns>Facility type table name suffix.</returns>
-        public static string GetFacilityTableNameComponent(int version) {
+        public static string GetFacilityTableNameComponent(this int version) {
             switch (version) {
                 case 7: return "fac";
                 default: return "Facility";
@@ -530,7 +530,7 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties {
         /// </summary>
         /// <param name="version">Game Sidewinder version 7 or above. The possible values are version 7.0 (7) and 7.5 (8).</param>
         /// <returns>Inspection table name suffix.</returns>
-        public static string GetInspectionTableNameComponent(int version) {
+        public static string GetInspectionTableNameComponent(this int version) {
             switch (version) {
                 case 7: return "insp";
                 default: return "Inspection";
@@ -542,7 +542,7 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties {
         /// </summary>
         /// <param name="version">Game Sidewinder version 7 or above. The possible values are version 7.0 (7) and 7.5 (8).</param>
         /// <returns>Maintenance table name suffix.</returns>
-        public static string GetMaintenanceTableNameComponent(int version) {
+        public static string GetMaintenanceTableNameComponent(this int version) {
             switch (version) {
                 case 7: return "maint";
                 default: return "Maintenance";
@@ -555,7 +555,7 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties {
         /// </summary>
         /// <param name="version">Game Sidewinder version 7 or above. The possible values are version 7.0 (7) and 7.5 (8).</param>
         /// <returns>Pipeline table name suffix.</returns>
-        public static string GetPipelineTableNameComponent(int version) {
+        public static string GetPipelineTableNameComponent(this int version) {
             switch (version) {
                 case 7: return "component";
                 default: return "Pipeline";
@@ -568,7 +568,7 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties {
         /// </summary>
         /// <param name="version">Game Sidewinder version 7 or above. The possible values are version 7.0 (7) and 7.5 (8).</param>
         /// <returns>Table name suffix.</returns>
-        public static string GetRightOfWayTableNameCmponent(int version) {
+        public static string GetRightOfWayTableNameCmponent(this int version) {
             switch (version) {
                 case 7: return "systems";
                 default: return "RightOfWay";
@@ -664,7 +664,7 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties {
         /// Gets the <see cref="MetaPropertyKey"/> instance to reference the meta data property that holds the Repair Corrected Date/Time value in the FacilityMaintenance table.
         /// </summary>
         /// <param name="version">Game Sidewinder version 7 or above. The possible values are version 7.0 (7) and 7.5 (8).</param>
-        public static MetaPropertyKey GetFacilityMaintenanceRepairCorrectedDateTimeMetaPropertyKey(int version) {
+        public static MetaPropertyKey GetFacilityMaintenanceRepairCorrectedDateTimeMetaPropertyKey(this int version) {
             var table = GetFacilityMaintenanceTableName(version);
             var field = GetFacilityMaintenanceRepairCorrectedDateTimeFieldName(version);
             return FieldComputerPromptDataExtensions.GetMetaPropertyKey(table, field);
@@ -674,7 +674,7 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties {
         /// Gets the <see cref="MetaPropertyKey"/> instance to reference the meta data property that holds the Repair Initiated Date/Time value in the FacilityMaintenance table.
         /// </summary>
         /// <param name="version">Game Sidewinder version 7 or above. The possible values are version 7.0 (7) and 7.5 (8).</param>
-        public static MetaPropertyKey GetFacilityMaintenanceRepairInitiatedDateTimeMetaPropertyKey(int version) {
+        public static MetaPropertyKey GetFacilityMaintenanceRepairInitiatedDateTimeMetaPropertyKey(this int version) {
             var table = GetFacilityMaintenanceTableName(version);
             var field = GetFacilityMaintenanceRepairInitiatedDateTimeFieldName(version);
             return FieldComputerPromptDataExtensions.GetMetaPropertyKey(table, field);

@@ -9,7 +9,7 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties
     using Meldemex.Core.Serialization;
     using Caliburn.Micro;
     using Contracts.Query.Filters.Primitives;
-    using Core;
+    using Ixrorio.Core;
     using Ixrorio.Core.Matrix;
     using Ixrorio.Core.PickLists;
     using Ixrorio.Core.Primitives;

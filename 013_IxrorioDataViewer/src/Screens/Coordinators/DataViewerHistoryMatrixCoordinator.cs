@@ -69,7 +69,7 @@ namespace Ixrorio.DataViewer.Screens.Coordinators
         /// </summary>
         public MatrixProperty[] GetColumns()
         {
-            return _dataFileContext.ViewRecordType == DataViewerRecordType.DataRow
+            return _dataFileContext.ViewRecordType == ViewRecordType.Readings
                        ? _dataFacade.GetColumns(_dataFileContext)
                        : _dataFacade.GetPageColumns(_dataFileContext);
         }
@@ -83,7 +83,7 @@ namespace Ixrorio.DataViewer.Screens.Coordinators
         {
             var columnDescriptors = GetColumnDescriptors();
 
-            var properties = _dataFileContext.ViewRecordType == DataViewerRecordType.DataRow
+            var properties = _dataFileContext.ViewRecordType == ViewRecordType.Readings
                                  ? _dataFacade.GetPropertyTypes(_dataFileContext)
                                  : _dataFacade.GetPagePropertyTypes(_dataFileContext);
 
@@ -103,7 +103,7 @@ namespace Ixrorio.DataViewer.Screens.Coordinators
 
         public IColumnDescriptorModel[] GetColumnDescriptors()
         {
-            return _dataFileContext.ViewRecordType == DataViewerRecordType.DataRow
+            return _dataFileContext.ViewRecordType == ViewRecordType.Readings
                        ? _dataFacade.GetColumnDescriptors(_dataFileContext)
                        : _dataFacade.GetPageColumnDescriptors(_dataFileContext);
         }        
@@ -119,7 +119,7 @@ namespace Ixrorio.DataViewer.Screens.Coordinators
             // facade is then queried with that empty id.
             Guid id = row.Row.RowKey.GetOwnerKeyFor(name).Id.SystemId.GetValueOrDefault();
             
-            return _dataFileContext.ViewRecordType == DataViewerRecordType.DataRow
+            return _dataFileContext.ViewRecordType == ViewRecordType.Readings
                        ? _dataFacade.MetaPropertyKeysInFrame(id, _dataFileContext)
                        : _dataFacade.MetaPropertyKeysInFramePage(id, _dataFileContext);
         }
@@ -128,7 +128,7 @@ namespace Ixrorio.DataViewer.Screens.Coordinators
 
         public IEnumerable<MatrixDynamicRow> GetRows()
         {
-            var columns = _dataFileContext.ViewRecordType == DataViewerRecordType.DataRow
+            var columns = _dataFileContext.ViewRecordType == ViewRecordType.Readings
                               ? _dataFacade.GetColumns(_dataFileContext)
                               : _dataFacade.GetPageColumns(_dataFileContext);
 
@@ -143,7 +143,7 @@ namespace Ixrorio.DataViewer.Screens.Coordinators
             // property keys.
             var metaKeys = columns.Select(c => c.ToMetaPropertyKey()).ToArray();
 
-            var source = _dataFileContext.ViewRecordType == DataViewerRecordType.DataRow
+            var source = _dataFileContext.ViewRecordType == ViewRecordType.Readings
                              ? _dataFacade.GetHistoryReadingsForColumns(metaKeys, _dataFileContext)
                              : _dataFacade.GetMaintenanceForColumns(metaKeys, _dataFileContext);
 

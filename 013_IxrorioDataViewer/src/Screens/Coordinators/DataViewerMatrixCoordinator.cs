@@ -47,7 +47,7 @@ namespace Ixrorio.DataViewer.Screens.Coordinators
 
         public MatrixProperty[] GetColumns()
         {
-            return _dataFileContext.ViewRecordType == ViewRecordType.FieldPipeline
+            return _dataFileContext.ViewRecordType == ViewRecordType.Readings
                        ? _dataFacade.GetColumns(_dataFileContext)
                        : _dataFacade.GetPageColumns(_dataFileContext);
         }
@@ -61,7 +61,7 @@ namespace Ixrorio.DataViewer.Screens.Coordinators
         {
             // Property types come from the same pipeline or page source as the columns so
             // definitions and captions line up.
-            var properties = _dataFileContext.ViewRecordType == ViewRecordType.FieldPipeline
+            var properties = _dataFileContext.ViewRecordType == ViewRecordType.Readings
                                  ? _dataFacade.GetPropertyTypes(_dataFileContext)
                                  : _dataFacade.GetPagePropertyTypes(_dataFileContext);
             var matrixDef = new DataViewerMatrix(_cdpm);
@@ -75,7 +75,7 @@ namespace Ixrorio.DataViewer.Screens.Coordinators
 
         public IColumnDescriptorModel[] GetColumnDescriptors()
         {
-            return _dataFileContext.ViewRecordType == ViewRecordType.FieldPipeline
+            return _dataFileContext.ViewRecordType == ViewRecordType.Readings
                        ? _dataFacade.GetColumnDescriptors(_dataFileContext)
                        : _dataFacade.GetPageColumnDescriptors(_dataFileContext);
         }
@@ -92,7 +92,7 @@ namespace Ixrorio.DataViewer.Screens.Coordinators
             // The frame id is taken from the row key's owner for the version's pipeline table; a
             // missing system id yields the default Guid rather than throwing.
             var frameId = row.Row.RowKey.GetOwnerKeyFor(key).Id.SystemId.GetValueOrDefault();
-            return _dataFileContext.ViewRecordType == ViewRecordType.FieldPipeline
+            return _dataFileContext.ViewRecordType == ViewRecordType.Readings
                        ? _dataFacade.MetaPropertyKeysInFrame(frameId, _dataFileContext)
                        : _dataFacade.MetaPropertyKeysInFramePage(frameId, _dataFileContext);
         }

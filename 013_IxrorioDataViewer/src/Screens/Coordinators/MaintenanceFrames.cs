@@ -170,7 +170,7 @@ namespace Ixrorio.DataViewer.Screens.Coordinators
 				// table-filtered readings.
 				if (rowCodeAndPipePromptData != null)
 				{
-					FieldComputerPromptData copy = rowCodeAndPipePromptData.CopyFrameData();
+					FieldComputerPromptData copy = FrameCopier.CopyFrameData(rowCodeAndPipePromptData);
 					thisPageReadings.Add(copy);
 					if (!allReadings.ContainsKey(rowCodeAndPipePromptData.Caption))
 					{
@@ -180,7 +180,7 @@ namespace Ixrorio.DataViewer.Screens.Coordinators
 
 				if (milepostPromptData != null)
 				{
-					FieldComputerPromptData copy = milepostPromptData.CopyFrameData();
+					FieldComputerPromptData copy = FrameCopier.CopyFrameData(milepostPromptData);
 					thisPageReadings.Add(copy);
 					if (!allReadings.ContainsKey(milepostPromptData.Caption))
 					{
@@ -209,7 +209,7 @@ namespace Ixrorio.DataViewer.Screens.Coordinators
 						fd.Value = dataExtractor.ExtractReading(fd, fd.MetaPropertyKey(), null);
 					}
 
-					FieldComputerPromptData newFd = fd.CopyFrameData();
+					FieldComputerPromptData newFd = FrameCopier.CopyFrameData(fd);
 					thisPageReadings.Add(newFd);
 					if (!allReadings.ContainsKey(fd.Caption))
 					{

@@ -1,4 +1,3 @@
-using Ai.Wpf.Charting.Utils;
 using System.Windows;
 using System.Windows.Controls;
 

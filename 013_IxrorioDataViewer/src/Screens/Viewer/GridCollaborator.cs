@@ -118,7 +118,7 @@ namespace Ixrorio.DataViewer.Screens.Viewer
                 // For any record type other than Facility, the milepost, pipeline id and repair
                 // date columns do not count as values. A row holding only those is hidden. Each
                 // column is matched under two names, and both must be listed.
-                if (_dataFileContext.ViewRecordType != ViewRecordType.Facility)
+                if (_dataFileContext.ViewRecordType != ViewRecordType.Readings)
                 {
                     valueColumns = MatrixGridColumns.Where(c =>
                         c.ToString() != "Facility_Pipeline.Facility_PipelineMilepost.Value" &&
@@ -185,6 +185,11 @@ namespace Ixrorio.DataViewer.Screens.Viewer
         {
             // The assignment caches the latest descriptors as a side effect of every call.
             return _columnDescriptors = _matrixCoordinator.GetColumnDescriptors();
+        }
+
+        public MetaPropertyKey[] MatrixRowGridColumns(MatrixDynamicRow row)
+        {
+            return _matrixCoordinator.GetMetaPropertyKeysInFrame(row);
         }
 
         public LineDescriptor[] GetLineDescriptors()

@@ -1,5 +1,4 @@
 using Ixrorio.Contracts.Domain.Security.Primitives;
-using Ixrorio.Core.Security;
 
 namespace Ixrorio.Metadata.Security.Menu.Visitors
 {

@@ -43,7 +43,7 @@ namespace Ixrorio.DataViewer.Core.Dsl.ExpressionBuilding
 				                 { typeof(NumberNode), node => Build((NumberNode)node) },
 				                 { typeof(DateNode), node => Build((DateNode)node) },
 				                 { typeof(FieldComputerBooleanNode), node => Build((FieldComputerBooleanNode)node) },
-				                 { typeof(NullNode), node => Build((NullNode)node) },
+				                 { typeof(NilNode), node => Build((NilNode)node) },
 				                 { typeof(BinaryExpressionNode), node => Build((BinaryExpressionNode)node) },
 								 { typeof(UnaryExpressionNode), node => Build((UnaryExpressionNode)node) },
 				                 { typeof(TupleNode), node => Build((TupleNode)node) },
@@ -133,7 +133,7 @@ namespace Ixrorio.DataViewer.Core.Dsl.ExpressionBuilding
 			return node.Value ? True : False;
 		}
 
-		private static string Build(NullNode node)
+		private static string Build(NilNode node)
 		{
 			return null;
 		}

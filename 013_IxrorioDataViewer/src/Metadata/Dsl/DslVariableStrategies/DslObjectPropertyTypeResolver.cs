@@ -5,7 +5,7 @@ namespace Ixrorio.DataViewer.Metadata.Dsl.DslVariableStrategies
     using System.Linq;
     using Meldemex.Core.Container;
     using Meldemex.Core.Helpers;
-    using Core.Dsl.ExpressionBuilding;
+    using Ixrorio.Core.Dsl.ExpressionBuilding;
 
     /// <summary>
     /// Catch-all strategy: it accepts every object name, types every property as object and

@@ -1,8 +1,8 @@
 namespace Ixrorio.DataViewer.Metadata.Dsl.Imp
 {
     using System;
-    using Core.Dsl;
-    using Core.Dsl.ExpressionBuilding;
+    using Ixrorio.Core.Dsl;
+    using Ixrorio.Core.Dsl.ExpressionBuilding;
     using Ixrorio.Core.Primitives;
     using DataViewer.Screens.Viewer;
 

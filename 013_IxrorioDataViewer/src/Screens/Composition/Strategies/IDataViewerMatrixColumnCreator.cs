@@ -11,4 +11,11 @@ namespace Ixrorio.DataViewer.Screens.Composition.Strategies
     {
         GridColumn Create(MatrixProperty column, bool disableHeaderWrapping);
     }
+
+    /// <summary>
+    /// A column creator for one display strategy; it is registered as IDataViewerMatrixColumnCreator.
+    /// </summary>
+    public interface IDataViewerMatrixColumnCreator<TStrategy> : IDataViewerMatrixColumnCreator
+    {
+    }
 }

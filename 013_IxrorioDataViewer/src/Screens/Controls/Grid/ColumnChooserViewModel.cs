@@ -117,7 +117,7 @@ namespace Ixrorio.DataViewer.Screens.Controls.Grid
         {
             // The current list order becomes the saved column order.
             var properties = ReadingColumns.Select(x => x.ColumnMatrixProperty).ToArray();
-            if (_dataFileContext.ViewRecordType == ViewRecordType.FieldPipeline)
+            if (_dataFileContext.ViewRecordType == ViewRecordType.Readings)
             {
                 _fieldDataFacade.SetColumns(_dataFileContext, properties);
             }
@@ -130,7 +130,7 @@ namespace Ixrorio.DataViewer.Screens.Controls.Grid
         }
         public void ResetCommand()
         {
-            if (_dataFileContext.ViewRecordType == ViewRecordType.FieldPipeline)
+            if (_dataFileContext.ViewRecordType == ViewRecordType.Readings)
             {
                 _fieldDataFacade.ResetColumns(_dataFileContext);
             }
@@ -175,7 +175,7 @@ namespace Ixrorio.DataViewer.Screens.Controls.Grid
 
         public MatrixProperty[] GetColumnDescriptors()
         {
-            return _dataFileContext.ViewRecordType == ViewRecordType.FieldPipeline
+            return _dataFileContext.ViewRecordType == ViewRecordType.Readings
                        ? _fieldDataFacade.GetColumns(_dataFileContext)
                        : _fieldDataFacade.GetPageColumns(_dataFileContext);
         }

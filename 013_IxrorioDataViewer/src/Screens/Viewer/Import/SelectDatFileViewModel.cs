@@ -9,7 +9,6 @@ using Ixrorio.Contracts.FieldComputer;
 using Ixrorio.Core;
 using Ixrorio.DataViewer.BootStrapping;
 using Ixrorio.DataViewer.FileIO;
-using Ixrorio.DataViewer.FileIO.HeaderFile;
 using Ixrorio.DataViewer.Screens.Strategies;
 using Ixrorio.DataViewer.Screens.Viewer.Controllers;
 using System;

@@ -5,6 +5,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 
 namespace Ixrorio.DataViewer.Ui.Controls.Common {
+    using Grid = System.Windows.Controls.Grid;
     public class TouchGridSplitter : Canvas {
         public TouchGridSplitter() {
             Loaded += TouchGridSplitterLoaded;

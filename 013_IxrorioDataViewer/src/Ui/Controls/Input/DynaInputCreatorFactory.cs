@@ -7,6 +7,7 @@ using Ixrorio.Core.Primitives;
 using Ixrorio.DataViewer.Metadata;
 using Ixrorio.DataViewer.Screens.Composition.Converters;
 using Ixrorio.DataViewer.Screens.Viewer;
+using Ixrorio.DataViewer.Ui.Controls.Grid.Dyna;
 using Ixrorio.DataViewer.Ui.Controls.Grid.Dyna.Common;
 using Ixrorio.DataViewer.Ui.Controls.Input.Builder;
 using Ixrorio.DataViewer.Ui.Controls.Input.Builder.Strategies;

@@ -2,7 +2,7 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties.Expressions.Strategies.Pi
 {
     using System.Collections.Generic;
     using System.Linq;
-    using Core;
+    using Ixrorio.Core;
     using Ixrorio.Core.Primitives;
 
     /// <summary>

@@ -1,0 +1,8 @@
+using Ixrorio.Core.Domain;
+
+namespace Ixrorio.Metadata.MetaProperties.Overrides
+{
+    public interface IBulkMetaPropertyOverrideRepository : IBulkEntityRepository<MetaPropertyOverride>
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Ixrorio.Core.Matrix;
+
+namespace Ixrorio.DataViewer.Screens.Composition
+{
+    /// <summary>
+    /// Fills the readings matrix of the grid.
+    /// </summary>
+    public interface IDataViewerMatrixHydrator : IMatrixHydrator
+    {
+    }
+}

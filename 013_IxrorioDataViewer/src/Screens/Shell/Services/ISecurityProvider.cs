@@ -1,0 +1,9 @@
+namespace Ixrorio.DataViewer.Screens.Shell.Services
+{
+    /// <summary>
+    /// Security services of the shell.
+    /// </summary>
+    public interface ISecurityProvider
+    {
+    }
+}
