@@ -35,8 +35,8 @@ namespace Ixrorio.DataViewer.BootStrapping
 						return repo;
 					});			
 			// The capability request delegate returns no status codes for any request.
-			container.Set(scope => (IAiCapabilityRequestOptions request) => new AiMessageStatusCode[0]);
-			container.Set(scope => (IAiCapabilityRequestOptions request) => scope.Get<IApplicationFeatureProvider>().GetApplicationFeatures());
+			container.Set<System.Func<IAiCapabilityRequestOptions, AiMessageStatusCode[]>>(scope => (IAiCapabilityRequestOptions request) => new AiMessageStatusCode[0]);
+			container.Set<System.Func<IAiCapabilityRequestOptions, ApplicationFeature[]>>(scope => (IAiCapabilityRequestOptions request) => scope.Get<IApplicationFeatureProvider>().GetApplicationFeatures());
 		}
 	}
 }

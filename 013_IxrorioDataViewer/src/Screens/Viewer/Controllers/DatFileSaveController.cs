@@ -205,7 +205,7 @@ namespace Ixrorio.DataViewer.Screens.Viewer.Controllers
         /// </summary>
         private void SaveFileDataComplete(WriteFileResult result)
         {
-            if (result.Status == WriteFileStatus.Success)
+            if (result.Status == WriteFileStatus.Successful)
             {
                 return;
             }

@@ -70,7 +70,7 @@ namespace Ixrorio.DataViewer.Ui.Core.Controls
             // state refreshes.
             foreach (var task in asyncTaskStatus.Tasks)
             {
-                if (task.State != AsyncTaskState.Complete)
+                if (task.State != AsyncTaskState.Completed)
                 {
                     task.PropertyChanged += (o, args) =>
                     {
@@ -91,7 +91,7 @@ namespace Ixrorio.DataViewer.Ui.Core.Controls
                 if (asyncTaskStatusFromLastTime != null)
                 {
                     busyIndicator.AsyncTaskStatusList.AddRange(
-                        asyncTaskStatusFromLastTime.Tasks.Where(x => x.State != AsyncTaskState.Complete));
+                        asyncTaskStatusFromLastTime.Tasks.Where(x => x.State != AsyncTaskState.Completed));
                 }
             }
 

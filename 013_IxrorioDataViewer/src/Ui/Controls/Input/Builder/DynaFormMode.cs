@@ -7,6 +7,8 @@ namespace Ixrorio.DataViewer.Ui.Controls.Input.Builder
     {
         Required,
         Runtime,
-        Design
+        Design,
+        Horizontal,
+        Optional
     }
 }

@@ -158,7 +158,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.Grid.Dyna.Composition.Strategies
                 return gridColumn;
             }
             // The editor is built in Required form mode with isEditAllowed false.
-            gridColumn.EditTemplate = new ControlTemplate() { VisualTree = _dynaPickListCreator.MakeEditForPickList(column, DynaFormMode.Required, isEditAllowed: false) };
+            gridColumn.EditTemplate = new ControlTemplate() { VisualTree = _dynaPickListCreator.MakeEditForPickList(column, DynaFormMode.Required, isForm: false) };
             return gridColumn;
         }
     }
