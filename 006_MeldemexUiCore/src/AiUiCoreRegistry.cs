@@ -1,6 +1,7 @@
 using Meldemex.Core.Container;
 using Meldemex.Core.Container.Scanning;
 using Meldemex.Ui.Core.App;
+using Meldemex.Ui.Core.Bootstrap.Resources;
 using Meldemex.Ui.Core.ExceptionReporting.Services;
 
 namespace Meldemex.Ui.Core
@@ -26,6 +27,7 @@ namespace Meldemex.Ui.Core
             new Scanner().Scan(c, s =>
             {
                 s.TheCallingAssembly();
+                s.AddAllTypesOf<IResourceConvention>();
                 s.WithDefaultConvention();
             });
         }

@@ -96,6 +96,11 @@ namespace Ixrorio.Core
         public static readonly Guid SYSTEMOPTIONS_GLOBALSETTINGS_USERPROFILEID = Guid.Empty;
 
         public static readonly string IXRORIO_AXIS = "IxrorioAxis";
+
+        /// <summary>
+        /// Wraps each key of a multi-select pick-list value, as PickListSelection reads and writes it.
+        /// </summary>
+        public const char PICKLIST_MULTI_SEPARATOR = PickLists.PickListConstants.ListItemDelimiter;
         #endregion
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Meldemex.Core.Extensions;
 using Meldemex.Core.Serialization;
 using Ixrorio.Contracts.Query.Facilities.Queries;

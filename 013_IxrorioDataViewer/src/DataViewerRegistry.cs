@@ -56,6 +56,8 @@ namespace Ixrorio.DataViewer
 
             // The message box manager is built once here and registered as that instance.
             c.Set<IMessageBoxManager>(CreateMessageBoxManager(c));
+            // One instance: the bootstrapper hooks its update events and RootViewModel runs it.
+            c.Set<IAutoUpdater, AutoUpdater>(true);
 
 
             c.Set<IMenuNodeLevelConfig, MenuNodeLevelConfig>(true);

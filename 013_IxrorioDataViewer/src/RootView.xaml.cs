@@ -9,6 +9,7 @@ namespace Ixrorio.DataViewer
         /// </summary>
         public RootView()
         {
+            new Behaviors.SingleInstanceBehavior().Attach(this);
         }
     }
 }

@@ -27,7 +27,7 @@ namespace Caliburn.Micro
     /// Message.Attach="[Event KeyUp] = [Action OnKeyUp($executionContext)]; ..." runs, on each
     /// named event of the element, the named public method of the action target: the nearest
     /// Action.TargetWithoutContext up the tree that has the method, else the element's DataContext.
-    /// Arguments: $eventArgs, $executionContext.
+    /// Arguments: $eventArgs, $executionContext, $source (the element itself), $dataContext (its DataContext).
     /// </summary>
     public static class Message
     {
@@ -157,6 +157,10 @@ namespace Caliburn.Micro
                         return e;
                     case "$executioncontext":
                         return new ActionExecutionContext { Source = source, EventArgs = e };
+                    case "$source":
+                        return source;
+                    case "$datacontext":
+                        return source.DataContext;
                     default:
                         Log.Warn("Message.Attach: unknown argument {0}.", arg);
                         return null;

@@ -32,8 +32,9 @@ namespace Meldemex.Ui.Core.Tests
     }
 
     /// <summary>
-    /// The licence screen as the program builds it: 001, 004, 003 and 005 scanned with their
-    /// registries (LicensingUiRegistry joins the mapper), 004's LicenseManager over its in-memory
+    /// The licence screen as the program builds it: 001, 004 and 003 scanned with their
+    /// registries, 005's mapper set as LicensingUiRegistry sets it (its scan of the WPF assembly
+    /// cannot run under Mono), 004's LicenseManager over its in-memory
     /// settings store and 003's requests to the licence client stand-in, whose server refuses;
     /// the screen is made as the container makes view models (a proxy). The system drive's serial
     /// number comes from the test (no such drive here).
@@ -46,9 +47,10 @@ namespace Meldemex.Ui.Core.Tests
         public LicenseScreenTests()
         {
             _container = new AiCoreBootstrapper().Initialize(
-                new[] { typeof(AiCoreRegistry).Assembly, typeof(LicenseManager).Assembly, typeof(LicensingRegistry).Assembly, typeof(LicensingUiRegistry).Assembly },
+                new[] { typeof(AiCoreRegistry).Assembly, typeof(LicenseManager).Assembly, typeof(LicensingRegistry).Assembly },
                 c =>
                 {
+                    c.Set<ILicenseStatusToLicenseViewMessageStateMapper, LicenseStatusToLicenseViewMessageStateMapper>();
                     c.Set<ILocalizedStringsResourceManagerProvider, AiCoreBootstrapper.NullLocalizedStringsResourceManagerProvider>();
                     c.Set<ISystemDriveSerialNumberProvider>(_drive);
                     c.Set<IApplicationFeatureProvider, NoFeatures>();

@@ -22,5 +22,14 @@ namespace Meldemex.Core.Extensions
 
             return valueIfNoAttribute;
         }
+
+        /// <summary>
+        /// The value read from the type's attribute, or the default of TValue when the type has none.
+        /// </summary>
+        public static TValue GetAttributeValue<TAttribute, TValue>(this Type type, Func<TAttribute, TValue> getValueFunc)
+            where TAttribute : Attribute
+        {
+            return type.GetAttributeValue(getValueFunc, default(TValue));
+        }
     }
 }

@@ -13,6 +13,15 @@ namespace Meldemex.Core.Extensions
                 action(item);
         }
 
+        /// <summary>
+        /// Runs the action on the key and value of each pair.
+        /// </summary>
+        public static void ForEach<TKey, TValue>(this IEnumerable<KeyValuePair<TKey, TValue>> items, Action<TKey, TValue> action)
+        {
+            foreach (var item in items)
+                action(item.Key, item.Value);
+        }
+
         public static HashSet<T> ToSet<T>(this IEnumerable<T> items)
         {
             return new HashSet<T>(items);
@@ -74,6 +83,14 @@ namespace Meldemex.Core.Extensions
         public static IOrderedEnumerable<T> OrderByNumeric<T>(this IEnumerable<T> items, Func<T, string> keySelector)
         {
             return items.OrderBy(keySelector, NumericStringComparer.Instance);
+        }
+
+        /// <summary>
+        /// The items followed by the other items; a sequence, where Enumerable.Append adds one item.
+        /// </summary>
+        public static IEnumerable<T> Append<T>(this IEnumerable<T> items, IEnumerable<T> others)
+        {
+            return items.Concat(others);
         }
 
         private sealed class NumericStringComparer : IComparer<string>

@@ -44,6 +44,19 @@ namespace Meldemex.Core.Extensions
         }
 
         /// <summary>
+        /// A new T whose public settable properties (those of typeof(T)) hold the values of the
+        /// original: a shallow copy. Null gives null.
+        /// </summary>
+        public static T CloneObjectBasedOnProperties<T>(this T original) where T : class, new()
+        {
+            if (original == null) return null;
+            var clone = new T();
+            foreach (var p in typeof(T).GetProperties(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public).Where(p => p.GetSetMethod() != null && p.GetIndexParameters().Length == 0))
+                p.SetValue(clone, p.GetValue(original, null), null);
+            return clone;
+        }
+
+        /// <summary>
         /// The day of the value, without its time.
         /// </summary>
         public static System.DateTime ToDate(this System.DateTime value)

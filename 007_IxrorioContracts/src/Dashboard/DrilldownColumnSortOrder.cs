@@ -15,7 +15,8 @@ namespace Ixrorio.Contracts.Dashboard
         /// <summary>
         /// Descending order
         /// </summary>
-        DESC
+        DESC,
+        Descending = DESC
     }
 
 }

@@ -9,5 +9,6 @@ namespace Ixrorio.Contracts.FieldComputer
         Survey,
         MobilePs,
         MobileCis,
+        DatFile
     }
 }

@@ -16,6 +16,13 @@ namespace Ixrorio.Contracts.Metadata
         Xml,
         Decimal,
         NvarCharMax,
-        NChar
+        NChar,
+        Integer = Int,
+        BigInteger = BigInt,
+        Boolean = Bit,
+        DateTime = DateTime2,
+        String = NvarChar,
+        Text = NvarCharMax,
+        Guid = UniqueIdentifier
     }
 }

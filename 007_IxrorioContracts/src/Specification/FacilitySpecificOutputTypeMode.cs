@@ -11,6 +11,15 @@ namespace Ixrorio.Contracts.Specification
         AllContinuousSurveyTypes,
         AllFacilityTypesAndContinuousSurveyTypes,
         RoutableFacilityTypes,
-        FieldComputerSurveyFacilityTypes
+        FieldComputerSurveyFacilityTypes,
+        Specified,
+        NonPOP,
+        MultipleFacilities,
+        SingleFacility = SingleFacilityType,
+        All = SingleFacilityType,
+        IsFacilitySpecific = SingleFacilityType,
+        Additional = ModuleFacilityTypes,
+        IsRoutable = RoutableFacilityTypes,
+        ISendableToFieldComputerOrHaveLogicCurrent = FieldComputerSurveyFacilityTypes
     }
 }

@@ -23,7 +23,7 @@ namespace Ixrorio.Core.Collections
 
         public AncestralTree(
             T node,
-            AncestralTree<T, TRelatedByRef> root,
+            AncestralTree<T, TRelatedByRef> root = null,
             Ancestry<T, TRelatedByRef>[] ancestors = null,
             Ancestry<T, TRelatedByRef>[] descendants = null,
             int? depth = null)

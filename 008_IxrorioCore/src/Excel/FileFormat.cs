@@ -17,10 +17,10 @@ namespace Ixrorio.Core.Excel
     {
         #region Public Static members
 
-        public static readonly FileFormat Excel = new FileFormat(TransferMethod.ImportAndExport, 0, "Excel files(*.xlsx)", "*.xlsx");
-        public static readonly FileFormat CSV = new FileFormat(TransferMethod.ImportAndExport, 2, "CSV (Comma delimited) files(*.csv)", "*.csv");
-        public static readonly FileFormat XML = new FileFormat(TransferMethod.Import, 3, "XML files(*.xml)", "*.xml");
-        public static readonly FileFormat TXT = new FileFormat(TransferMethod.ImportAndExport, 4, "Text files(*.txt)", "*.txt");
+        public static readonly FileFormat Excel = new FileFormat(TransferMethod.ImportAndExport | TransferMethod.DataTable, 0, "Excel files(*.xlsx)", "*.xlsx");
+        public static readonly FileFormat CSV = new FileFormat(TransferMethod.ImportAndExport | TransferMethod.DataTable, 2, "CSV (Comma delimited) files(*.csv)", "*.csv");
+        public static readonly FileFormat XML = new FileFormat(TransferMethod.Import | TransferMethod.DataTable, 3, "XML files(*.xml)", "*.xml");
+        public static readonly FileFormat TXT = new FileFormat(TransferMethod.ImportAndExport | TransferMethod.DataTable, 4, "Text files(*.txt)", "*.txt");
         public static readonly FileFormat SDL = new FileFormat(TransferMethod.Import, 5, "SDL files(*.sdl)", "*.sdl");
         public static readonly FileFormat BullhornService = new FileFormat(TransferMethod.Bullhorn, 10, "Bullhorn Service");
         public static readonly FileFormat BullhornFile = new FileFormat(TransferMethod.Bullhorn, 11, "Bullhorn old extract file");

@@ -19,7 +19,7 @@ namespace Ixrorio.Core.Matrix
         /// Registers that matrixProperty depends on each property in dependencies. Duplicate
         /// registrations are absorbed by the sets, and an empty array adds nothing.
         /// </summary>
-        public void Add(MatrixProperty matrixProperty, MatrixProperty[] dependencies)
+        public void Add(MatrixProperty matrixProperty, params MatrixProperty[] dependencies)
         {
             foreach (var dependency in dependencies)
             {

@@ -8,6 +8,18 @@ namespace Ixrorio.Core.PickLists
         ShowValue = 0,
         ShowDescription = 1,
         ShowValueAndDescription = 2,
-        ShowDescriptionAndValue = 3
+        ShowDescriptionAndValue = 3,
+        Icon = 4,
+        DelimitedList = 5,
+        PickList = 6,
+        ScrollList = 7,
+        Value = ShowValue,
+        KeyOnly = ShowValue,
+        Name = ShowDescription,
+        Label = ShowDescription,
+        CodeAndText = ShowValueAndDescription,
+        KeyAndDescription = ShowValueAndDescription,
+        KeyAndValue = ShowValueAndDescription,
+        LookupNameWithDescription = ShowValueAndDescription
     }
 }

@@ -12,6 +12,11 @@ namespace Ixrorio.Core.Primitives
         SelectedROW = 0x1,
         Route = 0x2,
         Schedule = 0x4,
-        Exported = 0x8
+        Exported = 0x8,
+        Selected = 0x10,
+        QUERY = 0x20,
+        SourceTable = 0x40,
+        LargeTextMode = 0x80,
+        RoW = SelectedROW
     }
 }

@@ -15,6 +15,7 @@ namespace Ixrorio.Core.Primitives
         /// <summary>
         /// Import | Export is 0x03; a value holding both also tests true for each flag alone.
         /// </summary>
-        ImportAndExport = Import | Export
+        ImportAndExport = Import | Export,
+        DataTable = 0x20
     }
 }

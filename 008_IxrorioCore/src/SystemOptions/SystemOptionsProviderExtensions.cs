@@ -15,5 +15,10 @@ namespace Ixrorio.Core.SystemOptions
         {
             return (T)provider.GetOption(typeof(T).Name, userProfileId);
         }
+
+        public static ISystemOption GetOption(this ISystemOptionsProvider provider, string optionTypeName)
+        {
+            return provider.GetOption(optionTypeName, null);
+        }
     }
 }

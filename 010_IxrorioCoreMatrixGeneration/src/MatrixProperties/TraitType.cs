@@ -106,7 +106,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties
         /// other name must already be a trait class name, for example "Caption" gives "Caption";
         /// anything else throws through Parse.
         /// </summary>
-        public static string TranslateAttributeFromDslToTraitType(string attName)
+        public static string TranslateAttributeFromDslToTraitType(this string attName)
         {
             string name;
             // A null attName throws ArgumentNullException from the dictionary lookup before Parse

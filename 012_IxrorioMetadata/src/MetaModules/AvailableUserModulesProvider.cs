@@ -7,6 +7,7 @@ namespace Ixrorio.Metadata.MetaModules
     using Ixrorio.Contracts.Metadata.MetaModules;
     using Ixrorio.Contracts.Specification.OutputSpecification.Primitives;
     using Ixrorio.Contracts.Specification.OutputSpecification.Queries;
+    using Ixrorio.Contracts.Specification.OutputSpecification.Results;
 
     /// <summary>
     /// Provides available ModuleCodes for certain Users.
@@ -40,7 +41,7 @@ namespace Ixrorio.Metadata.MetaModules
 
             // Null is passed as the query argument, so the query is not narrowed to userId here;
             // the user parameter goes unused in this method.
-            var modules = _queryExecutor.Execute(
+            var modules = _queryExecutor.Execute<GetModuleListItemsForUserQuery, ModuleListItemsResult>(
                 new GetModuleListItemsForUserQuery(null))
                 .Modules
                 .ToArray()

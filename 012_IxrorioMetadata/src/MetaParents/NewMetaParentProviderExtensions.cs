@@ -1,4 +1,8 @@
+using System.Collections.Generic;
+using System.Linq;
+using Meldemex.Core.Extensions;
 using Ixrorio.Core.Primitives;
+using Ixrorio.Metadata.MetaProperties;
 
 namespace Ixrorio.Metadata.MetaParents
 {
@@ -38,6 +42,23 @@ namespace Ixrorio.Metadata.MetaParents
                 : subDataLevelToken;
             return subDataLevelTrimmed == parentDataLevelTrimmed;
 
+        }
+
+        /// <summary>
+        /// The parents matching any of the criteria. With ignoreCache each parent's attributes are
+        /// read directly instead of through the reverse attribute index.
+        /// </summary>
+        public static ISet<MetaParentKey> QueryMetaParentKeys(this IMetaParentProvider metaParentProvider,
+            bool ignoreCache,
+            params AttributeValue[] attributeValue)
+        {
+            if (!ignoreCache)
+            {
+                return metaParentProvider.QueryMetaParentKeys(true, attributeValue);
+            }
+            return metaParentProvider.GetAllMetaParentKeys()
+                .Where(key => attributeValue.Any(x => Equals(metaParentProvider.GetParentAttributeValue(key, x.Attribute), x.Value)))
+                .ToSet();
         }
     }
 }

@@ -14,6 +14,7 @@ namespace Ixrorio.Metadata.Reports {
 
     using Ixrorio.Core;
     using Ixrorio.Core.Excel;
+    using Ixrorio.Core.Primitives;
 
     /// <summary>
     /// The report runner interaction used when running as a service.
@@ -62,7 +63,7 @@ namespace Ixrorio.Metadata.Reports {
             }
             // Only formats whose transfer method includes the DataTable flag are candidates; the
             // bitwise test lets a format carry other flags as well.
-            var formats = Enumeration<FileFormat, int>.GetAll().Where(x => { return ((x.TransferMethod & FileTransferMethod.DataTable) == FileTransferMethod.DataTable); }).ToArray();
+            var formats = Enumeration<FileFormat, int>.GetAll().Where(x => { return ((x.TransferMethod & TransferMethod.DataTable) == TransferMethod.DataTable); }).ToArray();
             try {
                 // Extensions are stored in wildcard form, so ".xlsx" is compared as "*.xlsx"; the
                 // match is exact and case-sensitive, so "*.XLSX" finds no format.

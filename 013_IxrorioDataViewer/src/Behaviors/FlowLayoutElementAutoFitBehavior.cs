@@ -2,6 +2,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
+using Meldemex.Ui.Core.Extensions;
 using DevExpress.Xpf.LayoutControl;
 using DevExpress.Mvvm.UI.Interactivity;
 

@@ -35,6 +35,7 @@ namespace Ixrorio.Contracts.Specification.Reports
 
     public enum ReportRunnerMode
     {
-        User, Service
+        User, Service,
+        Console = Service
     }
 }

@@ -70,7 +70,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration
 
             // This check comes after the user-defined editor case, so a user-defined right-of-way
             // name on an asset in the editor returns false before reaching it.
-            if (property.MetaPropertyKey == Metadata.Wkmk.RightOfWay.RightOfWayName)
+            if (property.MetaPropertyKey == Ixrorio.Metadata.Wkmk.RightOfWay.RightOfWayName)
             {
                 return templateContext != PropertyTemplateContext.MatrixPropertyEditor && templateContext != PropertyTemplateContext.MatrixCellComponent;
             }

@@ -6,7 +6,7 @@ using Meldemex.Core.Container;
 using Ixrorio.Core.Matrix;
 using Ixrorio.Core.Security;
 using Ixrorio.Metadata.Hierarchy;
-using static Ixrorio.Metadata.Lanretec;
+using static Ixrorio.Metadata.Wkmk;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration
 {

@@ -44,7 +44,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration
                 }
             }
 
-            if (propertyModel.MetaPropertyKey == Metadata.Wkmk.RightOfWay.RightOfWayName || propertyModel.MetaPropertyKey == Metadata.Wkmk.RightOfWay.RightOfWayAttachedDocument)
+            if (propertyModel.MetaPropertyKey == Ixrorio.Metadata.Wkmk.RightOfWay.RightOfWayName || propertyModel.MetaPropertyKey == Ixrorio.Metadata.Wkmk.RightOfWay.RightOfWayAttachedDocument)
             {
                 return templateContext != PropertyTemplateContext.MatrixPropertyEditor && templateContext != PropertyTemplateContext.MatrixCellComponent;
             }
@@ -57,12 +57,12 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration
                 }
             }
 
-            if (propertyModel.MetaPropertyKey == Metadata.Wkmk.FacilityInformation.EffectiveDate)
+            if (propertyModel.MetaPropertyKey == Ixrorio.Metadata.Wkmk.FacilityInformation.EffectiveDate)
             {
                 // A row counts as new when its facility owner key has no system id. Outside a
                 // matrix scope it counts as not new.
-                var isNew = GetIsNew(scope, Metadata.Wkmk.FacilityInformation.AsMetaParentKey());
-                var currentValue = scope.GetRowValue(Metadata.Wkmk.FacilityInformation.EffectiveDate);
+                var isNew = GetIsNew(scope, Ixrorio.Metadata.Wkmk.FacilityInformation.AsMetaParentKey());
+                var currentValue = scope.GetRowValue(Ixrorio.Metadata.Wkmk.FacilityInformation.EffectiveDate);
                 // isNew is a plain bool, so this is the same as !isNew.
                 if (isNew == false && currentValue == null)
                 {

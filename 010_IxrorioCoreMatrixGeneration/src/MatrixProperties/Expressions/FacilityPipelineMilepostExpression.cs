@@ -73,7 +73,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
         var relativePoint = rawRelativePoint != null ? Convert.ToInt64(rawRelativePoint) : (long?)null;
         var relativeAlpha = (string)cx.GetRowValue(Facility_Pipeline.Facility_PipelineRelativePointAlpha);
 
-        return MilepostExpressions.GetFormattedMilepost(cx, relativePoint, relativeAlpha, facilityType, pipelineId.Value, useRelativeFormat: true).TrimEnd();
+        return MilepostExpressions.GetFormattedMilepost(cx, relativePoint, relativeAlpha, facilityType, pipelineId.Value, isRelative: true).TrimEnd();
       }
 
       // Once invalidated, the relative milepost is worked out again from the absolute point, the
@@ -104,7 +104,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
         var relativePoint = rawRelativePoint != null ? Convert.ToInt64(rawRelativePoint) : (long?)null;
         var relativeAlpha = (string)cx.GetRowValue(Facility_Pipeline.Facility_PipelineEndRelativePointAlpha);
 
-        return MilepostExpressions.GetFormattedMilepost(cx, relativePoint, relativeAlpha, facilityType, pipelineId.Value, useRelativeFormat: true).TrimEnd();
+        return MilepostExpressions.GetFormattedMilepost(cx, relativePoint, relativeAlpha, facilityType, pipelineId.Value, isRelative: true).TrimEnd();
       }
 
       var rawPoint = cx.GetRowValue(Facility_Pipeline.Facility_PipelineEndPoint);

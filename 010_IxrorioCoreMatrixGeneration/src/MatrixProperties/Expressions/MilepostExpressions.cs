@@ -18,7 +18,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
 
     public static class MilepostExpressions
     {
-        public static string GetBackground(long point, IExpressionScope cx, Guid? seriesId)
+        public static string GetBackground(long point, IExpressionScope cx, Guid? seriesId = null)
         {
             if (seriesId.HasValue)
             {

@@ -144,7 +144,7 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties
         }
 
         public static PickListDefinition PickListDefinitionOutput(
-            IColumnDescriptorModel key, IGridRowExpressionScope s)
+            this IColumnDescriptorModel key, IGridRowExpressionScope s)
         {
             return GetPickListDefinition(key, s);
         }

@@ -7,6 +7,7 @@ using Ixrorio.Core.Matrix;
 using Ixrorio.Core.Primitives;
 using Ixrorio.DataViewer.Metadata;
 using Ixrorio.DataViewer.Screens.Viewer;
+using Ixrorio.DataViewer.Ui.Controls.Grid.Dyna;
 using Ixrorio.DataViewer.Ui.Controls.Grid.Dyna.Common;
 using Ixrorio.DataViewer.Ui.Controls.Grid.Dyna.Composition;
 using System.Windows;
@@ -113,7 +114,7 @@ namespace Ixrorio.DataViewer.Screens.Composition {
                             xmlns:Dyna=""clr-namespace:Ixrorio.DataViewer.Screens.Controls.Grid;assembly=SurveyViewer""
                             xmlns:Micro=""http://www.caliburnproject.org""
                             xmlns:Converters=""http://schemas.xceed.com/wpf/xaml/datagrid""
-                            xmlns:MaterialDesign=""clr-namespace:Ai.Ui.Core.MaterialDesign;assembly=Ai.Ui.Core""
+                            xmlns:MaterialDesign=""clr-namespace:Meldemex.Ui.Core.MaterialDesign;assembly=Ai.Ui.Core""
                     xmlns:dxg=""http://schemas.devexpress.com/winfx/2008/xaml/grid"" TargetType=""{x:Type dxg:CellContentPresenter}"">
                     <Border x:Name=""ContentBorder"" 
                                 Padding=""{TemplateBinding Padding}"" BorderThickness=""0,0,1,0"">

@@ -66,7 +66,7 @@ namespace Ixrorio.DataViewer.Screens.Composition {
                             // A scope is set up only for cells that have a value. The MatrixScope
                             // is not kept after Init.
                             var matrixScope = new MatrixScope();
-                            var expressionScope = _scopeFactory.Build(PropertyTemplateContext.Frame);
+                            var expressionScope = _scopeFactory.Build(PropertyTemplateContext.Frame, null, OutputMedium.Screen);
                             var propertyTemplateOwner = matrixRowKey.GetOwnerKeyFor(mp.Parent).Id;
                             matrixScope.Init(expressionScope, matrix, propertyTemplateOwner, matrixRowKey, mp, true);
                         }

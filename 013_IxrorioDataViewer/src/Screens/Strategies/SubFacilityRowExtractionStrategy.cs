@@ -70,7 +70,7 @@ namespace Ixrorio.DataViewer.Screens.Strategies
 
 			var matrixValueConverter = new MatrixValueConverter(propConfig);
 			var listener = _listenerFactory.GetEditListener(_cdpm);
-			var matrix = new Matrix(propConfig, matrixValueConverter, rowStateValueFactory, _scope, null, listener);
+			IMatrix matrix = new Matrix(propConfig, matrixValueConverter, rowStateValueFactory, _scope, null, listener);
 
 			// The hydrator may return a different matrix instance, so the result replaces the
 			// local before rows are read.

@@ -1261,7 +1261,7 @@ namespace Ixrorio.DataViewer.Screens.Viewer
 						// One entry per distinct facility code, row number, extracted name and
 						// SubId. For version 8 the row number is the ExpressionCaption index;
 						// otherwise it is SubId as text.
-						var subFacilities
+						var subFacilityRows
 						= subFacilityPromptData
 						.Select(x => new
 						{
@@ -1275,7 +1275,7 @@ namespace Ixrorio.DataViewer.Screens.Viewer
 						})
 						.Distinct()
 						.ToArray();
-						foreach (var netFacility in subFacilities)
+						foreach (var netFacility in subFacilityRows)
 						{
 							// Each name goes in at index 0, ahead of the one inserted before it,
 							// so the names end up in reverse of the order above. Page values come
@@ -1337,7 +1337,7 @@ namespace Ixrorio.DataViewer.Screens.Viewer
 				data.AllowOther,
 				data.IsBuildOnFocus,
 				(PickListSortOrder)Enum.Parse(typeof(PickListSortOrder), data.SortOrder),
-				items.Select(x => new PickListItem(StripDelimiter(x.Key), StripDelimiter(x.Display), DateTime(x.DeprecationDate),
+				items.Select(x => new PickListItem(StripDelimiter(x.Key), StripDelimiter(x.Display), DateTime(x.DeprecationDate), valuesWhenSelecting: null,
 					filterData: x.FilterData == null ? null : new ObjectSerializer().Serialize(x.FilterData))).ToArray(),
 				data.MultiSelectOtherWidth,
 				data.IsMultiColumn,

@@ -12,6 +12,10 @@ namespace Ixrorio.Contracts.Domain.PropertySources.Primitives
         Logical,
         Memo,
         DateTime2,
-        Integer
+        Integer,
+        String = Character,
+        Decimal = Numeric,
+        Boolean = Logical,
+        DateTime = DateTime2
     }
 }

@@ -9,6 +9,9 @@ namespace Ixrorio.Contracts.Domain.PropertySources.Primitives
         Calculated,
         Milepost,
         Validated,
-        DetailField
+        DetailField,
+        Calculation = Calculated,
+        MilePost = Milepost,
+        Picklist = Validated
     }
 }

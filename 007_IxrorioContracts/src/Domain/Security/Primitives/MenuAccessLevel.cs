@@ -31,6 +31,11 @@ namespace Ixrorio.Contracts.Domain.Security.Primitives
         /// <summary>
         /// used to mark a feature as being a "field level" flag.
         /// </summary>
-        Field = 0x270f
+        Field = 0x270f,
+        None = 4,
+        Administer = 5,
+        Write = 6,
+        Read = 7,
+        View = Access
     }
 }

@@ -18,6 +18,7 @@ namespace Ixrorio.Contracts.Domain.SystemOptions.Primatives
 		/// <summary>
 		/// A Plus ("+")
 		/// </summary>
-		Plus
+		Plus,
+		Dot = Period
 	}
 }

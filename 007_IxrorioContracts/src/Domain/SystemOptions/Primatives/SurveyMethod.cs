@@ -13,6 +13,7 @@ namespace Ixrorio.Contracts.Domain.SystemOptions.Primatives
         /// <summary>
         /// 1: Master selected by the matrix checkbox, Details are children under the master.
         /// </summary>
-        All = 1         
+        All = 1,
+        ProcessAndMilepost = Any
     }
 }

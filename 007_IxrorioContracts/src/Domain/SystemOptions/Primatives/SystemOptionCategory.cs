@@ -15,6 +15,14 @@ namespace Ixrorio.Contracts.Domain.SystemOptions.Primatives
         Hierarchy = 7, //7
         Reports = 8, //8
         Security = 9, //9
-        Synchronization = 10 //10
+        Synchronization = 10, //10
+        ApplicationGateway = 11,
+        Authentication = 12,
+        Ixrorio = 13,
+        Measurement = 14,
+        SkyMultiServer = 15,
+        UserInterface = 16,
+        Email = EmailNotification,
+        Fieldcomputer = FieldComputer
     }
 }

@@ -15,6 +15,18 @@ namespace Ixrorio.Contracts.Domain.SystemOptions.Primatives
         Cloud = 7,
         Reports = 8,
         HierarchicalSecurity = 9,
-        Mapping = 10
+        Mapping = 10,
+        AlertMessageOptions = 11,
+        Authentication = 12,
+        CarryForwardSettings = 13,
+        Controls = 14,
+        Fieldcomputer = 15,
+        Functionality = 16,
+        GridOptions = 17,
+        Hierarchy = 18,
+        IXRORIO5 = 19,
+        LicenseRules = 20,
+        Titles = 21,
+        MapOptions = Mapping
     }
 }

@@ -13,6 +13,7 @@ namespace Ixrorio.Contracts.Domain.SystemOptions.Primatives
         /// <summary>
         /// Current Logged in User is carried forward based on the technician form in USER SECURITY
         /// </summary>
-        Security = 1
+        Security = 1,
+        LastInspector = LastTechnician
     }
 }

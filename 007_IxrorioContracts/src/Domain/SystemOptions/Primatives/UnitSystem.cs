@@ -6,6 +6,7 @@ namespace Ixrorio.Contracts.Domain.SystemOptions.Primatives
     public enum UnitSystem
     {
         English = 0,
-        Metric = 1
+        Metric = 1,
+        USEnglish = English
     }
 }

@@ -7,6 +7,7 @@ namespace Ixrorio.Contracts.Query.Filters.Primitives
     {
         And,
         Or,
-        Exception
+        Exception,
+        All = And
     }
 }

@@ -23,6 +23,22 @@ namespace Ixrorio.Contracts.Query.Filters.Primitives
         IsLessNegativeThan,
         IsLessNegativeOrEqualTo,
         Contains,
-        DoesNotContain
+        DoesNotContain,
+        In,
+        CertainValuesInclusive,
+        EqualIgnoreCase,
+        EqualMetaPropertyValue,
+        InsideDateRange,
+        OverlapsDateRange,
+        Equal = IsEqualTo,
+        EqualTo = IsEqualTo,
+        Same = IsEqualTo,
+        NotEqual = DoesNotEqual,
+        Greater = IsGreaterThan,
+        GreaterThanOrEqual = IsGreaterThanOrEqualTo,
+        Less = IsLessThan,
+        Between = IsBetween,
+        IsNull = IsMissing,
+        NotBlank = IsNotMissing
     }
 }

@@ -13,6 +13,7 @@ namespace Ixrorio.Contracts.Specification.OutputSpecification.Primitives
         Map = 0x4,
         GridAndMap = Grid | Map,
         GridAndForm = Grid | Form,
-        FormAndMap = Form | Map
+        FormAndMap = Form | Map,
+        MiniGridAndDataEntry = 0x8
     }
 }

@@ -6,6 +6,7 @@ namespace Ixrorio.Contracts.Specification.OutputSpecification.Primitives
     public enum LatestDetailMode
     {
         BeforeSummationFilters = 1,
-        AfterSummationFilters = 2
+        AfterSummationFilters = 2,
+        Latest = BeforeSummationFilters
     }
 }

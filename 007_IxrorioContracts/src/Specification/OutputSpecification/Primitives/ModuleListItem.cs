@@ -14,5 +14,6 @@ namespace Ixrorio.Contracts.Specification.OutputSpecification.Primitives
         public bool IsUserDefined { get; set; }
         public bool IsVirtual { get; set; }
         public FacilityListItem[] FacilityCodes { get; set; }
+        public int Order { get; set; }
     }
 }

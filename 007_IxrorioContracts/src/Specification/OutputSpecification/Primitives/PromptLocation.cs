@@ -7,6 +7,7 @@ namespace Ixrorio.Contracts.Specification.OutputSpecification.Primitives
     {
         Top,
         Middle,
-        List
+        List,
+        Bottom
     }
 }

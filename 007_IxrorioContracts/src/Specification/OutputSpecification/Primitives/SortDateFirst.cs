@@ -6,6 +6,7 @@ namespace Ixrorio.Contracts.Specification.OutputSpecification.Primitives
     public enum SortDateFirst
     {
         Oldest,
-        Newest
+        Newest,
+        Disabled
     }
 }

@@ -20,6 +20,21 @@ namespace Ixrorio.Contracts.Specification.OutputSpecification.Primitives
         ComparisonPercentage,
         ComparisonDifference,
         SumWithinTotalFacilitiesOn,
-        Add
+        Add,
+        NumericValue,
+        Constant,
+        CountCharacters,
+        MultiValueCalculation_Sum_If_Else_Sum,
+        Total = Sum,
+        Difference = ComparisonDifference,
+        Percentage = ComparisonPercentage,
+        Percent = ComparisonPercentage,
+        Corridors = CountRows,
+        NetEffectiveCorridors = TotalRows,
+        Miles = CountFacilities,
+        Sections = TotalFacilities,
+        InspectionNeeds = CountInspections,
+        MaintenanceNeeds = CountMaintenance,
+        ProratedShareWithinDenominator = SumWithinTotalFacilitiesOn
     }
 }

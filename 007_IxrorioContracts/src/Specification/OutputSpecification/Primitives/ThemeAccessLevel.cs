@@ -6,6 +6,11 @@ namespace Ixrorio.Contracts.Specification.OutputSpecification.Primitives
     public enum ThemeAccessLevel
     {
         Private,
-        Public
+        Public,
+        STANDARD = Public,
+        Global = Public,
+        All = Public,
+        Predefined = Public,
+        System = Public
     }
 }

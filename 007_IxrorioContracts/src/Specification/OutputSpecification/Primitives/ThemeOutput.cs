@@ -14,6 +14,18 @@ namespace Ixrorio.Contracts.Specification.OutputSpecification.Primitives
         Graph = 0x4,
         FieldComputer = 0x8,
         Form = 0x10,
-        ReportForm = 0x20
+        ReportForm = 0x20,
+        Sortable = Columnar,
+        Editable = Form,
+        SummaryOutput = Summary,
+        GraphOutput = Graph,
+        Report = ReportForm,
+        Print = Columnar,
+        Design = Form,
+        Layouts = Summary,
+        User = 0x40,
+        Workflow = 0x80,
+        MetaPromptThemes = 0x100,
+        ReportLayout = 0x200
     }
 }

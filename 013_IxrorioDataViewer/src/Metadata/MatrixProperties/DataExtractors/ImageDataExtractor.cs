@@ -3,6 +3,7 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties.DataExtractors
     using Meldemex.Core.Extensions;
     using Meldemex.Core.Localization;
     using Contracts.Domain.FieldComputer;
+    using Ixrorio.Core;
     using global::System.Text.RegularExpressions;
 
     public class ImageDataExtractor : IFieldComputerReadingDataExtractor

@@ -2,6 +2,7 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties.DataExtractors
 {
     using Meldemex.Core.Extensions;
     using Contracts.Domain.FieldComputer;
+    using Ixrorio.Core;
 
     public class PickListDataExtractor : IFieldComputerReadingDataExtractor
     {

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Controls;
 
 namespace Ixrorio.DataViewer.Screens.Controls.Grid
@@ -12,6 +13,13 @@ namespace Ixrorio.DataViewer.Screens.Controls.Grid
 		/// here.
 		/// </summary>
 		public ColumnChooserView() {
+		}
+
+		/// <summary>
+		/// The selected columns go to the view model, which decides whether they can be moved.
+		/// </summary>
+		private void ReadingColumnsSelectionChanged(object sender, SelectionChangedEventArgs e) {
+			((ColumnChooserViewModel)DataContext).SetSelections(((ListBox)sender).SelectedItems.Cast<object>());
 		}
 	}
 }

@@ -21,7 +21,7 @@ namespace Ixrorio.DataViewer.Screens.Controls.Grid
 
             // Finds the one column whose trait value ends the menu column's field name. Single
             // throws if none match or if more than one does.
-            menuContext.LeftLockedColumn = menuContext.Columns.Single(c => menuContext.MenuColumn.FieldName.EndsWith(c.ToTraitType<Ixrorio.Core.MatrixGeneration.MatrixProperties.TraitType.Value>().ToString()));
+            menuContext.LeftLockedColumn = menuContext.Columns.Single(c => menuContext.MenuColumn.FieldName.EndsWith(c.ToTraitType<Ixrorio.DataViewer.Ui.Core.Matrix.MatrixTraitType.Value>().ToString()));
         }
 
         public bool ShouldEnable(IMatrixRow row, MatrixProperty matrixProperty, IDynaGridMenuContext menuContext)

@@ -86,7 +86,7 @@ namespace Ixrorio.DataViewer.Screens.Viewer.Controllers
                .Task(
                     "Saving File Complete...",
                     (Action<WriteFileResult>)SaveFileDataComplete,
-                    continueOnUiThread: true
+                    executeOnUiThread: true
                     ),
                 NullAction.DoNothing,
                 LocalizedStrings["Exporting"]

@@ -20,6 +20,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Automation;
+using Condition = System.Windows.Condition;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Markup;
@@ -349,7 +350,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.Input
                             xmlns:strategies=""clr-namespace:Ixrorio.DataViewer.Ui.Controls.Input.Builder.Strategies;assembly=SurveyViewer""
                             xmlns:dxe=""http://schemas.devexpress.com/winfx/2008/xaml/editors""
                             xmlns:dxet=""http://schemas.devexpress.com/winfx/2008/xaml/editors/themekeys""
-                            xmlns:MaterialDesign=""clr-namespace:Ai.Ui.Core.MaterialDesign;assembly=Ai.Ui.Core""
+                            xmlns:MaterialDesign=""clr-namespace:Meldemex.Ui.Core.MaterialDesign;assembly=Ai.Ui.Core""
                             x:Key=""{dxet:TextEditThemeKey ResourceKey=BorderTemplate, ThemeName=Office2016White}"" TargetType=""{x:Type ContentControl}"" >                                       
 
                  <Grid Width=""Auto"" Height=""Auto"">

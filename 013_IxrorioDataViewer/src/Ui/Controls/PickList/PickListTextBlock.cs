@@ -20,7 +20,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList
             // also set, since Resolve needs both.
             DefinitionProperty = DependencyProperty.Register(
                 nameof (Definition),
-                typeof (Core.PickLists.PickListDefinition),
+                typeof (Ixrorio.Core.PickLists.PickListDefinition),
                 typeof (PickListTextBlock),
                 new UIPropertyMetadata(null, (d, e) => d.As<PickListTextBlock>().Resolve()));
 
@@ -42,7 +42,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList
             // Also triggers Resolve, so the two inputs can arrive in either order.
             SelectedItemsSourceProperty = DependencyProperty.Register(
                 nameof (SelectedItemsSource), 
-                typeof (IEnumerable<Core.PickLists.PickListItem>), 
+                typeof (IEnumerable<Ixrorio.Core.PickLists.PickListItem>), 
                 typeof (PickListTextBlock), 
                 new UIPropertyMetadata(null, (d, e) => d.As<PickListTextBlock>().Resolve()));
 
@@ -88,7 +88,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList
         {
             get
             {
-                return this.GetValue(SelectedItemsSourceProperty).As<IEnumerable<Core.PickLists.PickListItem>>();
+                return this.GetValue(SelectedItemsSourceProperty).As<IEnumerable<Ixrorio.Core.PickLists.PickListItem>>();
             }
             set
             {
@@ -100,7 +100,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList
         {
             get
             {
-                return this.GetValue(DefinitionProperty).As<Core.PickLists.PickListDefinition>();
+                return this.GetValue(DefinitionProperty).As<Ixrorio.Core.PickLists.PickListDefinition>();
             }
             set
             {
@@ -124,7 +124,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList
             
             AllowMultiSelect = Definition.AllowMultiSelect;
 
-            var pickListDisplayFormater = new Core.PickLists.PickListDisplayFormatter();
+            var pickListDisplayFormater = new Ixrorio.Core.PickLists.PickListDisplayFormatter();
 
             // Multi-column takes precedence over AllowMultiSelect. A definition with both flags
             // set builds multi-column items.

@@ -68,7 +68,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList
                         if (selectedItem != null)
                         {
                             selectedItem.IsSelected = true;
-                            pickListEdit.ManuallyUpdateDefinition(selectedItem);
+                            pickListEdit.ManuallyUpdateDefinition(new[] { selectedItem });
                         }
                     }
                 }

@@ -11,6 +11,7 @@ namespace Ixrorio.Contracts.Specification.OutputSpecification.Primitives.DynaFor
     {
         public Guid Id { get; set; }
         public Guid FacilitySpecificOutputId { get; set; }
+        public Guid? UserProfileId { get; set; }
         public string Name { get; set; }
         public ThemeOutput ThemeType { get; set; }
         public ThemeAccessLevel ThemeAccessLevel { get; set; }

@@ -20,5 +20,8 @@ namespace Ixrorio.Contracts.Specification.OutputSpecification.Primitives.Summary
         public BasedOnMode BasedOnMode { get; set; }
         public SummaryLayoutSummation[] Summations { get; set; }
         public PaperSettings PaperSettings { get; set; }
+        public SummaryLayoutRowField[] RowFields { get; set; }
+        public SummaryLayoutColumnField ColumnField { get; set; }
+        public SummaryPrintOptions PrintOptions { get; set; }
     }
 }

@@ -40,7 +40,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.
 
 		public bool CanBuild(MetaPropertyKey key, PropertyTemplateContext? propertyTemplateContext)
 		{
-			return key.IsInList(Metadata.Wkmk.Series.SeriesId);
+			return key.IsInList(Ixrorio.Metadata.Wkmk.Series.SeriesId);
 		}
 
 		public PickListDefinition BuildDefinition(MetaPropertyKey key, IFactory<IPicklistBuilderScope> scope)

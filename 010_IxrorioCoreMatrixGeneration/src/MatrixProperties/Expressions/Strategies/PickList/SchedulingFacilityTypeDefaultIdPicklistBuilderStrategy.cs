@@ -25,7 +25,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.
 		public bool CanBuild(MetaPropertyKey key, PropertyTemplateContext? propertyTemplateContext)
 		{
 			// The match is on property name only, so the context is ignored.
-			return key.PropertyName == Metadata.Wkmk.FacilityInspection.SchedulingFacilityTypeDefaultId.PropertyName;
+			return key.PropertyName == Ixrorio.Metadata.Wkmk.FacilityInspection.SchedulingFacilityTypeDefaultId.PropertyName;
 		}
 
 		public PickListDefinition BuildDefinition(MetaPropertyKey key, IFactory<IPicklistBuilderScope> scope)

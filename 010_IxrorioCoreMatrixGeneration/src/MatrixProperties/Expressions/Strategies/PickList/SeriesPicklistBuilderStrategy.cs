@@ -76,17 +76,17 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.
 			if (propertyTemplateContext != null && propertyTemplateContext == PropertyTemplateContext.SetTrackerFilterParameterProperty)
 				return false;
 
-			return key.IsInList(Metadata.Wkmk.StationarySurvey.SeriesId,
-					Metadata.Wkmk.Facility_Pipeline.SeriesId,
-					Metadata.Wkmk.Facility_Pipeline.EndSeriesId,
-					Metadata.Wkmk.CISurveyFolder.SeriesId,
-					Metadata.Wkmk.ACCISurveyFolder.SeriesId,
-					Metadata.Wkmk.DCVGSurveyFolder.SeriesId,
-					Metadata.Wkmk.ACCASurveyFolder.SeriesId,
-					Metadata.Wkmk.ACVGSurveyFolder.SeriesId,
-					Metadata.Wkmk.SoilResistivitySurveyFolder.SeriesId,
-					Metadata.Wkmk.PearsonSurveyFolder.SeriesId,
-					Metadata.Wkmk.InLineSurveyFolder.SeriesId);
+			return key.IsInList(Ixrorio.Metadata.Wkmk.StationarySurvey.SeriesId,
+					Ixrorio.Metadata.Wkmk.Facility_Pipeline.SeriesId,
+					Ixrorio.Metadata.Wkmk.Facility_Pipeline.EndSeriesId,
+					Ixrorio.Metadata.Wkmk.CISurveyFolder.SeriesId,
+					Ixrorio.Metadata.Wkmk.ACCISurveyFolder.SeriesId,
+					Ixrorio.Metadata.Wkmk.DCVGSurveyFolder.SeriesId,
+					Ixrorio.Metadata.Wkmk.ACCASurveyFolder.SeriesId,
+					Ixrorio.Metadata.Wkmk.ACVGSurveyFolder.SeriesId,
+					Ixrorio.Metadata.Wkmk.SoilResistivitySurveyFolder.SeriesId,
+					Ixrorio.Metadata.Wkmk.PearsonSurveyFolder.SeriesId,
+					Ixrorio.Metadata.Wkmk.InLineSurveyFolder.SeriesId);
 		}
 
 		public PickListItem GetDefaultValuePicklistItem(MetaPropertyKey key, object inheritedValue)
@@ -117,7 +117,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.
 					{
 						// Exactly one parent must exist with this facility type at Projection
 						// level. Zero or several make Single throw.
-						var parentKey = new MetaPropertyKey(_scope.Get<IMetaPropertyProviderModel>().GetAllParents().Single(x => x.FacilityType == facilityType && x.DataLevel.GetValueOrDefault() == DataLevel.Projection).MetaParentKey, Metadata.Wkmk.CISurveyFolder.LocationFormat.PropertyName);
+						var parentKey = new MetaPropertyKey(_scope.Get<IMetaPropertyProviderModel>().GetAllParents().Single(x => x.FacilityType == facilityType && x.DataLevel.GetValueOrDefault() == DataLevel.Projection).MetaParentKey, Ixrorio.Metadata.Wkmk.CISurveyFolder.LocationFormat.PropertyName);
 						format = pickListBuilderScope.GetParentValue(parentKey);
 					}
 					else

@@ -4,6 +4,7 @@ using Ixrorio.Core.PickLists;
 using Ixrorio.Core.Primitives;
 using Ixrorio.Core.Matrix;
 using Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration;
+using Ixrorio.Metadata;
 using static Ixrorio.Metadata.Wkmk;
 
 namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.PickList

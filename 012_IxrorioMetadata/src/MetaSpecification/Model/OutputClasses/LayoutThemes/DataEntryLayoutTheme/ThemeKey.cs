@@ -1,3 +1,5 @@
+using System;
+
 namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.DataEntryLayoutTheme
 {
     /// <summary>
@@ -5,5 +7,8 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Da
     /// </summary>
     public class ThemeKey
     {
+        public Guid Id { get; set; }
+        public Guid FacilitySpecificOutputId { get; set; }
+        public string Name { get; set; }
     }
 }

@@ -5,6 +5,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.Input.Builder.Strategies
     using System.Windows.Controls;
     using System.Windows.Input;
     using System.Windows.Media;
+    using Meldemex.Ui.Core.Extensions;
     using Ixrorio.Contracts.Metadata;
     using Ixrorio.Core.Primitives;
     using Ixrorio.DataViewer.Ui.Controls.Input;

@@ -1,0 +1,5 @@
+namespace Ixrorio.Core.Domain {
+	public interface IBulkQueryableEntityRepository<out T> {
+		T[] GetAll( );
+	}
+}
