@@ -1,4 +1,5 @@
 using System.Windows;
+using Meldemex.Ui.Core.Extensions;
 using DevExpress.Xpf.LayoutControl;
 using DevExpress.Mvvm.UI.Interactivity;
 

@@ -7,6 +7,7 @@ using Ixrorio.DataViewer.Menu;
 using Ixrorio.DataViewer.Menu.Configuration;
 using Ixrorio.DataViewer.Menu.MenuActions;
 using Ixrorio.DataViewer.Screens.Viewer;
+using Meldemex.Ui.Core.Extensions;
 using Meldemex.Ui.Core.MVVM;
 using System;
 using System.Windows;

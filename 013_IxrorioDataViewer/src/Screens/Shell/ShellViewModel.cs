@@ -8,6 +8,7 @@ using Meldemex.Core;
 using Meldemex.Core.Container;
 using Meldemex.Core.Extensions;
 using Meldemex.Ui.Core.AsyncTasks;
+using Meldemex.Ui.Core.Extensions;
 using Meldemex.Ui.Core.MVVM;
 using Ixrorio.DataViewer.Domain;
 using Ixrorio.DataViewer.Menu;

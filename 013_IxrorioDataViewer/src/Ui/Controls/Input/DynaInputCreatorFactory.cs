@@ -1,5 +1,6 @@
 using Meldemex.Core.Container;
 using Meldemex.Core.Extensions;
+using Meldemex.Ui.Core.Extensions;
 using DevExpress.Xpf.Editors;
 using Ixrorio.Contracts.Specification.OutputSpecification.Primitives.DynaForm;
 using Ixrorio.Core.Matrix;

@@ -5,6 +5,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.Input.Strategies
     using Meldemex.Core.Extensions;
     using Meldemex.Core.Helpers;
     using Meldemex.Core.Localization;
+    using Meldemex.Ui.Core.Extensions;
     using Core.Bindings;
     using Core.Matrix;
     using Grid.Dyna.Common;

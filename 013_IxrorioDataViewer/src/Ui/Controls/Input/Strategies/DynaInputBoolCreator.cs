@@ -2,6 +2,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.Input.Strategies
 {
     using System;
     using System.Linq.Expressions;
+    using Meldemex.Ui.Core.Extensions;
     using Builder;
     using Grid.Dyna.Common;
     using Ixrorio.Core.Matrix;

@@ -1,6 +1,7 @@
 namespace Ixrorio.DataViewer.Ui.Controls.Input.Strategies
 {
     using System;
+    using Meldemex.Ui.Core.Extensions;
     using Builder;
     using Core.Controls;
     using Grid.Dyna.Common;
