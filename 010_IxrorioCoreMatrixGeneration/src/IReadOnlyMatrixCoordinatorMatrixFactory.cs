@@ -1,14 +1,11 @@
-using System.Collections.Generic;
-using Ixrorio.Core.Matrix;
-using Ixrorio.Core.Primitives;
+using Ixrorio.Core.Matrix.Coordinators;
 
 namespace Ixrorio.Core.MatrixGeneration
 {
     /// <summary>
     /// Builds read-only matrices over a set of facilities.
     /// </summary>
-    public interface IReadOnlyMatrixCoordinatorMatrixFactory
+    public interface IReadOnlyMatrixCoordinatorMatrixFactory : ICoordinatorMatrixFactory
     {
-        IMatrix Create(IEnumerable<FacilityCode> facilityCodes, IMatrixPropertyConfiguration configuration);
     }
 }

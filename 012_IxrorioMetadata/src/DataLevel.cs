@@ -72,5 +72,12 @@ public enum DataLevel
     facinspmaint,
 
     inv,
-    
+
+    Asset,
+
+    Projection,
+
+    Library = catalog,
+
+    SubAsset = subinfo,
 }

@@ -1,4 +1,7 @@
+using System;
+using System.Linq;
 using Meldemex.Core.Container;
+using Meldemex.Core.Data;
 using Meldemex.Core.Container.Scanning;
 using Ixrorio.Core.DataContext;
 using Ixrorio.Core.Dsl.ExpressionBuilding;
@@ -9,6 +12,7 @@ using Ixrorio.Metadata.Bridging;
 using Ixrorio.Metadata.Dsl;
 using Ixrorio.Metadata.Dsl.DslVariableStrategies;
 using Ixrorio.Metadata.FacilitySurvey;
+using Ixrorio.Metadata.MetaFacilities;
 using Ixrorio.Metadata.MetaFacilities.Installed;
 using Ixrorio.Metadata.MetaModules;
 using Ixrorio.Metadata.MetaModules.Additions;
@@ -17,6 +21,7 @@ using Ixrorio.Metadata.MetaParents;
 using Ixrorio.Metadata.MetaParents.Additions;
 using Ixrorio.Metadata.MetaParents.Installed;
 using Ixrorio.Metadata.MetaProperties;
+using Ixrorio.Metadata.MetaProperties.Additions;
 using Ixrorio.Metadata.MetaProperties.CodeInstalled;
 using Ixrorio.Metadata.MetaProperties.DerivedFields;
 using Ixrorio.Metadata.MetaProperties.Expressions.Strategies.PickList;
@@ -26,6 +31,7 @@ using Ixrorio.Metadata.MetaProperties.SelectionExpansion;
 using Ixrorio.Metadata.MetaPropertyAttributes;
 using Ixrorio.Metadata.MetaPropertyAttributes.Installed;
 using Ixrorio.Metadata.MetaPropertyServices;
+using Ixrorio.Metadata.MetaScheduling;
 using Ixrorio.Metadata.MetaScheduling.Installed;
 using Ixrorio.Metadata.MetaSpecification.Model.AttributeLayoutThemes;
 using Ixrorio.Metadata.MetaSpecification.Model.Filters;
@@ -80,6 +86,7 @@ namespace Ixrorio.Metadata
             c.Set<IInstalledMetaPropertyAttributesDataLoader, InstalledMetaPropertyAttributesDataLoader>(true);
             c.Set<IMetadataAttributesProvider, MetadataAttributesProvider>(true);
             c.Set<IInstalledMetaSchedulingTypeItemDataLoader, InstalledMetaSchedulingTypeItemDataLoader>(true);
+            c.Set<IInstalledMetaTimeBetweenSurveysItemDataLoader, InstalledMetaTimeBetweenSurveysItemDataLoader>(true);
             c.Set<IInstalledMetaLayoutThemesItemsDataLoader, InstalledMetaLayoutThemesItemsDataLoader>(true);
             c.Set<IInstalledLayoutThemesProvider, InstalledLayoutThemesProvider>(true);
             c.Set<IInstalledThemeKeyProvider, InstalledThemeKeyProvider>(true);
@@ -94,6 +101,8 @@ namespace Ixrorio.Metadata
             c.Set<IExpressionContextService, ExpressionContextService>(true);
             c.Set<IDashboardBridgeDefinitionInfoProvider, DashboardBridgeDefinitionInfoProvider>(true);
             c.Set<ILandOnOptions, LandOnOptions>(true);
+            // Implementations whose names do not follow the convention.
+            c.Set<IDataLevelToStringConverter, DataLevelValueConverter>();
 
             // Every implementation of the interfaces that callers take as lists or strategies, then
             // the default convention (Foo for IFoo) for the rest.
@@ -112,8 +121,15 @@ namespace Ixrorio.Metadata
                 s.AddAllTypesOf<IReportRunnerInteraction>();
                 s.AddAllTypesOf<IDslVariableResolverStrategy>();
                 s.AddAllTypesOf<IDslExpressionSqlStatementBuilderStrategy>();
+                // The DTO readers, under the IDtoDataReader<T> the repositories take.
+                s.WithConvention<AllInterfacesConvention>(x => x.IncludeWhen(IsDtoDataReader));
                 s.WithDefaultConvention();
             });
+        }
+
+        private static bool IsDtoDataReader(Type type)
+        {
+            return type.GetInterfaces().Any(x => x.IsGenericType && x.GetGenericTypeDefinition() == typeof(IDtoDataReader<>));
         }
 
         public void ConfigureMutables(IConfigContainer c)
@@ -125,8 +141,10 @@ namespace Ixrorio.Metadata
             c.Set<IMetaParentProviderReverseAttributeIndex, MetaParentProviderReverseAttributeIndex>(true);
             c.Set<IMetaParentProvider, MetaParentProvider>(true);
             c.Set<IMetaParentKeyForDataLevelAndFacilityCode, MetaParentKeyForDataLevelAndFacilityCode>(true);
+            c.Set<IMetaFacilityProvider, MetaFacilityProvider>(true);
             c.Set<ICodeInstalledMetaPropertiesProvider, CodeInstalledMetaPropertiesProvider>(true);
             c.Set<IInstalledMetaPropertiesProvider, InstalledMetaPropertiesProvider>(true);
+            c.Set<IAdditionsMetaPropertiesProvider, AdditionsMetaPropertiesProvider>(true);
             c.Set<IOverridesMetaPropertiesProvider, OverridesMetaPropertiesProvider>(true);
             c.Set<IFlattenMetaPropertiesProviderDataInitializer, FlattenMetaPropertiesProviderDataInitializer>(true);
             c.Set<IFlattenMetaPropertiesProvider, FlattenMetaPropertiesProvider>(true);
@@ -151,6 +169,11 @@ namespace Ixrorio.Metadata
             c.Set<IFacilitySurveyFolderProvider, FacilitySurveyFolderProvider>(true);
             c.Set<ISeriesSelectionProvider, SeriesSelectionProvider>(true);
             c.Set<IMenuAccessSecurityResolver, MenuAccessSecurityResolver>(true);
+            // The merged scheduling providers cache what they merge; the mutable initializer warms them.
+            c.Set<IMetaSchedulingTypeProvider, MetaSchedulingTypeProvider>(true);
+            c.Set<IMetaTimeBetweenSurveysProvider, MetaTimeBetweenSurveysProvider>(true);
+            c.Set<IScheduleDefinitionProvider, ScheduleDefinitionProvider>(true);
+            c.Set<IHierarchyLevelScheduleSettingProvider, HierarchyLevelScheduleSettingProvider>(true);
             // One provider under both interfaces, as SystemOptionsProviderDbContextInitializer
             // sets it into a meta context, so expiring the cache clears what the provider reads.
             c.Set<SystemOptionsProvider>(true);

@@ -26,7 +26,7 @@ namespace Meldemex.Core.Extensions
 
 		public static bool IsEmpty(this string value)
 		{
-			return value == string.Empty;
+			return string.IsNullOrEmpty(value);
 		}
 
 		public static bool IsNotEmpty(this string value)

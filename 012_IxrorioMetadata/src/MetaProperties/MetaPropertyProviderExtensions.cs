@@ -37,13 +37,14 @@ namespace Ixrorio.Metadata.MetaProperties
         }
 
         /// <summary>
-        /// The property keys that match every criterion the builder adds.
+        /// The property keys that match the group of criteria the builder collects.
         /// </summary>
-        public static ISet<MetaPropertyKey> QueryMetaPropertyKeys(this IMetaPropertyProvider provider, Action<MetaPropertyCriteria> criteria)
+        public static ISet<MetaPropertyKey> QueryMetaPropertyKeys(this IMetaPropertyProvider provider, Action<AttributeQueryConfigBuilder> criteria)
         {
-            var builder = new MetaPropertyCriteria();
+            var builder = new AttributeQueryConfigBuilder();
             criteria(builder);
-            return provider.QueryMetaPropertyKeys(false, builder.ToArray());
+            var group = builder.GetGroup();
+            return provider.QueryMetaPropertyKeys(group.AsDisjunction, group.Criteria);
         }
     }
 }

@@ -76,6 +76,8 @@ namespace Ixrorio.Metadata.MetaPropertyAttributes
     {
         Global,
         PropertyTemplateContext,
-        GridRow
+        GridRow,
+        Cell,
+        Row = GridRow
     }
 }

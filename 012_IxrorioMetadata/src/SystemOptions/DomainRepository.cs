@@ -88,7 +88,7 @@ namespace Ixrorio.Metadata.SystemOptions
 				{
 					// The table-valued parameter must match the GuidList type name and expose a
 					// column named guid for the join.
-					var table = new { guids, Name = "GuidList", Type = SqlDbType.Structured };
+					var table = new { Value = guids, TypeName = "GuidList", Type = SqlDbType.Structured };
 					cmd.Where(new { idTable = table });
 					cmd.CommandText = @" DELETE t FROM Domain t
                                           INNER JOIN @idTable ids ON ids.guid = t.Id ";
@@ -119,7 +119,7 @@ namespace Ixrorio.Metadata.SystemOptions
 				}
 				else if(guids.Length > 1)
 				{
-					var table = new { guids, Name = "GuidList", Type = SqlDbType.Structured };
+					var table = new { Value = guids, TypeName = "GuidList", Type = SqlDbType.Structured };
 					cmd.Where(new { idTable = table });
 					cmd.CommandText = @" SELECT Id, LDAPPath, Name
                                           FROM Domain t

@@ -83,7 +83,7 @@ namespace Ixrorio.Metadata.SystemOptions
 				}
 				else if(guids.Length > 1)
 				{
-					var table = new { guids, Name = "GuidList", Type = SqlDbType.Structured };
+					var table = new { Value = guids, TypeName = "GuidList", Type = SqlDbType.Structured };
 					cmd.Where(new { idTable = table });
 					cmd.CommandText = @" DELETE t FROM SystemOptions t
                                           INNER JOIN @idTable ids ON ids.guid = t.Id ";
@@ -110,7 +110,7 @@ namespace Ixrorio.Metadata.SystemOptions
 				}
 				else if(guids.Length > 1)
 				{
-					var table = new { guids, Name = "GuidList", Type = SqlDbType.Structured };
+					var table = new { Value = guids, TypeName = "GuidList", Type = SqlDbType.Structured };
 					cmd.Where(new { idTable = table });
 					cmd.CommandText = @" SELECT Content, Id, UserProfileId
                                           FROM SystemOptions t
@@ -145,7 +145,7 @@ namespace Ixrorio.Metadata.SystemOptions
 				}
 				else if(guids.Length > 1)
 				{
-					var table = new { guids, Name = "GuidList", Type = SqlDbType.Structured };
+					var table = new { Value = guids, TypeName = "GuidList", Type = SqlDbType.Structured };
 					cmd.Where(new { idTable = table });
 					// DISTINCT keeps a profile id passed twice from returning its rows twice.
 					cmd.CommandText = @" SELECT Content, Id, UserProfileId

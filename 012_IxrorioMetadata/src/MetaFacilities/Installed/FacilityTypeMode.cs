@@ -12,6 +12,10 @@ namespace Ixrorio.Metadata.MetaFacilities.Installed
     {
         facility,
 
-        continuous
+        continuous,
+
+        Direction,
+
+        Aboveground
     }
 }

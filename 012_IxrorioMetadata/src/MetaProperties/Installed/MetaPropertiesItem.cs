@@ -161,6 +161,7 @@ namespace Ixrorio.Metadata.MetaProperties.Installed
         System,
         UserDefined,
         SystemUserDefined,
+        Installed = System,
     }
 
     [Serializable()]
@@ -186,6 +187,11 @@ namespace Ixrorio.Metadata.MetaProperties.Installed
         Derived,
         SurveySettings,
         CompensationRun,
+        MilepostUdf,
+        DefaultValueOnlyEditor,
+        CalculatedFieldAttachedDocument,
+        CalculatedField = Calculation,
+        AttachedDocuments = AttachedDocument,
     }
 
     [Serializable()]
@@ -239,6 +245,10 @@ namespace Ixrorio.Metadata.MetaProperties.Installed
         varcharmax,
 
         xml,
+
+        Decimal = @decimal,
+
+        Double = numeric,
     }
 
     [Serializable()]
@@ -255,6 +265,9 @@ namespace Ixrorio.Metadata.MetaProperties.Installed
         SS,
         SW,
         M6,
+        Auto,
+        Relative,
+        Absolute,
     }
 
     [Serializable()]

@@ -155,7 +155,7 @@ namespace Ixrorio.DataViewer.Screens.Strategies
 
                     if (dynamicPickList)
                     {
-                        dynamicPickListParent = filter.Groups.First().Criteria.Find(c => c.FilterProperty != null)?.ToString();
+                        dynamicPickListParent = filter.Groups.First().Criteria.Find(c => c.FilterProperty != null)?.FilterProperty.ToString();
                     }
 
                     var details = new PickListDefinitionData

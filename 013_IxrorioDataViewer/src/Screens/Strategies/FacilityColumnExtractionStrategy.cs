@@ -57,7 +57,8 @@ namespace Ixrorio.DataViewer.Screens.Strategies
 
             var version = frames.First().Version;
             var facilityTableNameComponent = version.GetFacilityTableNameComponent();
-            var tableNameComponentFilter = (viewRecordType == ViewRecordType.Maintenance ? version.GetMaintenanceTableNameComponent() : version.GetInspectionTableNameComponent());
+            // Readings views leave out the maintenance tables, maintenance views the inspection tables.
+            var tableNameComponentFilter = (viewRecordType == ViewRecordType.Readings ? version.GetMaintenanceTableNameComponent() : version.GetInspectionTableNameComponent());
             var columns = new Dictionary<MatrixProperty, Type>();
 
             foreach (var frame in frames)

@@ -42,9 +42,9 @@ namespace Ixrorio.DataViewer.Screens.Strategies
 
         public IEnumerable<IMatrixRow> GetRows(DataFileContext dataFileContext, IFieldDataFacade dataFacade)
         {
-            // Maintenance views take all columns; other views take only the current page's
-            // columns.
-            var propertyKeys = dataFileContext.ViewRecordType == ViewRecordType.Maintenance ? dataFacade.GetColumns(dataFileContext) : dataFacade.GetPageColumns(dataFileContext);
+            // Readings views take all columns; maintenance views take only the current page's
+            // columns, as the coordinator does.
+            var propertyKeys = dataFileContext.ViewRecordType == ViewRecordType.Readings ? dataFacade.GetColumns(dataFileContext) : dataFacade.GetPageColumns(dataFileContext);
 
             // With no columns there is nothing to hydrate, so an empty set is returned before any
             // matrix is built.
@@ -57,9 +57,9 @@ namespace Ixrorio.DataViewer.Screens.Strategies
                 .Select(c => c.ToMetaPropertyKey())
                 .ToArray();
 
-            // Maintenance views request readings, and other views request maintenance data. This
-            // is the opposite pairing to the column choice above.
-            var data = dataFileContext.ViewRecordType == ViewRecordType.Maintenance ? dataFacade.GetReadingsForColumns(metaPropertyKeys, dataFileContext) : dataFacade.GetMaintenanceForColumns(metaPropertyKeys, dataFileContext);
+            // Readings views request readings, and maintenance views request the page's
+            // maintenance data.
+            var data = dataFileContext.ViewRecordType == ViewRecordType.Readings ? dataFacade.GetReadingsForColumns(metaPropertyKeys, dataFileContext) : dataFacade.GetMaintenanceForColumns(metaPropertyKeys, dataFileContext);
             var propertyTypes = dataFacade.GetPropertyTypes(dataFileContext);
             var propertyConfiguration = new BasicMatrixPropertyConfiguration(new DataViewerMatrix(_cdpm).GetAllPropertyDefintions(propertyTypes), null, null);
             var converter = new MatrixValueConverter(propertyConfiguration);

@@ -7,22 +7,22 @@ using Ixrorio.Metadata.MetaProperties.Installed;
 namespace Ixrorio.Metadata.MetaProperties
 {
     /// <summary>
-    /// Collects attribute criteria for a property-key query, naming each attribute by a
-    /// MetaPropertiesItem member.
+    /// Collects the criteria of a property-key query, naming each attribute by a
+    /// MetaPropertiesItem member; the group it builds requires every criterion.
     /// </summary>
-    public class MetaPropertyCriteria
+    public class AttributeQueryConfigBuilder : IAttributeQueryConfigBuilder
     {
         private readonly List<AttributeValue> _criteria = new List<AttributeValue>();
 
-        public MetaPropertyCriteria Criterion<T>(Expression<Func<MetaPropertiesItem, T>> attribute, T value)
+        public AttributeQueryConfigBuilder Criterion<T>(Expression<Func<MetaPropertiesItem, T>> attribute, T value)
         {
             _criteria.Add(new AttributeValue(Member.Of(attribute).ToString(), value));
             return this;
         }
 
-        public AttributeValue[] ToArray()
+        public AttributeQueryConfig.Group GetGroup()
         {
-            return _criteria.ToArray();
+            return new AttributeQueryConfig.Group(_criteria.ToArray(), false);
         }
     }
 }

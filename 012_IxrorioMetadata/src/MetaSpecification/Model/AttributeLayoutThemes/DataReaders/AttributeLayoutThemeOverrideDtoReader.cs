@@ -1,0 +1,22 @@
+using System;
+using Ixrorio.Metadata.MetaSpecification.Model.AttributeLayoutThemes;
+using Ixrorio.Metadata.Persistance;
+using Ixrorio.Contracts.Specification.OutputSpecification.Primitives;
+
+namespace Ixrorio.Metadata.MetaSpecification.Model.AttributeLayoutThemes.DataReaders
+{
+    /// <summary>
+    /// Reads AttributeLayoutThemeOverride rows by column name.
+    /// </summary>
+    public class AttributeLayoutThemeOverrideDtoReader : DtoDataReaderBase<AttributeLayoutThemeOverride>
+    {
+        protected override void Fill(AttributeLayoutThemeOverride item)
+        {
+            item.Id = Get<Guid>("Id");
+            item.Name = Get<string>("Name");
+            item.SerializedContent = Get<string>("SerializedContent");
+            item.ThemeAccessLevel = Get<ThemeAccessLevel>("ThemeAccessLevel");
+            item.UserProfileId = Get<Guid?>("UserProfileId");
+        }
+    }
+}

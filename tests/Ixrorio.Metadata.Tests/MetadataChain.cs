@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Meldemex.Core;
+using Meldemex.Core.Bootstrap;
+using Meldemex.Core.Container;
+using Ixrorio.Metadata.MetaModules;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Ixrorio.Metadata.Tests
+{
+    /// <summary>The module licence as the test hands it in: ILIM and custom modules are not activated.</summary>
+    public class TestLimiter : IActivatedModuleLimiter
+    {
+        public static bool Telluric;
+        public IEnumerable<T> LimitToActivatedModules<T>(IEnumerable<T> all, Func<T, string> code, Func<T, bool> isCustom) { return all.Where(m => code(m) != "ILIM" && !isCustom(m)).ToArray(); }
+        public bool HasCustomModule() { return false; }
+        public bool HasTelluric() { return Telluric; }
+    }
+
+    public class TestRegistry : IImmutableContainerModule
+    {
+        public void Configure(IConfigContainer c) { ConfigureImmutables(c); }
+        public void ConfigureImmutables(IConfigContainer c) { c.Set<IActivatedModuleLimiter, TestLimiter>(); }
+    }
+
+    /// <summary>001's bootstrapper over 001, 007, 008, 009, 011, 012 and this assembly; one child container a connection.</summary>
+    public static class MetadataChain
+    {
+        public static readonly Lazy<IFreezableConfigContainer> Root = new Lazy<IFreezableConfigContainer>(() =>
+        {
+            var root = new AiCoreBootstrapper().Initialize(new[]
+            {
+                typeof(AiCoreRegistry).Assembly, typeof(Ixrorio.Contracts.Specification.OutputSpecification.Primitives.OutputClassType).Assembly,
+                typeof(Ixrorio.Core.CoreRegistry).Assembly, typeof(Ixrorio.Core.Dsl.CoreDslRegistry).Assembly,
+                typeof(IActivatedModuleLimiter).Assembly, typeof(MetadataRegistry).Assembly, typeof(MetadataChain).Assembly
+            }, null, null);
+            root.Freeze();
+            return root;
+        });
+
+        public static IContainer Connect(ScriptedDb db, Action<IConfigExpression> config = null)
+        {
+            return Root.Value.CreateChildContainer(c => { c.Set<IDbConnection>(x => db); config?.Invoke(c); });
+        }
+    }
+}

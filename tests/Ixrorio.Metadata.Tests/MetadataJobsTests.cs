@@ -1,0 +1,121 @@
+using System;
+using System.Linq;
+using Ixrorio.Contracts.Metadata.MetaModules;
+using Ixrorio.Core.Metadata.MetaModules.Installed;
+using Ixrorio.Core.Primitives;
+using Ixrorio.Core.Scope;
+using Ixrorio.Metadata.MetaModules;
+using Ixrorio.Metadata.MetaModules.Installed;
+using Ixrorio.Metadata.MetaProperties.CodeInstalled;
+using Ixrorio.Metadata.MetaProperties.CodeInstalled.Mileposts;
+using Ixrorio.Metadata.MetaProperties.DerivedFields;
+using Ixrorio.Metadata.MetaPropertyAttributes.Installed;
+using Ixrorio.Metadata.MetaScheduling.Installed;
+using Ixrorio.Metadata.Rules;
+using Meldemex.Core.Container;
+using Xunit;
+
+namespace Ixrorio.Metadata.Tests
+{
+    public class MetadataJobsTests
+    {
+        [Fact]
+        public void Installed_metadata_carries_modules_attributes_and_scheduling_types()
+        {
+            var c = MetadataChain.Connect(new ScriptedDb());
+            var modules = c.Get<IInstalledMetaModuleProvider>();
+            Assert.Equal(new[] { "CPDM", "ISM", "VM", "ACM", "ICM", "LSM" }, modules.GetModulesData().Select(m => m.ModuleCode));
+            Assert.All(modules.GetModulesData(), m => Assert.True(m.IsInstalled));
+            Assert.Equal(10, c.Get<IInstalledMetaModuleCodeProvider>().GetNonVirtualModuleCodes().Count());
+
+            var attributes = c.Get<IInstalledMetaPropertyAttributesDataLoader>();
+            Assert.Equal("true", attributes.GetItem("UserEnabledExpression").DefaultAttributeValue);
+            Assert.True(attributes.GetItem("CaptionExpression").ValueIsExpression);
+            Assert.False(attributes.HasItem("userEnabledExpression"));
+
+            var schedulingTypes = c.Get<IInstalledMetaSchedulingTypeItemDataLoader>().GetMetaSchedulingTypeItems();
+            Assert.Equal(26, schedulingTypes.Length);
+            Assert.Equal(new[] { "Annual Bond", "Periodic Bond - Critical", "Periodic Bond - Non-Critical" },
+                schedulingTypes.Where(x => x.BaseFacilityCode == "BD").Select(x => x.SchedulingTypeName).OrderBy(x => x));
+        }
+
+        [Fact]
+        public void Modules_merge_the_installed_ones_with_additions_read_from_ModuleAddition()
+        {
+            var db = new ScriptedDb().With("ModuleAddition", "Color,Id,IsUserDefined,ModuleCode,Name,SortOrder",
+                new object[] { "#FF0000", Guid.NewGuid(), true, "CUS", "Custom Readings", 1 });
+            var modules = MetadataChain.Connect(db).Get<IMetaModuleProvider>();
+
+            Assert.Equal(new[] { "CPDM", "ISM", "VM", "ACM", "ICM", "LSM", "CUS" }, modules.GetModuleCodes().Select(x => x.Code));
+            Assert.Equal(new[] { "CPDM", "ISM", "VM", "ACM", "ICM", "LSM" }, modules.GetInstalledModuleCodes().Select(x => x.Code));
+            Assert.True(modules.IsUserDefined(new ModuleCode("CUS")));
+            Assert.Equal("Custom Readings", modules.GetModuleAttribute<string>(new ModuleCode("CUS"), x => x.Name));
+            Assert.Contains("ORDER BY SortOrder", db.Last("FROM ModuleAddition").CommandText);
+        }
+
+        [Fact]
+        public void Derived_field_meta_info_names_the_computed_field_and_what_invalidates_it()
+        {
+            var derived = MetadataChain.Connect(new ScriptedDb()).GetAll<IDerivedFieldMetaInfo>();
+            var daysUntilDelinquent = derived.Single(x => x.MetaPropertyKey == Wkmk.Facility.DaysUntilDelinquent);
+            Assert.Equal(new[] { "Invalidate within the Facility if FacilityDelinquentDateTime is changed" },
+                daysUntilDelinquent.GetInvalidationDependencies().Select(x => x.ToString()));
+
+            var nativeDate = derived.Single(x => x.MetaPropertyKey == Wkmk.TestPointInspection.EffectiveNativeDateTime);
+            Assert.Contains(nativeDate.GetInvalidationDependencies(), d => d.DependsOn == Wkmk.TestPointInspection.TestPointInspectionNativePs);
+            Assert.Contains(derived, x => x.MetaPropertyKey == Wkmk.Facility.FacilityDueDates && x.GetType().IsDefined(typeof(InvalidateOnStfloChangeAttribute), true));
+        }
+
+        [Fact]
+        public void Code_installed_configuration_shows_telluric_fields_only_with_the_licence_and_off_the_handheld()
+        {
+            var c = MetadataChain.Connect(new ScriptedDb());
+            var models = c.GetAll<ICodeInstalledPropertyConfiguration>().SelectMany(x => x.GetMetaPropertyConfigModels()).ToArray();
+            Func<string, string, MetaPropertyConfigModel> model = (p, f) => models.Single(m => m.ParentName == p && m.PropertyName == f);
+            var telluric = model("PipelineInformation", "TelluricCompensationRequired").AvailableInDataEntryUiThemes;
+            var scopes = c.Get<IPropertyTemplateContextExpressionScopeFactory>();
+            Func<OutputMedium, object> shown = m => telluric(scopes.Build(PropertyTemplateContext.PipelineInformation, new FacilityCode[0], m));
+
+            TestLimiter.Telluric = true;
+            Assert.Equal(true, shown(OutputMedium.Screen));
+            Assert.Equal(false, shown(OutputMedium.Gemini));
+            TestLimiter.Telluric = false;
+            Assert.Equal(false, shown(OutputMedium.Screen));
+
+            var effectiveDate = model("PipelineInformation", "PipelineInformationEffectiveDate").DefaultValueExpression;
+            Assert.Equal(DateTime.Today, effectiveDate(scopes.Build(PropertyTemplateContext.PipelineInformation, new FacilityCode[0], OutputMedium.Screen)));
+        }
+
+        [Fact]
+        public void Milepost_formatter_turns_mileposts_into_points_and_back_by_location_format()
+        {
+            var formatter = MetadataChain.Connect(new ScriptedDb()).Get<IMilepostFormatter>();
+            var sf = formatter.FromMilepost("1.5a", "SF");
+            Assert.Equal("       1.5000A ", sf.Milepost);
+            Assert.Equal(24140160000L, sf.Point);
+            Assert.Equal("       1.5000A ", formatter.FromPointAndAlpha(sf.Point, "A", "SF").Milepost);
+
+            Assert.Equal("   18939.3937  ", formatter.FromMilepost("99999", "SF").Milepost);
+            Assert.Equal("SF", formatter.FromMilepost("12+3", "SP", isRelativeMilepost: true).Format);
+            Assert.Throws<ArgumentException>(() => formatter.FromMilepost("1", "XX"));
+        }
+
+        [Fact]
+        public void Casing_isolation_rule_flags_a_structure_and_casing_reading_too_close_together()
+        {
+            var rule = MetadataChain.Connect(new ScriptedDb()).Get<ICasingIsolationCriteriaValidator>();
+            Func<object, decimal?, CasingCriteriaResult> check = (edited, casing) => rule.CheckCriteria(edited, new CasingCriteriaViolatedParameters
+            {
+                MetaPropertyKey = Wkmk.TestPointInspection.TestPointInspectionStructurePs, IsCasingPSActive = true, CasingPSValue = casing,
+                StructurePsFieldCaption = "Structure P/S", CasingPSFieldCaption = "Casing P/S", CasingCriteriaMinimumDifferenceBetweenPSAndCS = 0.1m
+            });
+
+            var violated = check("-0.90", -0.85m);
+            Assert.True(violated.CriteriaViolated);
+            Assert.Equal("Structure P/S", violated.CriteriaViolation.FieldName);
+            Assert.False(check("-0.95", -0.85m).CriteriaViolated);
+            Assert.False(check("-0.90", null).CriteriaViolated);
+            Assert.False(check("n/a", -0.85m).CriteriaViolated);
+        }
+    }
+}
