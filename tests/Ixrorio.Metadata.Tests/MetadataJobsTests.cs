@@ -13,6 +13,16 @@ using Ixrorio.Metadata.MetaPropertyAttributes.Installed;
 using Ixrorio.Metadata.MetaScheduling.Installed;
 using Ixrorio.Metadata.Rules;
 using Meldemex.Core.Container;
+using Meldemex.Core.Data;
+using Meldemex.Core.Serialization;
+using Ixrorio.Contracts.Domain.SystemOptions.Primatives;
+using Ixrorio.Core.Data;
+using Ixrorio.Core.DataContext;
+using Ixrorio.Core.SystemOptions;
+using Ixrorio.Metadata.MetaScheduling;
+using Ixrorio.Metadata.SystemOptions.Options.Criteria;
+using Ixrorio.Metadata.SystemOptions.Options.Editing;
+using Ixrorio.Metadata.SystemOptions.Options.General;
 using Xunit;
 
 namespace Ixrorio.Metadata.Tests
@@ -116,6 +126,59 @@ namespace Ixrorio.Metadata.Tests
             Assert.False(check("-0.95", -0.85m).CriteriaViolated);
             Assert.False(check("-0.90", null).CriteriaViolated);
             Assert.False(check("n/a", -0.85m).CriteriaViolated);
+        }
+
+        [Fact]
+        public void Scheduling_merges_time_between_surveys_and_schedule_definitions_with_their_overrides()
+        {
+            Guid monthly = Guid.NewGuid(), north = Guid.NewGuid(), south = Guid.NewGuid(), annual = Guid.NewGuid(), rectifier = Guid.NewGuid();
+            var db = new ScriptedDb()
+                .With("TimeBetweenSurveysSettingAddition", "Id,TimeBetweenSurveys,TimeBetweenSurveysUnit,TargetMonth,GracePeriod,GracePeriodUnit",
+                    new object[] { monthly, 12, (int)TimeUnit.Month, 3, 1.5m, (int)TimeUnit.Month })
+                .With("TimeBetweenSurveysSettingOverride", "Id,TimeBetweenSurveysId,TargetMonth,GracePeriod,GracePeriodUnit,Hide",
+                    new object[] { Guid.NewGuid(), monthly, 6, 2m, (int)TimeUnit.Week, true })
+                .With("ScheduleDefinition", "Id,ScheduleName,ScheduleByRightOfWay,ScheduleTypeSettingIdList",
+                    new object[] { north, "North", false, "{\"IdList\":[\"" + annual + "\"]}" }, new object[] { south, "South", true, null })
+                .With("ScheduleDefinitionOverride", "Id,ScheduleDefinitionId,ScheduleName,ScheduleByRightOfWay,ScheduleTypeSettingIdList",
+                    new object[] { Guid.NewGuid(), north, "North (2025)", true, "{\"IdList\":[\"" + annual + "\",\"" + rectifier + "\"]}" });
+            var c = MetadataChain.Connect(db);
+            var context = new ObjectContext();
+            foreach (var key in new[] { CacheKey.MetaScheduling, CacheKey.MetaSchedulingDefinitions })
+                c.GetAll<IMetaContextInitializer>().Single(x => x.CacheKey == key).Initialize(context);
+
+            var times = context.Get<IMetaTimeBetweenSurveysProvider>();
+            Assert.Equal(6, times.GetFor(monthly).TargetMonth);
+            Assert.True(times.GetFor(monthly).Hide);
+            Assert.Equal("12 Month", times.GetDisplayFor(monthly));
+            Assert.Equal(new[] { Tuple.Create((decimal?)2m, (int?)(int)TimeUnit.Week) }, times.GetGracePeriods());
+
+            var schedules = context.Get<IScheduleDefinitionProvider>();
+            Assert.Equal(new[] { "North (2025)", "South" }, schedules.GetScheduleDefinitions().Select(x => x.ScheduleName));
+            Assert.True(schedules.GetFor(north).IsOverride);
+            Assert.Equal(new[] { annual, rectifier }, schedules.GetFor(north).ScheduleTypeSettingIdList);
+            Assert.Empty(schedules.GetFor(south).ScheduleTypeSettingIdList);
+        }
+
+        [Fact]
+        public void System_options_come_from_the_global_and_user_rows_and_fall_back_to_their_defaults()
+        {
+            Guid user = Guid.NewGuid(), otherUser = Guid.NewGuid();
+            var serializer = MetadataChain.Root.Value.Get<IObjectSerializer>();
+            Func<SystemOptionEdit[], string> content = edits => serializer.Serialize(typeof(SystemOptionEdit[]), edits);
+            var db = new ScriptedDb().With("SystemOptions", "Id,UserProfileId,Content",
+                new object[] { Guid.NewGuid(), Guid.Empty, content(new[]
+                {
+                    new SystemOptionEdit { Id = new CompanyName().Id, Value = "Northern Pipelines" },
+                    new SystemOptionEdit { Id = new ShowGridTooltipsOption().Id, Value = "True", IsPrivate = true }
+                }) },
+                new object[] { Guid.NewGuid(), user, content(new[] { new SystemOptionEdit { Id = new ShowGridTooltipsOption().Id, Value = "False" } }) });
+            var options = MetadataChain.Connect(db).Get<ISystemOptionsProvider>();
+
+            Assert.Equal("Northern Pipelines", options.GetGlobalOption<CompanyName>().Value);
+            Assert.Equal(0.100m, options.GetGlobalOption<CasingCriteriaMinimumDifferenceBetweenPSAndCS>().Value);
+            Assert.False(options.GetUserOption<ShowGridTooltipsOption>(user).Value);
+            Assert.True(options.GetUserOption<ShowGridTooltipsOption>(otherUser).Value);
+            Assert.Contains("UserProfileId", db.Last("FROM SystemOptions").CommandText);
         }
     }
 }

@@ -8,6 +8,7 @@ using Meldemex.Core;
 using Meldemex.Core.Bootstrap;
 using Meldemex.Core.Container;
 using Meldemex.Core.Container.Scanning;
+using Meldemex.Core.Helpers;
 using Meldemex.Core.Licensing;
 using Meldemex.Core.Licensing.Contracts;
 using Meldemex.Core.Licensing.Ui;
@@ -24,7 +25,15 @@ using Ixrorio.Core;
 using Ixrorio.Core.Dsl;
 using Ixrorio.Core.Matrix;
 using Ixrorio.DataViewer;
+using Ixrorio.Contracts.DataViewer;
 using Ixrorio.DataViewer.AutoUpdate;
+using Ixrorio.DataViewer.Core.Dsl.Compiler;
+using Ixrorio.DataViewer.FileIO;
+using Ixrorio.DataViewer.Screens.Viewer;
+using Ixrorio.DataViewer.Screens.Viewer.Controllers;
+using Ixrorio.DataViewer.Screens.Shell;
+using Meldemex.Ui.Core.Commands;
+using Meldemex.Ui.Core.Controls.Buttons;
 using Ixrorio.DataViewer.BootStrapping;
 using Ixrorio.DataViewer.Domain.Tracking;
 using Ixrorio.DataViewer.License;
@@ -55,6 +64,32 @@ namespace SurveyViewer.Tests
         public string GetOSHardDriveSerialNumber() => "5E1A77C3";
         public string GetCryptoOSHardDriveSerialNumber() => "5E1A77C3";
         public string GetHardDriveSerialNumber(string driveLetter) => "5E1A77C3";
+    }
+
+    /// <summary>
+    /// What the shell and the region view model hand the flyouts and menu actions: the flyout button,
+    /// the flyout pane, the sort and column-change handlers, the screen navigator.
+    /// </summary>
+    public class Shell : INotifyOfFlyoutMenuItem, IHandleFlyoutPane, IHandleSortIndex, IHandleColumnChange, IShellScreenNavigator
+    {
+        public readonly List<string> Calls = new List<string>();
+        public void Close() => Calls.Add("close flyout");
+        public void Open() => Calls.Add("open flyout");
+        public bool IsOpen() => false;
+        public object DataContext => null;
+        public void HandleFlyout(INotifyOfFlyoutMenuItem item, IFlyoutViewModel screen) => Calls.Add("flyout");
+        public void HandleCloseFlyout() => Calls.Add("close pane");
+        public void NotifyOfSortIndex(int index) => Calls.Add("sort " + index);
+        public void HandleColumnChooserChange(bool closeFlyout = true) => Calls.Add("columns " + closeFlyout);
+        public void Navigate(IViewModelFromMenuItem screen) => Calls.Add("navigate");
+        public IAsyncTaskProcessor AsyncTaskProcessor => null;
+        public void ExitCommand() => Calls.Add("exit");
+        public void CloseItemsAllOrNothing(Action closedAll, Action closedNone) => closedAll();
+        public IObservableCollection<IViewModelFromMenuItem> Items => null;
+        public string ViewerContextName { get; set; }
+        public bool IsBusy { get; set; }
+        public string BusyContent { get; set; }
+        public AsyncTaskStatus AsyncTaskStatus { get; set; }
     }
 
     /// <summary>
@@ -94,6 +129,30 @@ namespace SurveyViewer.Tests
         public static IContainer Container => Root.Value;
 
         public static T Get<T>() => Root.Value.Get<T>();
+
+        /// <summary>
+        /// DatFileOpenController.GetDatFileContent for a DAT, with DatFileLoadingStrategy.Load's steps
+        /// run in its order through the registered classes: Load itself cannot be compiled here (it
+        /// calls IMessageBoxManager.ShowWarning(string, MessageBoxButton), a PresentationFramework type).
+        /// </summary>
+        public static DatFileContent OpenDat(string dat)
+        {
+            var frames = Get<IDatFileParser>().ParseData(dat).Frames.ToArray();
+            var pickLists = Get<IPickListDictionaryBuilder>().ReadPickLists(dat, frames);
+            var sorts = Get<IDatSortItemsLoader>().Load(dat);
+            var header = Get<IHeaderFileLoader>().Load(dat);
+            var hist = Path.ChangeExtension(dat, ".hist");
+            return new DatFileContent
+            {
+                DatFileName = Path.GetFileName(dat), DatFilePath = dat, Frames = frames, Header = header,
+                PickLists = new PickListCollection(pickLists), Sorts = sorts,
+                History = Get<IStrategyChooser<IFileLoadingStrategy>>().Choose(x => x.CanHandle(hist))?.Load(hist)
+            };
+        }
+
+        /// <summary>The facade as DataFileRegionViewModel.OpenDataFileContext makes it.</summary>
+        public static IFieldDataFacade Facade(DatFileContent content) =>
+            Get<IFactory<IFieldDataFacade>>().Create(x => x.Set(content).Set(Get<IDataViewerExpressionCompiler>()));
 
         /// <summary>DataViewerRegistry.ConfigureImmutables: its registrations and its scan.</summary>
         private static void DataViewerRegistry(IConfigContainer c)

@@ -65,7 +65,9 @@ namespace Ixrorio.Metadata.Persistance
             var value = _dataReader.GetValue(ordinal);
             if (value == null || value == DBNull.Value) return default(TValue);
             var type = Nullable.GetUnderlyingType(typeof(TValue)) ?? typeof(TValue);
-            return (TValue)(type.IsEnum ? Enum.ToObject(type, value) : type.IsInstanceOfType(value) ? value : Convert.ChangeType(value, type));
+            // An enum column may hold the member's number or its name.
+            if (type.IsEnum) return (TValue)(value is string ? Enum.Parse(type, (string)value) : Enum.ToObject(type, value));
+            return (TValue)(type.IsInstanceOfType(value) ? value : Convert.ChangeType(value, type));
         }
     }
 }

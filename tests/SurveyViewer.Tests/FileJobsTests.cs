@@ -1,0 +1,189 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Meldemex.Core.Helpers;
+using Ixrorio.Contracts.DataViewer;
+using Ixrorio.Contracts.Domain.FieldComputer;
+using Ixrorio.Core.PickLists;
+using Ixrorio.Core.Serialization;
+using Ixrorio.DataViewer.FileIO;
+using Ixrorio.DataViewer.Screens.Strategies;
+using Ixrorio.DataViewer.Screens.Viewer;
+using Ixrorio.DataViewer.Screens.Viewer.Controllers;
+using Ixrorio.DataViewer.Screens.Viewer.Import;
+using Xunit;
+using static SurveyViewer.Tests.DataViewerChain;
+
+namespace SurveyViewer.Tests
+{
+    /// <summary>D3, D5, D6, D10: opening, importing and saving survey files.</summary>
+    public class FileJobsTests
+    {
+        /// <summary>The previous survey, as the handheld keeps it next to the DAT: its frames as JSON, older values.</summary>
+        public static string WriteHist(Survey survey, string name = "site.hist")
+        {
+            var frames = Get<IDatFileParser>().ParseData(survey.At("site.dat")).Frames.ToArray();
+            foreach (var prompt in frames.SelectMany(f => f.FrameData).Where(p => p.Field == "StructurePS"))
+                prompt.Value = prompt.Value == "-0.850" ? "-0.790" : "-1.050";
+            File.WriteAllText(survey.At(name), Get<INewtonsoftObjectSerializer>().Serialize(typeof(FieldComputerFrame[]), frames));
+            return survey.At(name);
+        }
+
+        [Fact]
+        public void D3_a_dat_file_opens_with_its_pick_lists_sorts_header_and_history()
+        {
+            using (var survey = new Survey())
+            {
+                var dat = survey.WriteAll();
+                WriteHist(survey);
+                var chooser = Get<IStrategyChooser<IFileLoadingStrategy>>();
+                Assert.IsType<DatFileLoadingStrategy>(chooser.Choose(x => x.CanHandle(dat)));
+                Assert.IsType<HistFileLoadingStrategy>(chooser.Choose(x => x.CanHandle(survey.At("site.hist"))));
+
+                var content = OpenDat(dat);
+
+                Assert.Equal(new[] { 6, 3 }, content.Frames.Select(f => f.FrameData.Count));
+                var site = content.Frames[0];
+                Assert.Equal(("05/01/2024", "10:15:00", "TP", Survey.PipelineId, 8, "Test Point"),
+                    (site.Date, site.Time, site.FacilityCode, site.FacilityPipelineId, site.Version, site.FacilityName));
+                Assert.Equal(new[] { "Milepost", "Structure P/S", "Condition", "Latitude", "Name", "Repair" }, site.FrameData.Select(p => p.Caption));
+                Assert.Equal(new[] { "COND", "REPAIR" }, content.PickLists.Keys.OrderBy(k => k));
+                var condition = content.PickLists["COND"];
+                Assert.Equal(new[] { "GOOD:Good", "POOR:Poor" }, condition.Items.Select(i => i.Key + ":" + i.Display));
+                Assert.Equal(("PickList", "DelimitedList", "PickListOrder", false), (condition.ReadStyle, condition.EditStyle, condition.SortOrder, condition.IsDynamicPickList));
+                Assert.Equal("TestPointInspection.Condition", content.PickLists["REPAIR"].DynamicPickListParent);
+                Assert.Equal(new[] { "Route", "Milepost" }, content.Sorts);
+                Assert.True(content.Header.IsLoaded);
+                Assert.Equal("site", content.Header.HeaderFileName);
+                Assert.Equal("Y", content.Header.HeaderData["Onoff_cycle_begins_with_ON"]);
+                Assert.Equal(new[] { "-0.790", "-1.050" }, content.History.Frames.SelectMany(f => f.FrameData).Where(p => p.Field == "StructurePS").Select(p => p.Value));
+
+                // No .VLS: the pick-list step fails as DatFileLoadingStrategy catches it, and the box names the file.
+                File.Delete(survey.At("site.VLS"));
+                var pickLists = Get<IPickListDictionaryBuilder>();
+                Assert.Throws<PickListFileMissingException>(() => pickLists.ReadPickLists(dat, content.Frames));
+                Assert.Equal("site.VLS", pickLists.GetPickListFileName(dat));
+            }
+        }
+
+        [Fact]
+        public void D5_import_lists_the_handhelds_dat_files_and_fetches_one_with_its_companions()
+        {
+            var program = AppDomain.CurrentDomain.BaseDirectory;
+            var psData = Path.Combine(program, "External", "Handheld", "C_Drive", "BTS", "PsData");
+            using (var survey = new Survey())
+            {
+                try
+                {
+                    Directory.CreateDirectory(psData);
+                    survey.WriteAll();
+                    WriteHist(survey);
+                    foreach (var name in new[] { "site.dat", "site.VLS", "site.HDR", "site.hist" })
+                        File.Copy(survey.At(name), Path.Combine(psData, name.ToLowerInvariant()));
+                    File.WriteAllText(Path.Combine(psData, "notes.txt"), "not a survey");
+                    Environment.CurrentDirectory = program;
+
+                    var import = Get<SelectDatFileViewModel>();
+                    import.OnInitialize();
+
+                    Assert.False(import.HasError);
+                    Assert.Equal(new[] { @"site.dat|\C_Drive\BTS\PsData\site.dat" }, import.FileList.Select(f => f.DisplayName + "|" + f.Path));
+
+                    // LoadCommand's transfer: a "remote,local" list for the file and its companions, then -r@list.
+                    var service = Get<IDatFileService>();
+                    var local = Path.Combine(survey.Folder, "fetched");
+                    var list = Path.Combine(local, "tmp_CE_Files_tmp_043.txt");
+                    var lines = new[] { ".dat", ".vls", ".hdr", ".hist" }.Select(x => @"\C_Drive\BTS\PsData\site{0},{1}".FormatWith(x, Path.Combine(local, "site" + x)));
+                    Assert.Equal(WriteFileStatus.Successful, service.WriteFile(list, string.Join(Environment.NewLine, lines)).Status);
+                    var result = service.ReceiveFilesInListFromAllegro(list);
+
+                    Assert.Contains(result.ReturnCode, new[] { ProcessFileResultCode.Ok, ProcessFileResultCode.Errors });
+                    var fetched = OpenDat(Path.Combine(local, "site.dat"));
+                    Assert.Equal(2, fetched.Frames.Length);
+                    Assert.Equal(2, fetched.PickLists.Count);
+                    Assert.True(fetched.Header.IsLoaded);
+                    Assert.Equal(2, fetched.History.Frames.Length);
+                }
+                finally
+                {
+                    Directory.Delete(Path.Combine(program, "External", "Handheld"), true);
+                }
+            }
+        }
+
+        [Fact]
+        public void D6_dva_and_hist_files_open_through_the_strategy_chooser()
+        {
+            using (var survey = new Survey())
+            {
+                var content = OpenDat(survey.WriteAll());
+                var dva = survey.At("site.dva");
+                File.WriteAllText(dva, Get<INewtonsoftObjectSerializer>().Serialize(typeof(DataViewerFile), new DataViewerFile
+                {
+                    Sha1Hash = "ABCDEF", Frames = content.Frames, Header = content.Header,
+                    PickListCollection = (PickListCollection)content.PickLists, Sorts = content.Sorts
+                }));
+                WriteHist(survey);
+                var opener = Get<IDatFileOpenController>();
+
+                var opened = opener.GetDatFileContent(dva);
+                var history = opener.GetDatFileContent(survey.At("site.hist"));
+
+                Assert.Equal("site.dva", opened.DatFileName);
+                Assert.Equal(content.Frames.SelectMany(f => f.FrameData).Select(p => p.Value), opened.Frames.SelectMany(f => f.FrameData).Select(p => p.Value));
+                Assert.Equal(new[] { "COND", "REPAIR" }, opened.PickLists.Keys.OrderBy(k => k));
+                Assert.Equal("Fall2024", opened.Header.HeaderData["SurveyName"]);
+                Assert.Equal(new[] { "Route", "Milepost" }, opened.Sorts);
+                Assert.Equal(2, opened.History.Frames.Length);
+                Assert.Equal(2, history.Frames.Length);
+                Assert.False(history.Header.IsLoaded);
+                Assert.Empty(history.PickLists);
+                Assert.Empty(history.Sorts);
+            }
+        }
+
+        /// <summary>Records what the facade hands the save controller, whose dialog (WinForms) cannot open here.</summary>
+        private class SaveRequest : IDatFileSaveController
+        {
+            public object[] Args;
+            public bool Save(string fileName, FieldComputerFrame[] frames, HeaderFileContent header, System.Collections.Generic.IDictionary<string, PickListDefinition> pickLists, string[] sorts)
+            {
+                Args = new object[] { fileName, frames, header, pickLists, sorts };
+                return true;
+            }
+        }
+
+        [Fact]
+        public void D10_save_writes_a_dva_that_opens_again()
+        {
+            using (var survey = new Survey())
+            {
+                var content = OpenDat(survey.WriteAll());
+                var request = new SaveRequest();
+                var facade = Get<Meldemex.Core.Container.IFactory<IFieldDataFacade>>().Create(x => x.Set(content)
+                    .Set(Get<Ixrorio.DataViewer.Core.Dsl.Compiler.IDataViewerExpressionCompiler>()).Set<IDatFileSaveController>(request));
+
+                Assert.True(facade.Save());
+                Assert.False(facade.IsDirty);
+                Assert.Equal("site.dat", request.Args[0]);
+
+                // What the controller's background task writes to the file chosen in its dialog.
+                var dva = survey.At("site.dva");
+                var write = typeof(DatFileSaveController).GetMethod("SaveFileData", BindingFlags.NonPublic | BindingFlags.Instance);
+                var written = (WriteFileResult)write.Invoke(Get<IDatFileSaveController>(), new[] { dva }.Concat(request.Args.Skip(1)).Concat(new object[] { null }).ToArray());
+                Assert.Equal(WriteFileStatus.Successful, written.Status);
+
+                var opened = Get<IDatFileOpenController>().GetDatFileContent(dva);
+                Assert.Equal(2, opened.Frames.Length);
+                Assert.Null(opened.Frames[1].FacilityPipelineId);
+                Assert.True(opened.Frames[1].IsNewFacility);
+                Assert.Contains(opened.Frames[0].FrameData, p => p.Field == "StructurePS" && p.Value == "-0.850");
+                Assert.Equal(("Alphabetical", "TestPointInspection.Condition", true), (opened.PickLists["REPAIR"].SortOrder, opened.PickLists["REPAIR"].DynamicPickListParent, opened.PickLists["REPAIR"].IsDynamicPickList));
+                Assert.NotNull(opened.PickLists["REPAIR"].Items[0].FilterData);
+                Assert.Equal("Y", opened.Header.HeaderData["Onoff_cycle_begins_with_ON"]);
+                Assert.Equal(new[] { "Route", "Milepost" }, opened.Sorts);
+            }
+        }
+    }
+}
