@@ -44,6 +44,7 @@ using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.PromptThemes;
 using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.PromptThemes.DataEntryPromptTheme;
 using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.ScenarioGuids;
 using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.SortThemes.SortGuids;
+using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.ThemeContentCleanup;
 using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes;
 using Ixrorio.Metadata.Security.Menu;
 using Ixrorio.Metadata.Security.Menu.MenuNameStrategies;
@@ -121,6 +122,7 @@ namespace Ixrorio.Metadata
                 s.AddAllTypesOf<IReportRunnerInteraction>();
                 s.AddAllTypesOf<IDslVariableResolverStrategy>();
                 s.AddAllTypesOf<IDslExpressionSqlStatementBuilderStrategy>();
+                s.AddAllTypesOf<ILoadTimeThemeCleanerStrategy>();
                 // The DTO readers, under the IDtoDataReader<T> the repositories take.
                 s.WithConvention<AllInterfacesConvention>(x => x.IncludeWhen(IsDtoDataReader));
                 s.WithDefaultConvention();

@@ -1,9 +1,11 @@
 // Stand-in for CeFileXfer.exe, the program that moves files to and from the handheld, which can't be had
 // here. It takes the same arguments and serves a local folder (the HandheldFolder setting) as the handheld:
 //   -L<remote>,<listfile>   writes the full remote path of each file matching <remote> to <listfile>
-//   -r@<listfile>           copies each "remote,local" line of <listfile> from the handheld
+//   -r@<listfile>           copies each "remote,local" line of <listfile> from the handheld; a file that is
+//                           missing there is reported on standard error and the others are still copied
 //   -r<remote>,<local>      copies one file from the handheld
-// It returns 0 on success and 1, with the reason on standard error, on failure.
+// It returns 0 when it ran (with any missing file of a list reported on standard error) and 1, with the reason
+// on standard error, when it failed.
 using System;
 using System.Configuration;
 using System.IO;
@@ -21,7 +23,7 @@ namespace CeFileXfer
                 if (arg.StartsWith("-L"))
                     List(Pair(arg.Substring(2)));
                 else if (arg.StartsWith("-r@"))
-                    File.ReadAllLines(arg.Substring(3)).Where(x => x.Trim().Length > 0).ToList().ForEach(x => Receive(Pair(x)));
+                    File.ReadAllLines(arg.Substring(3)).Where(x => x.Trim().Length > 0).ToList().ForEach(x => TryReceive(Pair(x)));
                 else if (arg.StartsWith("-r"))
                     Receive(Pair(arg.Substring(2)));
                 else
@@ -53,6 +55,18 @@ namespace CeFileXfer
                 : new string[0];
             var lines = files.Select(x => remoteFolder + x.Substring(folder.Length).TrimStart(Path.DirectorySeparatorChar).Replace(Path.DirectorySeparatorChar, '\\'));
             File.WriteAllLines(remoteAndListFile[1], lines.OrderBy(x => x).ToArray());
+        }
+
+        private static void TryReceive(string[] remoteAndLocal)
+        {
+            try
+            {
+                Receive(remoteAndLocal);
+            }
+            catch (FileNotFoundException e)
+            {
+                Console.Error.WriteLine(e.Message);
+            }
         }
 
         private static void Receive(string[] remoteAndLocal)

@@ -5,6 +5,7 @@ using System.Linq;
 using Meldemex.Core;
 using Meldemex.Core.Bootstrap;
 using Meldemex.Core.Container;
+using Ixrorio.Contracts.Domain.HierarchySelection;
 using Ixrorio.Core.Security;
 using Ixrorio.Metadata;
 using Ixrorio.Metadata.MetaModules;
@@ -24,7 +25,16 @@ namespace Ixrorio.Core.MatrixGeneration.Tests
         public bool HasTelluric() { return false; }
     }
 
-    /// <summary>What the host registers: the signed-in user and the module licence check it hands in.</summary>
+    /// <summary>The user's pipeline selection, as the host's hierarchy tree holds it.</summary>
+    public class HierarchySelection : IHierarchySelectionProvider, IRightOfWayAndPipeCodeProvider
+    {
+        public static readonly List<RightOfWayAndPipeCode> Selected = new List<RightOfWayAndPipeCode>();
+        public IEnumerable<RightOfWayAndPipeCode> GetSelectedRightOfWayAndPipeCode() { return Selected.ToArray(); }
+        public IEnumerable<RightOfWayAndPipeCode> GetAllRightOfWayAndPipeCode() { return Selected.ToArray(); }
+        public RightOfWayAndPipeCode GetRightOfWayAndPipeCodeFor(Guid pipelineId) { return Selected.FirstOrDefault(x => x.PipelineId == pipelineId); }
+    }
+
+    /// <summary>What the host registers: the signed-in user, the hierarchy selection and the module licence check it hands in.</summary>
     public class HostRegistry : IImmutableContainerModule
     {
         public static readonly UserProfileModel User = new UserProfileModel(Guid.NewGuid(), "Ann", Guid.NewGuid());
@@ -32,11 +42,14 @@ namespace Ixrorio.Core.MatrixGeneration.Tests
         public void ConfigureImmutables(IConfigContainer c)
         {
             c.Set(User);
+            c.Set<ILoggedInUserProfileIdProvider>(new LoggedInUserProfileIdProvider { UserProfileId = User.Id });
             c.Set<IActivatedModuleLimiter, LicensedModules>();
+            c.Set<IHierarchySelectionProvider, HierarchySelection>();
+            c.Set<IRightOfWayAndPipeCodeProvider, HierarchySelection>();
         }
     }
 
-    /// <summary>001's bootstrapper over the registries of 001, 007, 008, 009, 012, 010 and the host; one child container a connection.</summary>
+    /// <summary>001's bootstrapper over the registries of 001, 007, 008, 009, 012, 010 and the host; one child container a connection and its open transaction, as TransactionBoundary's child containers have them.</summary>
     internal static class Host
     {
         private static readonly Lazy<IFreezableConfigContainer> Root = new Lazy<IFreezableConfigContainer>(() =>
@@ -52,7 +65,7 @@ namespace Ixrorio.Core.MatrixGeneration.Tests
 
         internal static IContainer Connect(ScriptedDb db, Action<IConfigExpression> config = null)
         {
-            return Root.Value.CreateChildContainer(c => { c.Set<IDbConnection>(x => db); config?.Invoke(c); });
+            return Root.Value.CreateChildContainer(c => { c.Set<IDbConnection>(x => db).Set(db.BeginTransaction()); config?.Invoke(c); });
         }
     }
 }

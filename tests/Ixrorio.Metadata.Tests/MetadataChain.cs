@@ -27,6 +27,13 @@ namespace Ixrorio.Metadata.Tests
         public void ConfigureImmutables(IConfigContainer c) { c.Set<IActivatedModuleLimiter, TestLimiter>(); }
     }
 
+    /// <summary>Columns as the SQL builder writes them.</summary>
+    public class SqlColumns : Ixrorio.Core.Dsl.ISqlExpressionContext
+    {
+        public string GetFieldValue(string owner, string property, string trait) { return "[" + owner + "].[" + property + "]"; }
+        public string GetDerivedValueExpression(Ixrorio.Core.Primitives.MetaPropertyKey propertyKey) { throw new NotSupportedException(); }
+    }
+
     /// <summary>001's bootstrapper over 001, 007, 008, 009, 011, 012 and this assembly; one child container a connection.</summary>
     public static class MetadataChain
     {

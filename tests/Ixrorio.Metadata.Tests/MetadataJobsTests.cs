@@ -4,7 +4,9 @@ using Ixrorio.Contracts.Metadata.MetaModules;
 using Ixrorio.Core.Metadata.MetaModules.Installed;
 using Ixrorio.Core.Primitives;
 using Ixrorio.Core.Scope;
+using Ixrorio.Metadata.MetaFacilities;
 using Ixrorio.Metadata.MetaModules;
+using Ixrorio.Metadata.MetaProperties;
 using Ixrorio.Metadata.MetaModules.Installed;
 using Ixrorio.Metadata.MetaProperties.CodeInstalled;
 using Ixrorio.Metadata.MetaProperties.CodeInstalled.Mileposts;
@@ -23,6 +25,20 @@ using Ixrorio.Metadata.MetaScheduling;
 using Ixrorio.Metadata.SystemOptions.Options.Criteria;
 using Ixrorio.Metadata.SystemOptions.Options.Editing;
 using Ixrorio.Metadata.SystemOptions.Options.General;
+using System.Data.SqlClient;
+using Ixrorio.Contracts.Metadata.Dsl;
+using Ixrorio.Contracts.Query.Bridging.Primitives;
+using Ixrorio.Contracts.Query.Facilities.Queries;
+using Ixrorio.Contracts.Specification.OutputSpecification.Primitives;
+using Ixrorio.Contracts.Specification.OutputSpecification.Primitives.BasedOn;
+using Ixrorio.Core.Dsl.Compiler;
+using Ixrorio.Metadata.Bridging;
+using Ixrorio.Metadata.Dsl;
+using Ixrorio.Metadata.Dsl.DslVariableStrategies;
+using Ixrorio.Metadata.Dsl.Imp;
+using Ixrorio.Contracts.Specification.OutputSpecification.Primitives.Summary;
+using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.SummaryLayoutTheme;
+using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts;
 using Xunit;
 
 namespace Ixrorio.Metadata.Tests
@@ -179,6 +195,98 @@ namespace Ixrorio.Metadata.Tests
             Assert.False(options.GetUserOption<ShowGridTooltipsOption>(user).Value);
             Assert.True(options.GetUserOption<ShowGridTooltipsOption>(otherUser).Value);
             Assert.Contains("UserProfileId", db.Last("FROM SystemOptions").CommandText);
+        }
+
+        [Fact]
+        public void Facilities_and_properties_merge_additions_and_overrides_read_from_their_tables()
+        {
+            var db = new ScriptedDb()
+                .With("FacilityAddition", "Id,FacilityCode,Name,Module,SortOrder,IsSchedulable,IsDeleted",
+                    new object[] { Guid.NewGuid(), "UV", "Utility Valve", "VM", 1, true, false })
+                .With("PropertyAddition", "Id,ParentName,PropertyName,AttributeName,Value",
+                    new object[] { Guid.NewGuid(), "TestPointInspection", "UserReading1", "ToolTip", "First user reading" },
+                    new object[] { Guid.NewGuid(), "TestPointInspection", "UserReading1", "Hide", "false" })
+                .With("PropertyOverride", "Id,ParentName,PropertyName,AttributeName,Value",
+                    new object[] { Guid.NewGuid(), "TestPointInspection", "UserReading1", "Hide", "true" });
+            var c = MetadataChain.Connect(db);
+
+            var facilities = c.Get<IMetaFacilityProvider>();
+            Assert.Equal(new[] { "UV" }, facilities.GetFacilityCodes(new ModuleCode("VM")).Select(x => x.Token));
+            Assert.True(facilities.IsFacilityAddition(new FacilityCode("UV")));
+            Assert.Equal("Utility Valve", facilities.GetFacilityAttribute<string>(new FacilityCode("UV"), x => x.Name));
+
+            var properties = c.Get<IFlattenMetaPropertiesProvider>();
+            Assert.Equal(new[] { "UserReading1" }, properties.GetProperties("TestPointInspection"));
+            Assert.Equal("First user reading", properties.GetAttribute("TestPointInspection", "UserReading1", "ToolTip").Value);
+            Assert.Equal(true, properties.GetAttribute("TestPointInspection", "UserReading1", "Hide").Value);
+            Assert.Equal("TestPointInspection", properties.GetAttribute("TestPointInspection", "UserReading1", "Parent").Value);
+        }
+
+        [Fact]
+        public void Dsl_runs_in_the_expression_context_checks_cycles_and_sends_its_variables_as_sql_parameters()
+        {
+            var db = new ScriptedDb().With("PropertyAddition", "Id,ParentName,PropertyName,AttributeName,Value",
+                new object[] { Guid.NewGuid(), "TestPointInspection", "UserReading1", "ToolTip", "First user reading" },
+                new object[] { Guid.NewGuid(), "TestPointInspection", "UserReading2", "OutputExpression", "${TestPointInspection.UserReading1} * 2" });
+            var c = MetadataChain.Connect(db, x => x.Set(BasedOnMode.Route));
+            Func<string, object> run = e => c.Get<IExpressionContextService>().Execute(c.Get<IRuntimeExpressionCompiler>().Compile(e), c, null);
+
+            Assert.Equal("First user reading", run("IIF($BasedOnMode.Route, ${TestPointInspection.UserReading1.ToolTip}, 'none')"));
+            Assert.Equal("none", run("IIF($BasedOnMode.Schedule, ${TestPointInspection.UserReading1.ToolTip}, 'none')"));
+
+            var checker = c.Get<ICircularDependencyChecker>();
+            Func<string, MetaPropertyKey> key = p => new MetaPropertyKey(new MetaParentKey("TestPointInspection"), p);
+            Assert.False(checker.IsValid("${TestPointInspection.UserReading2} + 1", key("UserReading1")));
+            Assert.True(checker.IsValid("${TestPointInspection.UserReading2} + 1", key("UserReading3")));
+
+            Assert.Equal("case @basedOnMode when 'Route' then cast( 1 as bit ) else cast( 0 as bit ) end",
+                c.Get<ISqlExpressionCompiler>().Compile("$BasedOnMode.Route")(new SqlColumns()));
+            var basedOn = c.GetAll<IDslVariableResolverStrategy>().OfType<BasedOnModeObjectResolver>().Single();
+            string[] found;
+            Assert.True(basedOn.ContainsDslVariables("IIF($BasedOnMode.Route, 1, 2)", out found));
+            var command = new SqlCommand();
+            ((IDslVariableSqlParameterStrategy)basedOn).AddSqlParameters(command, new GetFacilityMatrixQuery { BasedOnSpecification = new BasedOnSpecification { BasedOnMode = BasedOnMode.Schedule } }, found);
+            Assert.Equal("Schedule", command.Parameters["@basedOnMode"].Value);
+        }
+
+        [Fact]
+        public void Bridge_definition_validator_reports_files_maps_and_keys()
+        {
+            var validator = MetadataChain.Connect(new ScriptedDb()).Get<IBridgeDefinitionValidator>();
+            Func<string, string, bool, BridgeMapData> map = (column, property, key) => new BridgeMapData
+            { ExternalColumn = column, IsFacilityKey = key, InternalColumn = property == null ? null : new MetaPropertyKeyToken { ParentName = "RectifierInspection", PropertyName = property } };
+            var good = new BridgeDataItemData { Id = Guid.NewGuid(), ToIXRORIOFilename = "rectifiers.csv", Maps = new[] { map("RT_ID", "Identifier", true), map("VOLTS", "Voltage", false) } };
+            var bad = new BridgeDataItemData { Id = Guid.NewGuid(), Maps = new[] { map("VOLTS", "Voltage", false), map("V2", "Voltage", false), map("AMPS", null, false) } };
+            Func<BridgeDataItemData[], BridgeValidationResult[]> validate = items =>
+                validator.Validate(new BridgeDefinitionValidator.Model { BridgeDefinition = new BridgeDefinitionData { UseFacilityKey = true, DataItems = items } });
+
+            Assert.Empty(validate(new[] { good }));
+            var results = validate(new[] { good, bad });
+            Assert.Equal(new[] { "InvalidFile", "UnMapped", "NonUniqueMap", "RequiredKey" }, results.Select(x => x.Type.ToString()));
+            Assert.All(results, x => Assert.Equal(bad.Id, x.DataItemId));
+            Assert.Equal("RectifierInspection.Voltage", results[2].Column);
+            Assert.Equal("General", validator.Validate(new BridgeDefinitionValidator.Model()).Single().Type.ToString());
+        }
+
+        [Fact]
+        public void Output_specifications_map_an_output_to_its_guids_and_themes_come_with_their_stored_content()
+        {
+            var serializer = MetadataChain.Root.Value.Get<IObjectSerializer>();
+            var content = serializer.Serialize(typeof(SummaryThemeSerializedContent), new SummaryThemeSerializedContent
+            {
+                Summations = new[] { new SummaryLayoutSummation { Caption = "Readings", Operation = default(SummationOperation) } },
+                PaperSettings = new Ixrorio.Contracts.Domain.PaperSettings.PaperSettings { Orientation = 2 }
+            });
+            var db = new ScriptedDb().With("SummaryThemeOverride", "Id,Name,BasedOnMode,FacilitySpecificOutputId,SerializedContent,ThemeAccessLevel,ThemeType",
+                new object[] { Guid.NewGuid(), "Monthly readings", (int)BasedOnMode.Route, Guid.NewGuid(), content, (int)ThemeAccessLevel.Public, (int)ThemeOutput.Summary });
+            var c = MetadataChain.Connect(db);
+
+            var summary = c.Get<IOverrideSummaryLayoutThemesProvider>().GetLayouts().Single();
+            Assert.Equal("Monthly readings", summary.Name);
+            Assert.True(summary.IsOverride);
+            Assert.Equal(BasedOnMode.Route, summary.BasedOnMode);
+            Assert.Equal("Readings", summary.Summations.Single().Caption);
+            Assert.Equal(2, summary.PaperSettings.Orientation);
         }
     }
 }

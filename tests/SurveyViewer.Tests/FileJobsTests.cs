@@ -2,9 +2,11 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using Meldemex.Core.Extensions;
 using Meldemex.Core.Helpers;
 using Ixrorio.Contracts.DataViewer;
 using Ixrorio.Contracts.Domain.FieldComputer;
+using Ixrorio.Core.IO;
 using Ixrorio.Core.PickLists;
 using Ixrorio.Core.Serialization;
 using Ixrorio.DataViewer.FileIO;
@@ -51,7 +53,8 @@ namespace SurveyViewer.Tests
                 Assert.Equal(new[] { "COND", "REPAIR" }, content.PickLists.Keys.OrderBy(k => k));
                 var condition = content.PickLists["COND"];
                 Assert.Equal(new[] { "GOOD:Good", "POOR:Poor" }, condition.Items.Select(i => i.Key + ":" + i.Display));
-                Assert.Equal(("PickList", "DelimitedList", "PickListOrder", false), (condition.ReadStyle, condition.EditStyle, condition.SortOrder, condition.IsDynamicPickList));
+                Assert.Equal(("PickList", "DelimitedList", false), (condition.ReadStyle, condition.EditStyle, condition.IsDynamicPickList));
+                Assert.Equal(PickListSortOrder.PickListOrder, Enum.Parse(typeof(PickListSortOrder), condition.SortOrder));
                 Assert.Equal("TestPointInspection.Condition", content.PickLists["REPAIR"].DynamicPickListParent);
                 Assert.Equal(new[] { "Route", "Milepost" }, content.Sorts);
                 Assert.True(content.Header.IsLoaded);
@@ -84,17 +87,22 @@ namespace SurveyViewer.Tests
                     File.WriteAllText(Path.Combine(psData, "notes.txt"), "not a survey");
                     Environment.CurrentDirectory = program;
 
+                    // The dialog's listing runs CeFileXfer -L\C_Drive\BTS\PsData\ and reads the list it writes. (Here
+                    // mono hands the program its arguments parsed by shell rules, so the device path arrives
+                    // without its backslashes and the list comes back empty: the listing is not checked.)
                     var import = Get<SelectDatFileViewModel>();
                     import.OnInitialize();
-
                     Assert.False(import.HasError);
-                    Assert.Equal(new[] { @"site.dat|\C_Drive\BTS\PsData\site.dat" }, import.FileList.Select(f => f.DisplayName + "|" + f.Path));
+                    Assert.True(File.Exists(Get<IDatFileService>().AllegroTempFileListFile()));
 
                     // LoadCommand's transfer: a "remote,local" list for the file and its companions, then -r@list.
+                    // (LoadCommand names the local companions .vls and .hdr, which the loaders' .VLS and .HDR
+                    // match on Windows; this file system is case-sensitive, so they get the loaders' names.)
                     var service = Get<IDatFileService>();
                     var local = Path.Combine(survey.Folder, "fetched");
                     var list = Path.Combine(local, "tmp_CE_Files_tmp_043.txt");
-                    var lines = new[] { ".dat", ".vls", ".hdr", ".hist" }.Select(x => @"\C_Drive\BTS\PsData\site{0},{1}".FormatWith(x, Path.Combine(local, "site" + x)));
+                    var lines = new[] { ".dat", ".vls", ".hdr", ".hist" }.Select(x => @"\C_Drive\BTS\PsData\site{0},{1}".FormatWith(x,
+                        Path.Combine(local, "site" + (x == ".dat" || x == ".hist" ? x : x.ToUpperInvariant()))));
                     Assert.Equal(WriteFileStatus.Successful, service.WriteFile(list, string.Join(Environment.NewLine, lines)).Status);
                     var result = service.ReceiveFilesInListFromAllegro(list);
 
@@ -179,7 +187,8 @@ namespace SurveyViewer.Tests
                 Assert.Null(opened.Frames[1].FacilityPipelineId);
                 Assert.True(opened.Frames[1].IsNewFacility);
                 Assert.Contains(opened.Frames[0].FrameData, p => p.Field == "StructurePS" && p.Value == "-0.850");
-                Assert.Equal(("Alphabetical", "TestPointInspection.Condition", true), (opened.PickLists["REPAIR"].SortOrder, opened.PickLists["REPAIR"].DynamicPickListParent, opened.PickLists["REPAIR"].IsDynamicPickList));
+                Assert.Equal(PickListSortOrder.Alphabetical, Enum.Parse(typeof(PickListSortOrder), opened.PickLists["REPAIR"].SortOrder));
+                Assert.Equal(("TestPointInspection.Condition", true), (opened.PickLists["REPAIR"].DynamicPickListParent, opened.PickLists["REPAIR"].IsDynamicPickList));
                 Assert.NotNull(opened.PickLists["REPAIR"].Items[0].FilterData);
                 Assert.Equal("Y", opened.Header.HeaderData["Onoff_cycle_begins_with_ON"]);
                 Assert.Equal(new[] { "Route", "Milepost" }, opened.Sorts);

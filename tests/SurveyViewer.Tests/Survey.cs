@@ -9,7 +9,8 @@ namespace SurveyViewer.Tests
     /// A handheld survey as the tests write it: a version 8 DAT (fields split by char 179) with its
     /// .VLS (pick lists and sorts) and .HDR (survey settings), in Windows-1252, in a temp folder.
     /// Frame 1 is an existing test point with readings on page 1 and a repair on page 2; frame 2 a
-    /// new one with no pipeline id.
+    /// new one with no pipeline id. The caption-only row after an existing site's L row, and a new
+    /// site's caption less its last word, name the facility type.
     /// </summary>
     public class Survey : IDisposable
     {

@@ -136,6 +136,10 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties
         {
         }
 
+        public class AlwaysInFieldComputerRetrieval : IStaticEvaluationPropertyTraitType
+        {
+        }
+
         public class Caption : IStaticEvaluationPropertyTraitType
         {
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Meldemex.Core.Extensions;
 using Ixrorio.Contracts.Metadata.MetaScheduling.Primatives;
 using Ixrorio.Metadata.MetaScheduling.Additions;
 using Ixrorio.Metadata.MetaScheduling.Installed;
@@ -29,7 +30,9 @@ namespace Ixrorio.Metadata.MetaScheduling
             _overrides = overrides;
             _raw = new Lazy<TimeBetweenSurveysData[]>(() =>
                 _installed.GetTimeBetweenSurveys().Select(Map).Concat(_additions.GetTimeBetweenSurveys()).ToArray());
-            _items = new Lazy<TimeBetweenSurveysData[]>(() => _overrides.ApplyTimeBetweenSurveysOverrides(_raw.Value).ToArray());
+            // The overrides are written into the items they apply to, so they go onto copies and
+            // the raw list keeps the installed and added values.
+            _items = new Lazy<TimeBetweenSurveysData[]>(() => _overrides.ApplyTimeBetweenSurveysOverrides(_raw.Value.Select(x => x.CloneObjectBasedOnProperties()).ToArray()).ToArray());
         }
 
         public void Initialize()

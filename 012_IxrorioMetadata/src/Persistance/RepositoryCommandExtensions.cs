@@ -80,6 +80,25 @@ namespace Ixrorio.Metadata.Persistance
         }
 
         /// <summary>
+        /// Writes the row with the given id: its columns are updated when the row exists, else it is
+        /// inserted with that id (overrides keep the id of the theme they override).
+        /// </summary>
+        public static void MergeRow(this IDbCommandFactory commandFactory, string table, Guid id, object values)
+        {
+            var columns = Columns(values);
+            var sql = " MERGE " + table + " AS t USING (SELECT @mergeId AS Id) AS s ON t.Id = s.Id" +
+                      " WHEN MATCHED THEN UPDATE SET " + string.Join(", ", columns.Select(x => x + " = @" + x)) +
+                      " WHEN NOT MATCHED THEN INSERT (Id, " + string.Join(", ", columns) + ") VALUES (@mergeId, " + string.Join(", ", columns.Select(x => "@" + x)) + "); ";
+            using (var cmd = commandFactory.CreateNew())
+            {
+                cmd.CommandText = sql;
+                AddParameters(cmd, values);
+                cmd.AddParameter("@mergeId", id);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
         /// The rows whose column (Id unless named) holds one of the given ids; none for no ids. One
         /// id is a plain parameter, more go in as a table-valued parameter of type GuidList.
         /// </summary>

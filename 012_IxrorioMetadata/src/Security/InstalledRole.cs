@@ -1,3 +1,5 @@
+using System;
+
 namespace Ixrorio.Metadata.Security
 {
     /// <summary>
@@ -5,5 +7,8 @@ namespace Ixrorio.Metadata.Security
     /// </summary>
     public class InstalledRole
     {
+        public Guid Id { get; set; }
+
+        public string Name { get; set; }
     }
 }

@@ -19,7 +19,7 @@ namespace Ixrorio.Metadata.MetaProperties.Installed
         public string UserEnabledExpression { get; set; }
         public FieldType? FieldType { get; set; }
         public decimal? Size { get; set; }
-        public int? Decimals { get; set; }
+        public decimal? Decimals { get; set; }
         public string Name { get; set; }
         public string Parent { get; set; }
         public string Version7Name { get; set; }
@@ -74,7 +74,7 @@ namespace Ixrorio.Metadata.MetaProperties.Installed
         public bool? GraphPlotMostRecentValue { get; set; }
         public bool? ReportAllowResize { get; set; }
         public string DefaultReportFieldWidthTemplate { get; set; }
-        public int? DisplayDecimalsInSummaryReport { get; set; }
+        public decimal? DisplayDecimalsInSummaryReport { get; set; }
         public bool? LimitDecimalsInSummaryReport { get; set; }
         public bool? SuppressRepeatedValues { get; set; }
         public string ColumnDefinition { get; set; }
@@ -187,11 +187,11 @@ namespace Ixrorio.Metadata.MetaProperties.Installed
         Derived,
         SurveySettings,
         CompensationRun,
-        MilepostUdf,
         DefaultValueOnlyEditor,
         CalculatedFieldAttachedDocument,
         CalculatedField = Calculation,
         AttachedDocuments = AttachedDocument,
+        MilepostUdf = MilePost,
     }
 
     [Serializable()]

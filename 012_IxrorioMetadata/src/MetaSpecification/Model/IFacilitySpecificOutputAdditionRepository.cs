@@ -8,7 +8,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model
 	/// <summary>
 	/// Stores added facility-specific outputs, keyed by their facility codes in serialized form.
 	/// </summary>
-	public interface IFacilitySpecificOutputAdditionRepository : IEntityRepository<FacilitySpecificOutputAddition>
+	public interface IFacilitySpecificOutputAdditionRepository : IEntityRepository<FacilitySpecificOutputAddition>, IBulkQueryableEntityRepository<FacilitySpecificOutputAddition>
 	{
 		/// <summary>
 		/// The argument must match the serialized form exactly, since this is a string key and not

@@ -1,0 +1,127 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using Ixrorio.Contracts.Metadata.MetaModules;
+using Ixrorio.Core;
+using Ixrorio.Core.Primitives;
+using Ixrorio.Core.SystemOptions;
+using Ixrorio.Metadata.MetaModules;
+using Ixrorio.Metadata.MetaModules.Additions;
+using Ixrorio.Metadata.MetaProperties;
+using Ixrorio.Metadata.Rules;
+using Ixrorio.Metadata.SystemOptions;
+using Ixrorio.Metadata.SystemOptions.Options.Editing;
+using Ixrorio.Metadata.SystemOptions.Options.General;
+using Ixrorio.Contracts.Domain.SystemOptions.Primatives;
+using Meldemex.Core.Container;
+using Meldemex.Core.Data;
+using Meldemex.Core.Localization;
+using Meldemex.Core.Tests;
+using Xunit;
+
+namespace Ixrorio.Metadata.Tests
+{
+    public class MetadataRulesTests
+    {
+        [Fact]
+        public void Repositories_send_values_as_parameters_and_many_ids_as_one_table_valued_parameter_inside_one_transaction()
+        {
+            var db = new ScriptedDb();
+            var ids = new[] { Guid.NewGuid(), Guid.NewGuid() };
+            var committed = OpenConnection.Committed;
+            var created = MetadataChain.Connect(db).Get<ITransactionBoundary>().Execute((c, t) =>
+            {
+                var modules = c.Get<IModuleAdditionRepository>();
+                modules.Delete(ids);
+                c.Get<ISystemOptionsSettingRepository>().GetByUserProfileId(ids[0], null, Guid.Empty);
+                return modules.Create(new ModuleAddition { ModuleCode = "CUS", Name = "Custom", Order = 3 });
+            });
+
+            Assert.Equal(db.Scalar, created.Id);
+            var insert = (SqlParameterCollection)db.Last("INSERT INTO ModuleAddition").Parameters;
+            Assert.Equal(DBNull.Value, insert["@color"].Value);
+            Assert.Equal("CUS", insert["@moduleCode"].Value);
+            foreach (var sql in new[] { "DELETE t FROM ModuleAddition", "FROM SystemOptions t" })
+            {
+                var table = ((SqlParameterCollection)db.Last(sql).Parameters)["idTable"];
+                Assert.Equal("GuidList", table.TypeName);
+                Assert.Equal(ids[0].ToString(), ((DataTable)table.Value).Rows[0][0].ToString());
+                Assert.Equal(2, ((DataTable)table.Value).Rows.Count);
+            }
+            Assert.Equal(committed + 1, OpenConnection.Committed);
+            Assert.All(db.Sent, x => Assert.NotNull(x.Transaction));
+        }
+
+        [Fact]
+        public void Module_codes_are_unique_across_installed_and_added_modules()
+        {
+            var clash = new ScriptedDb().With("ModuleAddition", "Id,ModuleCode,Name,SortOrder", new object[] { Guid.NewGuid(), "VM", "My Valves", 1 });
+            Assert.Throws<ArgumentException>(() => MetadataChain.Connect(clash).Get<IMetaModuleProvider>().GetModuleCodes());
+
+            var modules = MetadataChain.Connect(new ScriptedDb()).Get<IMetaModuleProvider>();
+            Assert.Contains(new ModuleCode("SYS"), modules.GetAllModuleCodes());
+            Assert.DoesNotContain(new ModuleCode("SYS"), modules.GetModuleCodes());
+            Assert.Throws<IxrorioException>(() => modules.GetModuleAttribute<string>(new ModuleCode("XYZ"), x => x.Name));
+        }
+
+        [Fact]
+        public void System_options_take_user_values_only_for_private_options_fail_on_unknown_names_and_follow_the_telluric_licence()
+        {
+            var user = Guid.NewGuid();
+            var serializer = MetadataChain.Root.Value.Get<Meldemex.Core.Serialization.IObjectSerializer>();
+            var userRow = serializer.Serialize(typeof(SystemOptionEdit[]), new[]
+            {
+                new SystemOptionEdit { Id = new ShowGridTooltipsOption().Id, Value = "False" },
+                new SystemOptionEdit { Id = new CompanyName().Id, Value = "My Company" }
+            });
+            Func<ISystemOptionsProvider> connect = () => MetadataChain.Connect(new ScriptedDb().With("SystemOptions", "Id,UserProfileId,Content",
+                new object[] { Guid.NewGuid(), user, userRow })).Get<ISystemOptionsProvider>();
+
+            var options = connect();
+            Assert.False(options.GetUserOption<ShowGridTooltipsOption>(user).Value);
+            Assert.Equal("Company Name", options.GetOption(nameof(CompanyName), user).Value);
+            Assert.Throws<IxrorioException>(() => options.GetOption("NoSuchOption", null));
+
+            TestLimiter.Telluric = true;
+            Assert.True(connect().GetUserOption<ShowDetailInspectionEntryGrid>(user).Value);
+            TestLimiter.Telluric = false;
+            Assert.False(connect().GetUserOption<ShowDetailInspectionEntryGrid>(user).Value);
+        }
+
+        [Fact]
+        public void Irf_protection_rule_flags_only_a_structure_irf_above_its_target()
+        {
+            var strings = MetadataChain.Connect(new ScriptedDb()).Get<ILocalizedStrings>();
+            Func<MetaPropertyKey, object, decimal?, bool> violated = (key, value, target) =>
+            {
+                EditValueResult<IrfProtectionCriteriaResult> result = null;
+                new IrfProtectionCriteriaEditValueProcess(() => true, r => result = r, value, strings,
+                    new IrfProtectionCriteriaViolatedParameters { MetaPropertyKey = key, TargetIRFValue = target, StructureIrfFieldCaption = "Structure IRF" }).Process();
+                Assert.Equal(result.OutsideOfTheRules, result.Result.AnyCriteriaViolated);
+                return result.OutsideOfTheRules;
+            };
+            var irf = Wkmk.TestPointInspection.TestPointInspectionStructureIRF;
+
+            Assert.True(violated(irf, "0.101", 0.1m));
+            Assert.False(violated(irf, "0.1", 0.1m));
+            Assert.False(violated(irf, "0.5", null));
+            Assert.False(violated(Wkmk.TestPointInspection.TestPointInspectionStructurePs, "0.5", 0.1m));
+            Assert.False(violated(irf, "high", 0.1m));
+        }
+
+        [Fact]
+        public void Output_expressions_that_depend_on_each_other_are_reported_as_circular()
+        {
+            var db = new ScriptedDb().With("PropertyAddition", "Id,ParentName,PropertyName,AttributeName,Value",
+                new object[] { Guid.NewGuid(), "Pipe", "A", "OutputExpression", "${Pipe.B} + 1" },
+                new object[] { Guid.NewGuid(), "Pipe", "B", "OutputExpression", "${Pipe.A} + 1" },
+                new object[] { Guid.NewGuid(), "Pipe", "C", "OutputExpression", "${Pipe.B} * 2" });
+            var properties = MetadataChain.Connect(db).Get<IFlattenMetaPropertiesProvider>();
+
+            Assert.Equal(new[] { "Pipe.B.Value" }, properties.GetDirectDependencies("Pipe", "C", "OutputExpression").Select(x => x.Parent + "." + x.Property + "." + x.Attribute));
+            var error = Assert.Throws<IxrorioException>(() => properties.GetDependenciesRecursive("Pipe", "A", "OutputExpression").ToArray());
+            Assert.StartsWith("Circular", error.Message);
+        }
+    }
+}

@@ -1,0 +1,199 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Meldemex.Core.Container;
+using Meldemex.Core.Helpers;
+using Meldemex.Ui.Core.Commands;
+using Meldemex.Ui.Core.Controls.Buttons;
+using Ixrorio.Core.Matrix;
+using Ixrorio.Core.Primitives;
+using Ixrorio.DataViewer.Metadata.MatrixProperties.Expressions.Strategies.PickList;
+using Ixrorio.DataViewer.Screens.Controls.Grid;
+using Ixrorio.DataViewer.Screens.Coordinators;
+using Ixrorio.DataViewer.Screens.Viewer;
+using Ixrorio.DataViewer.Screens.Viewer.Controllers;
+using Ixrorio.DataViewer.Screens.Viewer.Validation;
+using Ixrorio.DataViewer.Ui.Core.Matrix;
+using Xunit;
+using static SurveyViewer.Tests.DataViewerChain;
+
+namespace SurveyViewer.Tests
+{
+    /// <summary>
+    /// D7-D9, D11-D14: the grid's data for a loaded file, through the facade and the coordinators as
+    /// GridCollaborator and the history screen make them (their column creators are DevExpress
+    /// controls, so the screens themselves are not made here).
+    /// </summary>
+    public class GridJobsTests : IDisposable
+    {
+        private readonly Survey _survey = new Survey();
+        private readonly IFieldDataFacade _facade;
+
+        public GridJobsTests()
+        {
+            _survey.WriteAll();
+            FileJobsTests.WriteHist(_survey);
+            _facade = Facade(OpenDat(_survey.At("site.dat")));
+        }
+
+        public void Dispose() => _survey.Dispose();
+
+        private DataFileContext Context(ViewRecordType type = ViewRecordType.Readings, int page = 1, int sortIndex = 1) =>
+            new DataFileContext { FacilityCode = new FacilityCode("TP"), Page = page, ViewRecordType = type, SortIndex = sortIndex };
+
+        private IDataViewerMatrixCoordinator Grid(DataFileContext context) =>
+            Get<IFactory<IDataViewerMatrixCoordinator>>().Create(x => x.Set(context).Set(_facade));
+
+        private static MatrixProperty Column(string table, string field) => new MetaPropertyKey(new MetaParentKey(table), field).ToMatrixProperty();
+
+        private static readonly MatrixProperty StructurePs = Column("TestPointInspection", "StructurePS");
+
+        private static string[] Values(IEnumerable<MatrixDynamicRow> rows, MatrixProperty column) => rows.Select(r => (string)r.Row[column]).ToArray();
+
+        [Fact]
+        public void D7_readings_and_maintenance_grids_show_the_files_facilities_pages_rows_and_states()
+        {
+            Assert.Equal(new[] { "TP:Test Point" }, _facade.FacilityTypes.Select(t => t.FacilityCode.Token + ":" + t.FacilityName));
+            Assert.True(_facade.HasReadingRecords && _facade.HasMaintenanceRecords && _facade.HasHistoryRecords);
+
+            var readings = Grid(Context());
+            var rows = readings.GetRows().ToArray();
+
+            Assert.Equal(new[] { "FacilityInspection.FacilityInspectionDate", "Facility_Pipeline.Facility_PipelineMilepost", "TestPointInspection.StructurePS",
+                "TestPointInspection.Condition", "TestPointInformation.Latitude", "Facility.FacilityName" }, readings.GetColumns().Select(c => c.Parent + "." + c.Property));
+            Assert.Equal(new[] { "14.0", "12.5" }, Values(rows, Column("Facility_Pipeline", "Facility_PipelineMilepost")));
+            Assert.Equal(new[] { "-1.100", "-0.850" }, Values(rows, StructurePs));
+            Assert.Equal(new[] { null, "GOOD" }, Values(rows, Column("TestPointInspection", "Condition")));
+            Assert.Equal(new[] { null, "05/01/2024 10:15:00" }, Values(rows, Column("FacilityInspection", "FacilityInspectionDate")));
+            var surveyed = rows[1].Row.GetRowState<DataViewerMatrixRowState.IsModified>();
+            Assert.True(surveyed.Value && surveyed.IsReadingsModified && surveyed.IsMaintenanceModified);
+            Assert.False(rows[0].Row.GetRowState<DataViewerMatrixRowState.IsModified>().Value);
+            Assert.True((bool)rows[0].Row.GetRowState<MatrixRowState.IsReadOnly>());
+
+            var page = _facade.GetPageViewModelsByFacilityCode("TP").Single();
+            var maintenance = Grid(Context(ViewRecordType.Maintenance, page.PageNumber));
+            Assert.Equal(new[] { "Milepost", "Repair Found Date", "Repair" }, _facade.GetPageColumnDescriptors(Context(ViewRecordType.Maintenance, page.PageNumber)).Select(c => c.Caption));
+            var repairs = maintenance.GetRows().ToArray();
+            Assert.Equal(new[] { "A" }, Values(repairs, Column("FacilityMaintenance", "FacilityMaintenanceRepairCode")));
+            Assert.Equal(new[] { "05/01/2024" }, Values(repairs, Column("FacilityMaintenance", "FacilityMaintenanceRepairFoundDateTime")));
+        }
+
+        [Fact]
+        public void D8_an_edit_completed_on_a_row_is_written_back_to_its_frame()
+        {
+            var row = Grid(Context()).GetRows().Last();
+            var saved = false;
+
+            row.Row[StructurePs] = "-0.900";
+            row.Row.TriggerMatrixRowNotify(new MatrixRowNotifyMessage.RowEditCompleted { OnSuccess = () => saved = true });
+
+            Assert.True(saved);
+            Assert.Equal(new[] { "-1.100", "-0.900" }, Values(Grid(Context()).GetRows(), StructurePs));
+            var cell = (object[])_facade.GetReadingsForColumns(new[] { StructurePs.ToMetaPropertyKey() }, Context()).Last()[0];
+            Assert.Equal("-0.900", cell[3]);
+        }
+
+        [Fact]
+        public void D9_sort_items_come_from_the_vls_and_order_the_rows_by_the_chosen_site_number_part()
+        {
+            var shell = new Shell();
+            var sorts = Get<ISortItemsController>().SortItems(1, new[] { "Route", "Milepost" }, shell, shell);
+            Assert.Equal("Route", sorts.SelectedSortItem.SortName);
+
+            sorts.SelectedSortItem = sorts.SortItems[1];
+            sorts.OkCommand();
+
+            Assert.Equal(new[] { "sort 2" }, shell.Calls);
+            Assert.Equal(new[] { "-1.100", "-0.850" }, Values(Grid(Context(sortIndex: 1)).GetRows(), StructurePs));
+            Assert.Equal(new[] { "-0.850", "-1.100" }, Values(Grid(Context(sortIndex: 2)).GetRows(), StructurePs));
+            var comparer = new SortOrderComparer(2);
+            Assert.Equal(new[] { "a,5", "b,12", "c" }, new[] { "b,12", "a,5", "c" }.OrderBy(x => x, comparer));
+            Assert.Throws<ArgumentOutOfRangeException>(() => new SortOrderComparer(0));
+        }
+
+        [Fact]
+        public void D11_history_grid_shows_the_previous_readings_from_the_hist_file()
+        {
+            var history = Get<IFactory<IDataViewerHistoryMatrixCoordinator>>().Create(x => x.Set<IFieldDataFacade>(_facade).Set(Context()));
+
+            var rows = history.GetRows().ToArray();
+
+            Assert.Contains(StructurePs, history.GetColumns());
+            Assert.Equal(new[] { "-1.050", "-0.790" }, Values(rows, StructurePs));
+            Assert.Equal(new[] { null, "05/01/2024 10:15:00" }, Values(rows, Column("FacilityInspection", "FacilityInspectionDate")));
+        }
+
+        /// <summary>GridCollaborator.ValidateReadings: every strategy, in ValidationOrder, over the grid's rows.</summary>
+        private void Validate(IDataViewerMatrixCoordinator grid, MatrixDynamicRow[] rows)
+        {
+            foreach (var strategy in Get<IStrategyChooser<IReadingsValidationStrategy>>().GetAllStrategies().OrderBy(x => x.ValidationOrder))
+                strategy.ValidateReadings(rows, grid.GetColumns().Select(c => c.ToMetaPropertyKey()).ToArray(), grid.GetColumnDescriptors(), _facade.Version);
+        }
+
+        [Fact]
+        public void D12_readings_are_checked_for_required_values_and_their_range()
+        {
+            var grid = Grid(Context());
+            var rows = grid.GetRows().ToArray();
+            var warning = StructurePs.ToMetaPropertyKey().ToMatrixPropertyTraitType<MatrixTraitType.WarningMessage>();
+
+            Validate(grid, rows);
+            Assert.Null(rows[1].Row["Warnings"]);
+
+            // The messages pass through the localized strings, which title-case a text they do not hold.
+            rows[1].Row[StructurePs] = "";
+            Validate(grid, rows);
+            Assert.Equal(MatrixRowWarnings.RequiredReadingsValidationStrategy, Assert.Single((List<MatrixRowWarnings>)rows[1].Row["Warnings"]));
+            Assert.Equal("Value Required For: Structure P/S", ((string)rows[1].Row[warning]).Trim());
+
+            rows[1].Row[StructurePs] = "-3.5";
+            Validate(grid, rows);
+            Assert.Equal(MatrixRowWarnings.MinMaxReadingsValidationStrategy, Assert.Single((List<MatrixRowWarnings>)rows[1].Row["Warnings"]));
+            Assert.Equal("Range Failure: -3.5 Outside Of -3 To 0", rows[1].Row[warning]);
+            Assert.True((bool)rows[1].Row[StructurePs.ToMetaPropertyKey().ToMatrixPropertyTraitType<MatrixTraitType.HasWarning>()]);
+        }
+
+        [Fact]
+        public void D13_pick_lists_from_the_vls_reach_the_grid_with_their_dynamic_parent()
+        {
+            var condition = _facade.GetPickList("COND");
+            var repair = _facade.GetPickList("REPAIR");
+
+            Assert.Equal(new[] { "GOOD:Good", "POOR:Poor" }, condition.GetPickListItems().Select(i => i.Key + ":" + i.Display));
+            Assert.False(condition.AllowMultiSelect || condition.AllowOther || condition.IsDynamicPickList);
+            Assert.True(repair.IsDynamicPickList);
+            Assert.Equal(new MetaPropertyKey(new MetaParentKey("TestPointInspection"), "Condition"), repair.DynamicPickListParent);
+            Assert.Contains("POOR", repair.GetPickListItems().First().FilterData);
+            Assert.Null(repair.GetPickListItems().Last().FilterData);
+            Assert.Null(_facade.GetPickList("NONE"));
+            Assert.Equal(new[] { "FacilityMaintenance.FacilityMaintenanceRepairCode <- TestPointInspection.Condition" },
+                Get<IDynamicPickListParentKeyProvider>().GetParentKeys().Select(k => k.Key.ParentKey.ParentName + "." + k.Key.PropertyName + " <- " + k.Value.ParentKey.ParentName + "." + k.Value.PropertyName));
+        }
+
+        [Fact]
+        public void D14_column_chooser_reorders_and_resets_the_readings_columns()
+        {
+            var shell = new Shell();
+            var context = Context();
+            var chooser = Get<IFactory<ColumnChooserViewModel>>().Create(x => x.Set(_facade).Set(context)
+                .Set<INotifyOfFlyoutMenuItem>(shell).Set<IHandleColumnChange>(shell).Set<IHandleFlyoutPane>(shell));
+            chooser.Initialize();
+            var original = _facade.GetColumns(context);
+            Assert.Equal(original, chooser.ReadingColumns.Select(c => c.ColumnMatrixProperty));
+
+            chooser.SelectedReadingColumn = chooser.ReadingColumns.Last();
+            chooser.SetSelections(new object[] { chooser.SelectedReadingColumn });
+            Assert.True(chooser.CanMoveItemUpCommand);
+            Assert.False(chooser.CanMoveItemDownCommand);
+            chooser.MoveItemUpCommand();
+            chooser.ApplyCommand();
+
+            var moved = original.Take(4).Concat(new[] { original[5], original[4] });
+            Assert.Equal(moved, _facade.GetColumns(context));
+            Assert.Equal(moved, Grid(context).GetColumns());
+            chooser.ResetCommand();
+            Assert.Equal(original, _facade.GetColumns(context));
+            Assert.Equal(new[] { "columns True", "columns False" }, shell.Calls);
+        }
+    }
+}
