@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using Ixrorio.Contracts.Domain.ContinuousSurveys;
 using Ixrorio.Contracts.Domain.Matrix;
+using Ixrorio.Contracts.Domain.PipelineSeries.Queries;
 using Ixrorio.Contracts.Query.Facilities.Queries;
 using Ixrorio.Contracts.Query.Facilities.Results;
 using Ixrorio.Contracts.Query.Filters.Primitives;
@@ -151,6 +152,33 @@ namespace Ixrorio.Core.MatrixGeneration.Tests
             Assert.Equal(1.5m, Trait<TraitType.DisplayValue>(row, Reading));
             Assert.Equal(false, Trait<TraitType.IsMissing>(row, Reading));
             Assert.Equal(false, Trait<TraitType.IsPickList>(row, Reading));
+        }
+
+        [Fact]
+        public void Formatting_colours_a_pipeline_milepost_by_its_series_range_and_other_cells_by_their_state()
+        {
+            Guid pipeline = Guid.NewGuid(), series = Guid.NewGuid();
+            Func<string, string, string, string, object[]> attribute = (t, p, a, v) => new object[] { Guid.NewGuid(), t, p, a, v };
+            var db = new ScriptedDb()
+                .With("MetaParentAddition", "Id,Name,DataLevel", new object[] { Guid.NewGuid(), "Facility_Pipeline", "facilitypipeline" }, new object[] { Guid.NewGuid(), "Pipeline", "pipeline" })
+                .With("PropertyAddition", "Id,ParentName,PropertyName,AttributeName,Value",
+                    attribute("Facility_Pipeline", "Id", "SqlDataType", "uniqueidentifier"), attribute("Pipeline", "Id", "SqlDataType", "uniqueidentifier"),
+                    attribute("Facility_Pipeline", "SeriesId", "SqlDataType", "uniqueidentifier"), attribute("Facility_Pipeline", "Facility_PipelinePoint", "SqlDataType", "bigint"),
+                    attribute("Facility_Pipeline", "Facility_PipelineMilepost", "SqlDataType", "nvarchar"), attribute("Facility_Pipeline", "Facility_PipelineMilepost", "MilepostPointColumn", "Facility_PipelinePoint"));
+            var keys = new[] { Wkmk.Facility_Pipeline.Id, Wkmk.Pipeline.Id, Wkmk.Facility_Pipeline.SeriesId, Wkmk.Facility_Pipeline.Facility_PipelinePoint, Wkmk.Facility_Pipeline.Facility_PipelineMilepost };
+            var spec = Spec(keys);
+            Func<long?, Guid?, object[]> row = (point, s) => new object[] { Guid.NewGuid(), pipeline, s, point, "" };
+            var c = Host.Connect(db, x => x
+                .Set<IQueryHandler<GetFacilityMatrixQuery, FacilityMatrixResult>>(new Server<GetFacilityMatrixQuery, FacilityMatrixResult>(q => new FacilityMatrixResult { Columns = keys, Rows = new[] { row(500, series), row(60000, series), row(500, null) } }))
+                .Set<IQueryHandler<GetSeriesQuery, GetSeriesQueryResult>>(new Server<GetSeriesQuery, GetSeriesQueryResult>(q => new GetSeriesQueryResult(new[] { new SeriesDto(series, 0, null, pipeline, "Main", 1000, null, 0, null) })))
+                .Set<IRenderedDataContext>(spec).Set(PropertyTemplateContext.FacilityPipeline));
+
+            var rows = Hydrate(c, spec).Matrix.GetRows().OrderBy(r => (long)r[Wkmk.Facility_Pipeline.Facility_PipelinePoint.ToMatrixProperty()]).ThenBy(r => r[Wkmk.Facility_Pipeline.SeriesId.ToMatrixProperty()] == null).ToArray();
+
+            var milepost = Wkmk.Facility_Pipeline.Facility_PipelineMilepost;
+            Assert.Equal(new[] { "#FFFFFF", "Red", "Red" }, rows.Select(r => Trait<TraitType.Background>(r, milepost)));
+            Assert.Equal(new[] { "Green", "Green", "Red" }, rows.Select(r => Trait<TraitType.Foreground>(r, milepost)));
+            Assert.Equal("Black", Trait<TraitType.Foreground>(rows[0], Wkmk.Facility_Pipeline.SeriesId));
         }
 
         [Fact]
