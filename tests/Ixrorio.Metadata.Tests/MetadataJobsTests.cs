@@ -1,44 +1,51 @@
-using System;
+using System.Data.SqlClient;
 using System.Linq;
+using System;
+using Ixrorio.Contracts.Domain.Security.Primitives;
+using Ixrorio.Contracts.Domain.SystemOptions.Primatives;
+using Ixrorio.Contracts.Metadata.Dsl;
 using Ixrorio.Contracts.Metadata.MetaModules;
+using Ixrorio.Contracts.Query.Bridging.Primitives;
+using Ixrorio.Contracts.Query.Facilities.Queries;
+using Ixrorio.Contracts.Specification.OutputSpecification.Primitives.BasedOn;
+using Ixrorio.Contracts.Specification.OutputSpecification.Primitives.Summary;
+using Ixrorio.Contracts.Specification.OutputSpecification.Primitives;
+using Ixrorio.Contracts.Specification;
+using Ixrorio.Core.Data;
+using Ixrorio.Core.DataContext;
+using Ixrorio.Core.Dsl.Compiler;
 using Ixrorio.Core.Metadata.MetaModules.Installed;
 using Ixrorio.Core.Primitives;
 using Ixrorio.Core.Scope;
+using Ixrorio.Core.Security;
+using Ixrorio.Core.SystemOptions;
+using Ixrorio.Metadata.Bridging;
+using Ixrorio.Metadata.Dsl.DslVariableStrategies;
+using Ixrorio.Metadata.Dsl.Imp;
+using Ixrorio.Metadata.Dsl;
 using Ixrorio.Metadata.MetaFacilities;
-using Ixrorio.Metadata.MetaModules;
-using Ixrorio.Metadata.MetaProperties;
 using Ixrorio.Metadata.MetaModules.Installed;
-using Ixrorio.Metadata.MetaProperties.CodeInstalled;
+using Ixrorio.Metadata.MetaModules;
 using Ixrorio.Metadata.MetaProperties.CodeInstalled.Mileposts;
+using Ixrorio.Metadata.MetaProperties.CodeInstalled;
 using Ixrorio.Metadata.MetaProperties.DerivedFields;
+using Ixrorio.Metadata.MetaProperties;
 using Ixrorio.Metadata.MetaPropertyAttributes.Installed;
 using Ixrorio.Metadata.MetaScheduling.Installed;
-using Ixrorio.Metadata.Rules;
-using Meldemex.Core.Container;
-using Meldemex.Core.Data;
-using Meldemex.Core.Serialization;
-using Ixrorio.Contracts.Domain.SystemOptions.Primatives;
-using Ixrorio.Core.Data;
-using Ixrorio.Core.DataContext;
-using Ixrorio.Core.SystemOptions;
 using Ixrorio.Metadata.MetaScheduling;
+using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.SummaryLayoutTheme;
+using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.ScenarioGuids;
+using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts;
+using Ixrorio.Metadata.Rules.RepairDate;
+using Ixrorio.Metadata.Rules;
+using Ixrorio.Metadata.Security.Menu;
+using Ixrorio.Metadata.Security;
 using Ixrorio.Metadata.SystemOptions.Options.Criteria;
 using Ixrorio.Metadata.SystemOptions.Options.Editing;
 using Ixrorio.Metadata.SystemOptions.Options.General;
-using System.Data.SqlClient;
-using Ixrorio.Contracts.Metadata.Dsl;
-using Ixrorio.Contracts.Query.Bridging.Primitives;
-using Ixrorio.Contracts.Query.Facilities.Queries;
-using Ixrorio.Contracts.Specification.OutputSpecification.Primitives;
-using Ixrorio.Contracts.Specification.OutputSpecification.Primitives.BasedOn;
-using Ixrorio.Core.Dsl.Compiler;
-using Ixrorio.Metadata.Bridging;
-using Ixrorio.Metadata.Dsl;
-using Ixrorio.Metadata.Dsl.DslVariableStrategies;
-using Ixrorio.Metadata.Dsl.Imp;
-using Ixrorio.Contracts.Specification.OutputSpecification.Primitives.Summary;
-using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.SummaryLayoutTheme;
-using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts;
+using Meldemex.Core.Container;
+using Meldemex.Core.Data;
+using Meldemex.Core.Serialization;
 using Xunit;
 
 namespace Ixrorio.Metadata.Tests
@@ -165,6 +172,7 @@ namespace Ixrorio.Metadata.Tests
             var times = context.Get<IMetaTimeBetweenSurveysProvider>();
             Assert.Equal(6, times.GetFor(monthly).TargetMonth);
             Assert.True(times.GetFor(monthly).Hide);
+            Assert.Equal(3, times.GetTimeBetweenSurveysRaw().Single().TargetMonth);
             Assert.Equal("12 Month", times.GetDisplayFor(monthly));
             Assert.Equal(new[] { Tuple.Create((decimal?)2m, (int?)(int)TimeUnit.Week) }, times.GetGracePeriods());
 
@@ -198,11 +206,13 @@ namespace Ixrorio.Metadata.Tests
         }
 
         [Fact]
-        public void Facilities_and_properties_merge_additions_and_overrides_read_from_their_tables()
+        public void Facilities_parents_and_properties_merge_additions_and_overrides_read_from_their_tables()
         {
             var db = new ScriptedDb()
                 .With("FacilityAddition", "Id,FacilityCode,Name,Module,SortOrder,IsSchedulable,IsDeleted",
                     new object[] { Guid.NewGuid(), "UV", "Utility Valve", "VM", 1, true, false })
+                .With("MetaParentAddition", "Id,Name,Parent,Caption,FacilityType,ThreeLetterAlias",
+                    new object[] { Guid.NewGuid(), "UtilityValveInspection", "VM", "Utility valve inspection", "UV", "UVI" })
                 .With("PropertyAddition", "Id,ParentName,PropertyName,AttributeName,Value",
                     new object[] { Guid.NewGuid(), "TestPointInspection", "UserReading1", "ToolTip", "First user reading" },
                     new object[] { Guid.NewGuid(), "TestPointInspection", "UserReading1", "Hide", "false" })
@@ -215,6 +225,12 @@ namespace Ixrorio.Metadata.Tests
             Assert.True(facilities.IsFacilityAddition(new FacilityCode("UV")));
             Assert.Equal("Utility Valve", facilities.GetFacilityAttribute<string>(new FacilityCode("UV"), x => x.Name));
 
+            var parents = c.Get<Ixrorio.Metadata.MetaParents.IMetaParentProvider>();
+            var inspection = new MetaParentKey("UtilityValveInspection");
+            Assert.True(parents.IsParentValid(inspection));
+            Assert.Equal("UVI", parents.GetParentAttributeValue(inspection, "ThreeLetterAlias"));
+            Assert.Equal(new FacilityCode("UV"), facilities.GetFacilityCodeFromParent(inspection, c.Get<IMetaPropertyProvider>()));
+
             var properties = c.Get<IFlattenMetaPropertiesProvider>();
             Assert.Equal(new[] { "UserReading1" }, properties.GetProperties("TestPointInspection"));
             Assert.Equal("First user reading", properties.GetAttribute("TestPointInspection", "UserReading1", "ToolTip").Value);
@@ -223,10 +239,11 @@ namespace Ixrorio.Metadata.Tests
         }
 
         [Fact]
-        public void Dsl_runs_in_the_expression_context_checks_cycles_and_sends_its_variables_as_sql_parameters()
+        public void Dsl_runs_in_the_expression_context_translates_captions_checks_cycles_and_sends_its_variables_as_sql_parameters()
         {
             var db = new ScriptedDb().With("PropertyAddition", "Id,ParentName,PropertyName,AttributeName,Value",
                 new object[] { Guid.NewGuid(), "TestPointInspection", "UserReading1", "ToolTip", "First user reading" },
+                new object[] { Guid.NewGuid(), "TestPointInspection", "UserReading1", "CaptionExpression", "'First reading'" },
                 new object[] { Guid.NewGuid(), "TestPointInspection", "UserReading2", "OutputExpression", "${TestPointInspection.UserReading1} * 2" });
             var c = MetadataChain.Connect(db, x => x.Set(BasedOnMode.Route));
             Func<string, object> run = e => c.Get<IExpressionContextService>().Execute(c.Get<IRuntimeExpressionCompiler>().Compile(e), c, null);
@@ -238,6 +255,12 @@ namespace Ixrorio.Metadata.Tests
             Func<string, MetaPropertyKey> key = p => new MetaPropertyKey(new MetaParentKey("TestPointInspection"), p);
             Assert.False(checker.IsValid("${TestPointInspection.UserReading2} + 1", key("UserReading1")));
             Assert.True(checker.IsValid("${TestPointInspection.UserReading2} + 1", key("UserReading3")));
+
+            var translator = c.Get<IUserDslTranslator>();
+            Assert.Equal("[First reading] * 2", translator.ToUserExpression("${TestPointInspection.UserReading1} * 2"));
+            var translated = translator.ToDsl("[First reading] > 1 AND [Nope] = 2");
+            Assert.Equal("${TestPointInspection.UserReading1} > 1 AND [Nope] = 2", translated.TranslatedExpression);
+            Assert.Equal(new[] { "[Nope]" }, translated.InvalidCaptions);
 
             Assert.Equal("case @basedOnMode when 'Route' then cast( 1 as bit ) else cast( 0 as bit ) end",
                 c.Get<ISqlExpressionCompiler>().Compile("$BasedOnMode.Route")(new SqlColumns()));
@@ -277,8 +300,14 @@ namespace Ixrorio.Metadata.Tests
                 Summations = new[] { new SummaryLayoutSummation { Caption = "Readings", Operation = default(SummationOperation) } },
                 PaperSettings = new Ixrorio.Contracts.Domain.PaperSettings.PaperSettings { Orientation = 2 }
             });
-            var db = new ScriptedDb().With("SummaryThemeOverride", "Id,Name,BasedOnMode,FacilitySpecificOutputId,SerializedContent,ThemeAccessLevel,ThemeType",
-                new object[] { Guid.NewGuid(), "Monthly readings", (int)BasedOnMode.Route, Guid.NewGuid(), content, (int)ThemeAccessLevel.Public, (int)ThemeOutput.Summary });
+            Guid fso = Guid.NewGuid(), fsoi = Guid.NewGuid();
+            var db = new ScriptedDb()
+                .With("SummaryThemeOverride", "Id,Name,BasedOnMode,FacilitySpecificOutputId,SerializedContent,ThemeAccessLevel,ThemeType",
+                    new object[] { Guid.NewGuid(), "Monthly readings", (int)BasedOnMode.Route, Guid.NewGuid(), content, (int)ThemeAccessLevel.Public, (int)ThemeOutput.Summary })
+                .With("FacilityAddition", "Id,FacilityCode,Name,Module,IsDeleted", new object[] { Guid.NewGuid(), "UV", "Utility Valve", "VM", false })
+                .With("FacilitySpecificOutputAddition", "Id,OutputClassType,OutputMedium,FacilitySpecificOutputTypeMode,SerializedFacilityCodes,FacilitySpecificOutputId,FacilitySpecificOutputInstanceId",
+                    new object[] { Guid.NewGuid(), (int)OutputClassType.Facility, (int)OutputMedium.Screen, (int)FacilitySpecificOutputTypeMode.MultipleFacilities,
+                        serializer.Serialize(typeof(FacilityCodeToken[]), new[] { new FacilityCodeToken { Token = "UV" } }), fso, fsoi });
             var c = MetadataChain.Connect(db);
 
             var summary = c.Get<IOverrideSummaryLayoutThemesProvider>().GetLayouts().Single();
@@ -287,6 +316,59 @@ namespace Ixrorio.Metadata.Tests
             Assert.Equal(BasedOnMode.Route, summary.BasedOnMode);
             Assert.Equal("Readings", summary.Summations.Single().Caption);
             Assert.Equal(2, summary.PaperSettings.Orientation);
+
+            var guids = c.Get<IScenarioGuidsProvider>();
+            Func<OutputClassType, OutputMedium, FacilitySpecificOutputTypeMode, string, ScenarioWithGuid> match = (type, medium, mode, code) =>
+                guids.GetMatch(type, medium, mode, null, new[] { new FacilityCode(code) });
+            Assert.Equal("9fa11011-6d12-4290-b1cf-7968c8cd64ca", match(OutputClassType.TranslationDefaults, OutputMedium.WritableTable, FacilitySpecificOutputTypeMode.All, "ZZ").FsoGuid);
+            Assert.Equal("9D63F0AE-6537-4A80-8CF6-B95144990577", match(OutputClassType.FacilityType, OutputMedium.Output, FacilitySpecificOutputTypeMode.NonPOP, "UV").FsoGuid);
+            Assert.Equal("0cff7de2-f98b-4e8f-bb9c-8c6361137b13", match(OutputClassType.FacilityTypeLocationIDOverride, OutputMedium.Output, FacilitySpecificOutputTypeMode.Additional, "UV").FsoGuid);
+            Assert.Equal(fsoi.ToString(), match(OutputClassType.Facility, OutputMedium.Screen, FacilitySpecificOutputTypeMode.MultipleFacilities, "UV").FsoiGuid);
+        }
+
+        [Fact]
+        public void Repair_date_validators_warn_about_dates_out_of_order_in_the_future_or_before_the_minimum()
+        {
+            var db = new ScriptedDb().With("PropertyAddition", "Id,ParentName,PropertyName,AttributeName,Value",
+                new object[] { Guid.NewGuid(), "FacilityMaintenance", "FacilityMaintenanceRepairFoundDateTime", "CaptionExpression", "'Found'" },
+                new object[] { Guid.NewGuid(), "FacilityMaintenance", "FacilityMaintenanceRepairCorrectedDateTime", "CaptionExpression", "'Corrected'" });
+            var validator = MetadataChain.Connect(db).Get<IAllRepairDatesValidator>();
+            MetaPropertyKey found = Wkmk.FacilityMaintenance.FacilityMaintenanceRepairFoundDateTime, corrected = Wkmk.FacilityMaintenance.FacilityMaintenanceRepairCorrectedDateTime;
+            Func<DateTime?, DateTime?, DateTime?, RepairDateResult> validate = (f, i, c) => validator.Validate(
+                new RepairDateValidatorParameters(found, f, Wkmk.FacilityMaintenance.FacilityMaintenanceRepairInitiatedDateTime, i, corrected, c));
+
+            Assert.False(validate(new DateTime(2024, 5, 1), new DateTime(2024, 5, 2), new DateTime(2024, 5, 3)).IsInvalid);
+            var outOfOrder = validate(new DateTime(2024, 5, 2), null, new DateTime(2024, 5, 1));
+            Assert.Equal(new[] { found, corrected }, outOfOrder.Errors.Select(x => x.PropertyKey));
+            Assert.Equal(found, outOfOrder.PropertyKey);
+            Assert.Equal(new[] { "Xxx Comes After Yyy", "Xxx Comes Before Yyy" }, outOfOrder.WarningMessages.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
+            Assert.Equal("Date Entered Is Later Than Today", validate(null, null, DateTime.Now.AddDays(2)).WarningMessages.Trim());
+            Assert.Equal("Date Entered Is Potentially Earlier Than Intended", validate(null, null, new DateTime(1950, 1, 1)).WarningMessages.Trim());
+        }
+
+        [Fact]
+        public void Menu_security_builds_the_menu_hierarchy_and_resolves_access_by_role()
+        {
+            Guid inspector = Guid.NewGuid(), admins = Guid.NewGuid();
+            var db = new ScriptedDb()
+                .With("UserRole", "Id,Name,UserRoleId", new object[] { inspector, "Inspector", InstalledUserRoleIds.User })
+                .With("UserRoleMenuDenial", "Id,UserRoleId,MenuNodeLevel,DenialType,PropertyName",
+                    new object[] { Guid.NewGuid(), inspector, (int)MenuNodeLevel.DataEntry, (int)MenuAccessLevel.Field, "TestPointInspection.CasingPs" });
+            var c = MetadataChain.Connect(db);
+
+            var roots = c.Get<IMenuNodeHierarchyBuilder>().BuildRootHierarchyNodes().ToArray();
+            Assert.All(roots, x => Assert.Null(x.Parent));
+            Assert.Contains(roots.Single(x => x.MenuNodeLevel == MenuNodeLevel.File).GetChildren(), x => x.MenuNodeLevel == MenuNodeLevel.File_Exit);
+            Assert.Contains(roots, x => x.MenuNodeLevel == MenuNodeLevel.DataEntry);
+
+            var security = c.Get<ISecurityResolver>();
+            Assert.False(security.CanAccess(inspector, Wkmk.TestPointInspection.CasingPs));
+            Assert.True(security.CanAccess(inspector, Wkmk.TestPointInspection.TestPointInspectionStructurePs));
+            Assert.True(security.CanAccess(InstalledUserRoleIds.ReadOnly, Wkmk.TestPointInspection.CasingPs));
+            Assert.True(security.CanAccess(inspector, new MenuNodeId(MenuNodeLevel.File_SelectROW, null, null, null, null)));
+            Assert.False(security.IsAdministrator(inspector));
+            Assert.True(MetadataChain.Connect(new ScriptedDb().With("UserRole", "Id,Name,UserRoleId", new object[] { admins, "Admins", InstalledUserRoleIds.SysAdmin }))
+                .Get<ISecurityResolver>().IsAdministrator(admins));
         }
     }
 }

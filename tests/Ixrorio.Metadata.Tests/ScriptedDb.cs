@@ -9,7 +9,8 @@ namespace Ixrorio.Metadata.Tests
 {
     /// <summary>
     /// SQL Server can't be had here: an open connection whose commands are kept as sent; a reader
-    /// answers with the DataTable named like the first table the SQL reads FROM (empty if none).
+    /// answers with the whole DataTable named like the first table the SQL reads FROM (no WHERE is
+    /// applied; an empty table if none is set).
     /// </summary>
     public class ScriptedDb : IDbConnection
     {

@@ -6,8 +6,10 @@ namespace Ixrorio.Metadata.MetaPropertyServices
     /// <summary>
     /// Reads the captions from the merged property model: the caption is the property's caption
     /// expression evaluated in this container's scope (as the property items show it), the raw
-    /// caption is that expression as stored, and the field computer caption is the
-    /// FieldComputerShortCaption attribute.
+    /// caption is the text the caption expression was made from (a quoted caption, as
+    /// MetaPropertyOverride.ChangeValue stores one, comes back unquoted and unescaped; any other
+    /// expression as stored), and the field computer caption is the FieldComputerShortCaption
+    /// attribute.
     /// </summary>
     public class PropertyCaptionResolver : IPropertyCaptionResolver
     {
@@ -32,7 +34,10 @@ namespace Ixrorio.Metadata.MetaPropertyServices
 
         public string GetRawCaptionFor(MetaPropertyKey key)
         {
-            return _metaPropertyProviderModel.GetProperty(key).CaptionExpression;
+            var expression = _metaPropertyProviderModel.GetProperty(key).CaptionExpression;
+            return expression != null && expression.Length > 1 && expression.StartsWith("'") && expression.EndsWith("'")
+                ? new CaptionEscaper().GetUnescapedCaption(expression.Substring(1, expression.Length - 2))
+                : expression;
         }
     }
 }

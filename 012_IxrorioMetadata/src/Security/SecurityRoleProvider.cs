@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
+using Meldemex.Core.Container;
+using Meldemex.Core.Data;
 using Ixrorio.Contracts.Domain.Security.Primitives;
 using Ixrorio.Contracts.Metadata.MetaModules;
 using Ixrorio.Core.Domain;
@@ -12,27 +15,25 @@ namespace Ixrorio.Metadata.Security
     /// <summary>
     /// The built-in roles (their own parents, no restrictions) and the stored roles (table
     /// UserRole), each with its menu denials (table UserRoleMenuDenial) as restrictions. A stored
-    /// role without a parent role is its own parent.
+    /// role without a parent role is its own parent. The tables are read in a transaction of their
+    /// own, as the other providers of a connection read theirs.
     /// </summary>
     public class SecurityRoleProvider : ISecurityRoleProvider
     {
         private readonly IInstalledRoleProvider _installedRoleProvider;
-        private readonly IUserRoleForQueryRepository _userRoleRepository;
-        private readonly IUserRoleMenuDenialRepository _menuDenialRepository;
+        private readonly IFactory<ITransactionBoundary> _transactionFactory;
 
-        public SecurityRoleProvider(IInstalledRoleProvider installedRoleProvider, IUserRoleForQueryRepository userRoleRepository,
-            IUserRoleMenuDenialRepository menuDenialRepository)
+        public SecurityRoleProvider(IInstalledRoleProvider installedRoleProvider, IFactory<ITransactionBoundary> transactionFactory)
         {
             _installedRoleProvider = installedRoleProvider;
-            _userRoleRepository = userRoleRepository;
-            _menuDenialRepository = menuDenialRepository;
+            _transactionFactory = transactionFactory;
         }
 
         public IEnumerable<UserRole> GetRoles()
         {
             return _installedRoleProvider.GetInstalledRoles()
                 .Select(x => new UserRole { Id = x.Id, ParentId = x.Id, Restrictions = new UserRoleRestriction[0] })
-                .Concat(((IBulkQueryableEntityRepository<UserRoleForQuery>)_userRoleRepository).GetAll().Select(ToUserRole))
+                .Concat(Read(c => ((IBulkQueryableEntityRepository<UserRoleForQuery>)c.Get<IUserRoleForQueryRepository>()).GetAll().Select(x => ToUserRole(c, x)).ToArray()))
                 .ToArray();
         }
 
@@ -43,17 +44,25 @@ namespace Ixrorio.Metadata.Security
         {
             var installed = _installedRoleProvider.GetInstalledRole(id);
             if (installed != null) return new UserRole { Id = id, ParentId = id, Restrictions = new UserRoleRestriction[0] };
-            var stored = _userRoleRepository.GetById(id).FirstOrDefault();
-            return stored == null ? null : ToUserRole(stored);
+            return Read(c =>
+            {
+                var stored = c.Get<IUserRoleForQueryRepository>().GetById(id).FirstOrDefault();
+                return stored == null ? null : ToUserRole(c, stored);
+            });
         }
 
-        private UserRole ToUserRole(UserRoleForQuery role)
+        private T Read<T>(Func<IContainer, T> read)
+        {
+            return _transactionFactory.Create().Execute((c, a) => read(c), IsolationLevel.ReadUncommitted);
+        }
+
+        private static UserRole ToUserRole(IContainer c, UserRoleForQuery role)
         {
             return new UserRole
             {
                 Id = role.Id,
                 ParentId = role.UserRoleId ?? role.Id,
-                Restrictions = _menuDenialRepository.GetByUserRoleId(role.Id).Select(ToRestriction).ToArray()
+                Restrictions = c.Get<IUserRoleMenuDenialRepository>().GetByUserRoleId(role.Id).Select(ToRestriction).ToArray()
             };
         }
 

@@ -1,5 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
+using Meldemex.Core.Container;
+using Meldemex.Core.Data;
 using Meldemex.Core.Serialization;
 using Ixrorio.Core.Primitives;
 
@@ -7,22 +11,23 @@ namespace Ixrorio.Metadata.MetaSpecification.Model
 {
     /// <summary>
     /// The added facility-specific outputs from their repository, each with its facility codes
-    /// read back from the serialized form they are stored (and looked up) in.
+    /// read back from the serialized form they are stored (and looked up) in. Each read runs in a
+    /// transaction of its own, as the other providers of a connection read.
     /// </summary>
     public class FacilitySpecificOutputAdditionProvider : IFacilitySpecificOutputAdditionProvider
     {
-        private readonly IFacilitySpecificOutputAdditionRepository _repository;
+        private readonly IFactory<ITransactionBoundary> _transactionFactory;
         private readonly IObjectSerializer _objectSerializer;
 
-        public FacilitySpecificOutputAdditionProvider(IFacilitySpecificOutputAdditionRepository repository, IObjectSerializer objectSerializer)
+        public FacilitySpecificOutputAdditionProvider(IFactory<ITransactionBoundary> transactionFactory, IObjectSerializer objectSerializer)
         {
-            _repository = repository;
+            _transactionFactory = transactionFactory;
             _objectSerializer = objectSerializer;
         }
 
         public IEnumerable<FacilitySpecificOutputAddition> GetAdditions()
         {
-            return WithCodes(_repository.GetAll());
+            return WithCodes(Read(x => x.GetAll()));
         }
 
         /// <summary>
@@ -30,7 +35,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model
         /// </summary>
         public FacilitySpecificOutputAddition[] GetAdditionsFor(string facilityCode)
         {
-            return WithCodes(_repository.GetBySerializedFacilityCodes(Serialize(new[] { facilityCode })));
+            return WithCodes(Read(x => x.GetBySerializedFacilityCodes(Serialize(new[] { facilityCode }))));
         }
 
         /// <summary>
@@ -38,7 +43,12 @@ namespace Ixrorio.Metadata.MetaSpecification.Model
         /// </summary>
         public FacilitySpecificOutputAddition GetModuleReportFSO(string[] facilityCodes)
         {
-            return WithCodes(_repository.GetBySerializedFacilityCodes(Serialize(facilityCodes))).FirstOrDefault();
+            return WithCodes(Read(x => x.GetBySerializedFacilityCodes(Serialize(facilityCodes)))).FirstOrDefault();
+        }
+
+        private FacilitySpecificOutputAddition[] Read(Func<IFacilitySpecificOutputAdditionRepository, FacilitySpecificOutputAddition[]> read)
+        {
+            return _transactionFactory.Create().Execute((c, a) => read(c.Get<IFacilitySpecificOutputAdditionRepository>()), IsolationLevel.ReadUncommitted);
         }
 
         private string Serialize(IEnumerable<string> facilityCodes)
