@@ -5,6 +5,11 @@ using System.Linq;
 using Meldemex.Core;
 using Meldemex.Core.Bootstrap;
 using Meldemex.Core.Container;
+using Meldemex.Core.Queries;
+using Ixrorio.Contracts.Metadata.MetaModules;
+using Ixrorio.Contracts.Specification.OutputSpecification.Primitives;
+using Ixrorio.Contracts.Specification.OutputSpecification.Queries;
+using Ixrorio.Contracts.Specification.OutputSpecification.Results;
 using Ixrorio.Metadata.MetaModules;
 using Xunit;
 
@@ -21,10 +26,29 @@ namespace Ixrorio.Metadata.Tests
         public bool HasTelluric() { return Telluric; }
     }
 
+    /// <summary>The module list the application's query (absent here) answers: an installed, a licensed-separately and a custom module.</summary>
+    public class ModuleListHandler : IQueryHandler<GetModuleListItemsForUserQuery, ModuleListItemsResult>
+    {
+        public ModuleListItemsResult HandleQuery(GetModuleListItemsForUserQuery query)
+        {
+            return new ModuleListItemsResult(new[]
+            {
+                new ModuleListItem { ModuleCode = new ModuleCode("CUS"), Acronym = "CUS", IsUserDefined = true, Order = 0 },
+                new ModuleListItem { ModuleCode = new ModuleCode("ILIM"), Acronym = "ILIM", Order = 5 },
+                new ModuleListItem { ModuleCode = new ModuleCode("VM"), Acronym = "VM", Order = 3 },
+                new ModuleListItem { ModuleCode = new ModuleCode("CPDM"), Acronym = "CPDM", Order = 1 }
+            });
+        }
+    }
+
     public class TestRegistry : IImmutableContainerModule
     {
         public void Configure(IConfigContainer c) { ConfigureImmutables(c); }
-        public void ConfigureImmutables(IConfigContainer c) { c.Set<IActivatedModuleLimiter, TestLimiter>(); }
+        public void ConfigureImmutables(IConfigContainer c)
+        {
+            c.Set<IActivatedModuleLimiter, TestLimiter>();
+            c.Set<IQueryHandler<GetModuleListItemsForUserQuery, ModuleListItemsResult>, ModuleListHandler>();
+        }
     }
 
     /// <summary>Columns as the SQL builder writes them.</summary>

@@ -1,16 +1,16 @@
+using System;
 using System.Data.SqlClient;
 using System.Linq;
-using System;
 using Ixrorio.Contracts.Domain.Security.Primitives;
 using Ixrorio.Contracts.Domain.SystemOptions.Primatives;
 using Ixrorio.Contracts.Metadata.Dsl;
 using Ixrorio.Contracts.Metadata.MetaModules;
 using Ixrorio.Contracts.Query.Bridging.Primitives;
 using Ixrorio.Contracts.Query.Facilities.Queries;
+using Ixrorio.Contracts.Specification;
+using Ixrorio.Contracts.Specification.OutputSpecification.Primitives;
 using Ixrorio.Contracts.Specification.OutputSpecification.Primitives.BasedOn;
 using Ixrorio.Contracts.Specification.OutputSpecification.Primitives.Summary;
-using Ixrorio.Contracts.Specification.OutputSpecification.Primitives;
-using Ixrorio.Contracts.Specification;
 using Ixrorio.Core.Data;
 using Ixrorio.Core.DataContext;
 using Ixrorio.Core.Dsl.Compiler;
@@ -20,26 +20,26 @@ using Ixrorio.Core.Scope;
 using Ixrorio.Core.Security;
 using Ixrorio.Core.SystemOptions;
 using Ixrorio.Metadata.Bridging;
+using Ixrorio.Metadata.Dsl;
 using Ixrorio.Metadata.Dsl.DslVariableStrategies;
 using Ixrorio.Metadata.Dsl.Imp;
-using Ixrorio.Metadata.Dsl;
 using Ixrorio.Metadata.MetaFacilities;
-using Ixrorio.Metadata.MetaModules.Installed;
 using Ixrorio.Metadata.MetaModules;
-using Ixrorio.Metadata.MetaProperties.CodeInstalled.Mileposts;
-using Ixrorio.Metadata.MetaProperties.CodeInstalled;
-using Ixrorio.Metadata.MetaProperties.DerivedFields;
+using Ixrorio.Metadata.MetaModules.Installed;
 using Ixrorio.Metadata.MetaProperties;
+using Ixrorio.Metadata.MetaProperties.CodeInstalled;
+using Ixrorio.Metadata.MetaProperties.CodeInstalled.Mileposts;
+using Ixrorio.Metadata.MetaProperties.DerivedFields;
 using Ixrorio.Metadata.MetaPropertyAttributes.Installed;
-using Ixrorio.Metadata.MetaScheduling.Installed;
 using Ixrorio.Metadata.MetaScheduling;
+using Ixrorio.Metadata.MetaScheduling.Installed;
 using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.SummaryLayoutTheme;
 using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.ScenarioGuids;
 using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts;
-using Ixrorio.Metadata.Rules.RepairDate;
 using Ixrorio.Metadata.Rules;
-using Ixrorio.Metadata.Security.Menu;
+using Ixrorio.Metadata.Rules.RepairDate;
 using Ixrorio.Metadata.Security;
+using Ixrorio.Metadata.Security.Menu;
 using Ixrorio.Metadata.SystemOptions.Options.Criteria;
 using Ixrorio.Metadata.SystemOptions.Options.Editing;
 using Ixrorio.Metadata.SystemOptions.Options.General;
@@ -241,7 +241,8 @@ namespace Ixrorio.Metadata.Tests
         [Fact]
         public void Dsl_runs_in_the_expression_context_translates_captions_checks_cycles_and_sends_its_variables_as_sql_parameters()
         {
-            var db = new ScriptedDb().With("PropertyAddition", "Id,ParentName,PropertyName,AttributeName,Value",
+            var db = new ScriptedDb().With("FacilityAddition", "Id,FacilityCode,Name,Module,IsDeleted", new object[] { Guid.NewGuid(), "UV", "Utility Valve", "VM", false })
+                .With("PropertyAddition", "Id,ParentName,PropertyName,AttributeName,Value",
                 new object[] { Guid.NewGuid(), "TestPointInspection", "UserReading1", "ToolTip", "First user reading" },
                 new object[] { Guid.NewGuid(), "TestPointInspection", "UserReading1", "CaptionExpression", "'First reading'" },
                 new object[] { Guid.NewGuid(), "TestPointInspection", "UserReading2", "OutputExpression", "${TestPointInspection.UserReading1} * 2" });
@@ -250,6 +251,7 @@ namespace Ixrorio.Metadata.Tests
 
             Assert.Equal("First user reading", run("IIF($BasedOnMode.Route, ${TestPointInspection.UserReading1.ToolTip}, 'none')"));
             Assert.Equal("none", run("IIF($BasedOnMode.Schedule, ${TestPointInspection.UserReading1.ToolTip}, 'none')"));
+            Assert.Equal("Utility Valve", run("$FacilityName.UV"));
 
             var checker = c.Get<ICircularDependencyChecker>();
             Func<string, MetaPropertyKey> key = p => new MetaPropertyKey(new MetaParentKey("TestPointInspection"), p);
@@ -264,11 +266,15 @@ namespace Ixrorio.Metadata.Tests
 
             Assert.Equal("case @basedOnMode when 'Route' then cast( 1 as bit ) else cast( 0 as bit ) end",
                 c.Get<ISqlExpressionCompiler>().Compile("$BasedOnMode.Route")(new SqlColumns()));
-            var basedOn = c.GetAll<IDslVariableResolverStrategy>().OfType<BasedOnModeObjectResolver>().Single();
-            string[] found;
-            Assert.True(basedOn.ContainsDslVariables("IIF($BasedOnMode.Route, 1, 2)", out found));
             var command = new SqlCommand();
-            ((IDslVariableSqlParameterStrategy)basedOn).AddSqlParameters(command, new GetFacilityMatrixQuery { BasedOnSpecification = new BasedOnSpecification { BasedOnMode = BasedOnMode.Schedule } }, found);
+            var query = new GetFacilityMatrixQuery { BasedOnSpecification = new BasedOnSpecification { BasedOnMode = BasedOnMode.Schedule } };
+            foreach (var strategy in c.GetAll<IDslVariableResolverStrategy>())
+            {
+                string[] found;
+                if (strategy is IDslVariableSqlParameterStrategy && strategy.ContainsDslVariables("$BasedOnMode.Route AND $FacilityName.UV = 'Utility Valve'", out found))
+                    ((IDslVariableSqlParameterStrategy)strategy).AddSqlParameters(command, query, found);
+            }
+            Assert.Equal("Utility Valve", command.Parameters["@facilityName"].Value);
             Assert.Equal("Schedule", command.Parameters["@basedOnMode"].Value);
         }
 

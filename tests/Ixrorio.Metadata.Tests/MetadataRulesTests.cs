@@ -1,19 +1,19 @@
-using System.Data.SqlClient;
-using System.Data;
-using System.Linq;
 using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
 using Ixrorio.Contracts.Domain.SystemOptions.Primatives;
 using Ixrorio.Contracts.Metadata.MetaModules;
+using Ixrorio.Core;
 using Ixrorio.Core.Primitives;
 using Ixrorio.Core.SystemOptions;
-using Ixrorio.Core;
-using Ixrorio.Metadata.MetaModules.Additions;
 using Ixrorio.Metadata.MetaModules;
+using Ixrorio.Metadata.MetaModules.Additions;
 using Ixrorio.Metadata.MetaProperties;
 using Ixrorio.Metadata.Rules;
+using Ixrorio.Metadata.SystemOptions;
 using Ixrorio.Metadata.SystemOptions.Options.Editing;
 using Ixrorio.Metadata.SystemOptions.Options.General;
-using Ixrorio.Metadata.SystemOptions;
 using Meldemex.Core.Container;
 using Meldemex.Core.Data;
 using Meldemex.Core.Localization;
@@ -51,6 +51,13 @@ namespace Ixrorio.Metadata.Tests
             }
             Assert.Equal(committed + 1, OpenConnection.Committed);
             Assert.All(db.Sent, x => Assert.NotNull(x.Transaction));
+        }
+
+        [Fact]
+        public void A_user_gets_only_the_modules_the_module_licence_activates_in_their_order()
+        {
+            var available = MetadataChain.Connect(new ScriptedDb()).Get<IAvailableUserModulesProvider>().GetAvailableModulesForUser(Guid.NewGuid());
+            Assert.Equal(new[] { "CPDM", "VM" }, available.Select(x => x.Code));
         }
 
         [Fact]
