@@ -166,6 +166,8 @@ namespace SurveyViewer.Tests
             Assert.Contains("POOR", repair.GetPickListItems().First().FilterData);
             Assert.Null(repair.GetPickListItems().Last().FilterData);
             Assert.Null(_facade.GetPickList("NONE"));
+            var readings = Grid(Context()).GetRows().ToArray();
+            Assert.Equal("Good", readings[1].Row[Column("TestPointInspection", "Condition").ToTraitType<MatrixTraitType.DisplayValue>()]);
             Assert.Equal(new[] { "FacilityMaintenance.FacilityMaintenanceRepairCode <- TestPointInspection.Condition" },
                 Get<IDynamicPickListParentKeyProvider>().GetParentKeys().Select(k => k.Key.ParentKey.ParentName + "." + k.Key.PropertyName + " <- " + k.Value.ParentKey.ParentName + "." + k.Value.PropertyName));
         }

@@ -14,7 +14,11 @@ namespace Ixrorio.Core.PickLists
 					{ PickListItemDisplayStyle.ShowValue, (key, display) => key },
 					{ PickListItemDisplayStyle.ShowDescription, (key, display) => display },
 					{ PickListItemDisplayStyle.ShowValueAndDescription, (key, display) => key + " - " + display },
-					{ PickListItemDisplayStyle.ShowDescriptionAndValue, (key, display) => display + " - " + key }
+					{ PickListItemDisplayStyle.ShowDescriptionAndValue, (key, display) => display + " - " + key },
+					// The handheld's list kinds (pick list, delimited list, scroll list) show the item's display text.
+					{ PickListItemDisplayStyle.PickList, (key, display) => display },
+					{ PickListItemDisplayStyle.DelimitedList, (key, display) => display },
+					{ PickListItemDisplayStyle.ScrollList, (key, display) => display }
 				};
 
 		public string DisplayWhenSelected(PickListItemDisplayStyle readStyle, string key, string display)
