@@ -31,7 +31,6 @@ namespace Ixrorio.DataViewer
 		private IShellViewModel _shellViewModel;
 		private readonly AiEventSubscription<LicenseActivated> _licenseActivatedEventSubscription;
 		private readonly AiEventSubscription<LicenseValidated> _licenseValidatedEventSubscription;
-		private readonly AiEventSubscription<ReleaseLicenseCommand> _licenseReturnedEventSubscription;
 		private readonly AiEventSubscription<ReleaseLicenseCommand> _releaseLicenseEventSubscription;
 		private readonly AiEventSubscription<AcknowledgeLicenseNotificationCommand> _acknowledgeEventSubscription;
 
@@ -52,9 +51,6 @@ namespace Ixrorio.DataViewer
 
 			_licenseActivatedEventSubscription = eventAggregator.Subscribe<LicenseActivated>(Handle);
 			_licenseValidatedEventSubscription = eventAggregator.Subscribe<LicenseValidated>(Handle);
-			// Two subscriptions are made to ReleaseLicenseCommand with the same handler, so each
-			// such command runs Handle twice.
-			_licenseReturnedEventSubscription = eventAggregator.Subscribe<ReleaseLicenseCommand>(Handle);
 			_releaseLicenseEventSubscription = eventAggregator.Subscribe<ReleaseLicenseCommand>(Handle);
 			_acknowledgeEventSubscription = eventAggregator.Subscribe<AcknowledgeLicenseNotificationCommand>(AcknowledgeLicenseNotification);
 

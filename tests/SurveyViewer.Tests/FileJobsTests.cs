@@ -106,7 +106,7 @@ namespace SurveyViewer.Tests
                     Assert.Equal(WriteFileStatus.Successful, service.WriteFile(list, string.Join(Environment.NewLine, lines)).Status);
                     var result = service.ReceiveFilesInListFromAllegro(list);
 
-                    Assert.Contains(result.ReturnCode, new[] { ProcessFileResultCode.Ok, ProcessFileResultCode.Errors });
+                    Assert.Equal(ProcessFileResultCode.Ok, result.ReturnCode);
                     var fetched = OpenDat(Path.Combine(local, "site.dat"));
                     Assert.Equal(2, fetched.Frames.Length);
                     Assert.Equal(2, fetched.PickLists.Count);

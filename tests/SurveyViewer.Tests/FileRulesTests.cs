@@ -107,6 +107,20 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
+        public void Companion_files_are_found_beside_the_dat_in_a_folder_named_like_it()
+        {
+            using (var survey = new Survey())
+            {
+                System.IO.Directory.CreateDirectory(survey.At("site.dat.d"));
+                var dat = survey.WriteAll("site.dat.d/site");
+
+                Assert.True(Get<IHeaderFileLoader>().Load(dat).IsLoaded);
+                Assert.NotEmpty(Get<IPickListDictionaryBuilder>().ReadPickLists(dat, Get<IDatFileParser>().ParseData(dat).Frames));
+                Assert.NotEmpty(Get<IDatSortItemsLoader>().Load(dat));
+            }
+        }
+
+        [Fact]
         public void Vls_filters_become_same_value_criteria_on_the_field_their_caption_names()
         {
             Assert.Equal(new[] { "Condition=POOR", "Condition=FAIR" }, DynamicPickListFilterParser.Parse("[Condition] == 'POOR' OR [Condition] == 'FAIR'").Select(x => x.Key + "=" + x.Value));

@@ -63,9 +63,13 @@ namespace SurveyViewer.Tests
             var shell = new Shell();
             var about = Get<IFactory<AboutViewModel>>().Create(x => x.Set<INotifyOfFlyoutMenuItem>(shell));
 
+            var screensShown = 0;
+            root.PropertyChanged += (s, e) => screensShown += e.PropertyName == "ActiveItem" ? 1 : 0;
+
             about.ReleaseLicenseCommand();
 
             Assert.IsAssignableFrom<LicenseViewModel>(root.ActiveItem);
+            Assert.Equal(1, screensShown);
             Assert.Contains("close flyout", shell.Calls);
             Assert.False(licence.GetLicenseStatusEvaluator().HasBeenActivated());
             Assert.False(licence.TryValidateLicense(out _));

@@ -316,10 +316,8 @@ namespace Ixrorio.DataViewer.FileIO
                             else
                             {
                                 output.Invoke(e.Data);
+                                errorReceived = true;
                             }
-                            // This is also set by the end-of-stream null, so errorReceived becomes
-                            // true even when the process wrote nothing to stderr.
-                            errorReceived = true;
                         };
 
                         process.BeginErrorReadLine();

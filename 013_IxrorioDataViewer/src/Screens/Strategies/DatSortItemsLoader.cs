@@ -63,10 +63,9 @@ namespace Ixrorio.DataViewer.Screens.Strategies
                 return null;
             }
 
-            var oldFileName = Path.GetFileNameWithoutExtension(datFilePath) + Path.GetExtension(datFilePath);
             var newFileName = GetPickListFileName(datFilePath);
 
-            return datFilePath.Replace(oldFileName, newFileName);
+            return Path.Combine(Path.GetDirectoryName(datFilePath), newFileName);
         }
 
         private static string GetPickListFileName(string dataFilePath)

@@ -59,12 +59,9 @@ namespace Ixrorio.DataViewer.Screens.Viewer.Controllers
         {
             if (datFilePath == null || string.IsNullOrEmpty(datFilePath)) { return null; }
 
-            var oldFileName = Path.GetFileNameWithoutExtension(datFilePath) + Path.GetExtension(datFilePath);
             var newFileName = GetHeaderFileName(datFilePath);
 
-            // Replace changes every match of the file name in the path, including one inside a
-            // directory name that is the same.
-            return datFilePath.Replace(oldFileName, newFileName);
+            return Path.Combine(Path.GetDirectoryName(datFilePath), newFileName);
         }
 
         public string GetHeaderFileName(string dataFilePath)

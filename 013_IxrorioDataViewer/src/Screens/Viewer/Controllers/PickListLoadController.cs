@@ -35,12 +35,9 @@ namespace Ixrorio.DataViewer.Screens.Viewer.Controllers
         {
             if (string.IsNullOrEmpty(datFilePath)) return null;
 
-            var oldFileName = Path.GetFileNameWithoutExtension(datFilePath) + Path.GetExtension(datFilePath);
             var newFileName = GetPickListFileName(datFilePath);
 
-            // Every match of the file name in the path is replaced, not only the last path
-            // segment.
-            return datFilePath.Replace(oldFileName, newFileName);
+            return Path.Combine(Path.GetDirectoryName(datFilePath), newFileName);
         }
 
         public string GetPickListFileName(string dataFilePath)
