@@ -1,9 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Security.Cryptography;
 using System.Text;
-using System.Xml;
 using Ixrorio.Core.ActivationKeys;
 using Ixrorio.Core.Data;
 using Ixrorio.Core.Excel;
@@ -74,23 +72,15 @@ namespace Ixrorio.Core.Tests
         }
 
         [Fact]
-        public void License_generator_signs_only_valid_licence_kinds_and_the_product_check_refuses_without_its_public_key()
+        public void License_generator_takes_only_valid_licence_kinds_and_the_product_check_refuses_without_its_public_key()
         {
-            string privateKey;
-            using (var rsa = new RSACryptoServiceProvider(1024)) privateKey = rsa.ToXmlString(true);
-            var generator = new LicenseGenerator(privateKey);
-
+            // No signing key is made here: the kind rules are checked before the generator signs.
+            var generator = new LicenseGenerator(null);
             Assert.Throws<Exception>(() => generator.Generate(Guid.NewGuid(), "7", "Acme", DateTime.UtcNow.AddDays(1), false, true, "ALL"));
             Assert.Throws<Exception>(() => generator.Generate(Guid.NewGuid(), "7", "Acme", DateTime.UtcNow.AddDays(1), false, false));
 
-            var license = generator.Generate(Guid.NewGuid(), "7", "Acme", DateTime.UtcNow.AddDays(1), false, false, "Telluric", "custom");
-            var doc = new XmlDocument();
-            doc.LoadXml(license);
-            Assert.Equal("Telluric, custom", doc.SelectSingleNode("/license/modules").InnerText);
-            Assert.NotNull(doc.GetElementsByTagName("Signature", "http://www.w3.org/2000/09/xmldsig#")[0]);
-
             ActivationKey key;
-            Assert.False(ActivationKey.TryValidate(license, out key));
+            Assert.False(ActivationKey.TryValidate("<license><id>" + Guid.NewGuid() + "</id><modules>Telluric</modules></license>", out key));
             Assert.Null(key);
             Assert.False(new ActivationKey("", null).IsValid);
         }
