@@ -6,11 +6,6 @@ namespace Meldemex.Core.Licensing.Contracts
     public enum AiCapabilityRequestType
     {
         Request,
-        Status,
-
-        // The licence-server processor's names: Request goes to the server, Status reads the
-        // features kept in trusted storage.
-        Capability = Request,
-        FeaturesFromTrustedStorage = Status
+        Status
     }
 }

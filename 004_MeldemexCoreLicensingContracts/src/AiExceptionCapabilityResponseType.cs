@@ -16,10 +16,10 @@ namespace Meldemex.Core.Licensing.Contracts
         /// </summary>
         NetworkIssue,
 
-        // The licence-server processor's names for the members above.
-        LicenseServerOrNetworkProblem = ServerUnavailable,
-        ActivationIdOrLicenseServerMismatch = InvalidDeviceId,
-        LicenseServerResponseAltered = CorruptResponse,
-        MaximumBorrowIntervalTooLarge = FailedRetry
+        /// <summary>
+        /// The server refused a feature's maximum borrow interval. It is neither retried nor
+        /// treated as offline: no status strategy handles it, so it ends as an exception status.
+        /// </summary>
+        MaximumBorrowIntervalTooLarge
     }
 }

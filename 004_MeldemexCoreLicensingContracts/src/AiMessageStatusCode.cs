@@ -209,93 +209,137 @@ namespace Meldemex.Core.Licensing.Contracts
         /// The licence client's own status codes, mapped by name. They are numbered from 0x10000 so
         /// that they never meet the 0 to 73 and 0x4000 ranges, which pass through by number.
         /// </summary>
+        [Description("Success")]
         Success = 0x00010000,
+        [Description("Evaluation error")]
         ErrorEvaluation,
+        [Description("No entitlement found")]
         ErrorNoEntitlement,
+        [Description("First item not found")]
         ErrorFirstNotFound,
+        [Description("Entitlement is obsolete")]
         ErrorObsoleteEntitlement,
+        [Description("Not enough licenses in the pool")]
         ErrorNotEnoughPool,
+        [Description("Dependencies not met")]
         ErrorNotMetDependencies,
+        [Description("Excluded by another feature")]
         ErrorMetExcludes,
+        [Description("Server API error")]
         ErrorServerApi,
+        [Description("No match found")]
         ErrorNoMatch,
+        [Description("Checkout not allowed")]
         ErrorCheckoutNotAllowed,
+        [Description("Maximum per license exceeded")]
         ErrorOutOfMaxPerLicense,
+        [Description("Not enough buckets")]
         ErrorNotEnoughBuckets,
+        [Description("Expiration period is shorter than the duration")]
         ErrorExpirePeriodLtDuration,
+        [Description("Not enough bytes")]
         ErrorNotEnoughBytes,
+        [Description("License is not yet valid")]
         ErrorFutureLicense,
+        [Description("No license sources")]
         NoLicenseSources,
+        [Description("User is excluded")]
         ErrorUserExcluded,
+        [Description("User is not included")]
         ErrorUserNotIncluded,
+        [Description("Host is excluded")]
         ErrorHostExcluded,
+        [Description("Host is not included")]
         ErrorHostNotIncluded,
+        [Description("Activatable item is excluded")]
         ErrorActivatableExcluded,
+        [Description("Activatable item is not included")]
         ErrorActivatableNotIncluded,
+        [Description("Reservation is below the minimum")]
         ErrorReservationBelowMinimum,
+        [Description("Reservation is greater than the maximum")]
         ErrorReservationGreaterThanMaximum,
+        [Description("Reservation type is incorrect")]
         ErrorReservationIncorrectType,
+        [Description("Reservation starting date does not exist")]
         ErrorReservationNonExistentStartingDate,
+        [Description("Reservation ending date does not exist")]
         ErrorReservationNonExistentEndingDate,
+        [Description("Not enough start time tokens")]
         ErrorNotEnoughStartTimeTokens,
+        [Description("End time tokens expired")]
         ErrorEndTimeTokensExpired,
+        [Description("Activatable item has expired")]
         ErrorActivatableExpired,
+        [Description("Activatable item is not active")]
         ErrorActivatableNotActive,
+        [Description("Activatable item class is incorrect")]
         ErrorIncorrectActivatableClass,
+        [Description("Checkout duration is greater than the maximum")]
         ErrorCheckoutDurationGreaterThanMaximum,
+        [Description("Strings not set")]
         ErrorStringsNotSet,
+        [Description("Activation key not found")]
         ErrorActivationKeyNotFound,
+        [Description("License has changed")]
         ErrorLicenseChanged,
+        [Description("Reservation name count is below the minimum")]
         ErrorReservationNameBelowMinimum,
+        [Description("Reservation name count is greater than the maximum")]
         ErrorReservationNameGreaterThanMaximum,
+        [Description("Reservation version is below the minimum")]
         ErrorReservationVersionBelowMinimum,
+        [Description("Reservation version is greater than the maximum")]
         ErrorReservationVersionGreaterThanMinimum,
+        [Description("Reservation view is below the minimum")]
         ErrorReservationViewBelowMinimum,
+        [Description("Reservation view is greater than the maximum")]
         ErrorReservationViewGreaterThanMaximum,
+        [Description("Name and version mismatch")]
         ErrorNameVersionMismatch,
+        [Description("Reservation is greater than the maximum license set")]
         ErrorReservationGreaterThanMaxLicenseSet,
+        [Description("Full status query of non-subscription entitlements")]
         FullStatusQueryNonSubscriptionEntitlements,
+        [Description("Client adhesion error")]
         ErrorClientAdhesion,
 
         /// <summary>
         /// Response codes that the response-code converter turns into a capability status.
         /// </summary>
+        [Description("All features licensed")]
         AllFeaturesLicenses,
+        [Description("Good capability response")]
         GoodCapabilityResponse,
+        [Description("Good capability request")]
         GoodCapabilityRequest,
+        [Description("License management server will send a deactivation confirmation code")]
         LicenseManagementServerWillSendDeactivationConfirmationCode,
+        [Description("Activation ID does not exist")]
         ActivationIdDoesNotExist,
+        [Description("Bad string format encountered")]
         BadStringFormatEncountered,
+        [Description("Activation ID already fulfilled")]
         ActivationIdAlreadyFulfilled,
+        [Description("Activation ID not fulfilled")]
         ActivationIdNotFulfilled,
+        [Description("Activation quantity already consumed")]
         ActivationQuantityAlreadyConsumed,
+        [Description("No identical license found")]
         NoIdenticalLicenseFound,
+        [Description("Device associated with an organization not listed in the entitlement")]
         DeviceAssociatedWithOrganizationNotListedInEntitlement,
+        [Description("Older version actions failed")]
         OlderVersionActionsFailed,
+        [Description("License server unavailable")]
         LicenseServerUnavailable,
+        [Description("Communication failure")]
         CommunicationFailure,
+        [Description("Host not found")]
         HostNotFound,
+        [Description("Connection failure")]
         ConnectionFailure,
+        [Description("Connection timeout")]
         ConnectionTimeout,
-
-        /// <summary>
-        /// Other names for the members above with the same description.
-        /// </summary>
-        LICENSE_DENIED_ACTIVATIONIDINVALID = MS_CODE_ACTIVATION_ID_INVALID,
-        LICENSE_DENIED_ACTIVATIONIDDENIED = MS_CODE_ACTIVATION_ID_DENIED,
-        LICENSE_DENIED_ACTIVATIONIDFORBIDDEN = MS_CODE_ACTIVATION_ID_NOT_PERMITTED,
-        LICENSE_DENIED_ACTIVATIONIDINVALIDCOPIES = MS_CODE_ACTIVATION_ID_COUNT_INVALID,
-        LICENSE_DENIED_ACTIVATIONIDEXPIRED = MS_CODE_ACTIVATION_ID_EXPIRED,
-        LICENSE_DENIED_ACTIVATIONIDNOMORECOPIESAVAILABLE = MS_CODE_ACTIVATION_ID_COUNT_EXCEEDED,
-        LICENSE_DENIED_OWNERMISMATCH = MS_CODE_ACTIVATION_ID_MISMATCH,
-        LICENSE_DENIED_ACTIVATIONIDCANNOTINCREASECOPIES = MS_CODE_ACTIVATION_ID_NO_INCREASE,
-        LICENSE_DENIED_TOTALAIDCOPIES_REQUESTED_EXCEEDS_ENTITLEMENT = MS_CODE_ACTIVATION_ID_OVER_COMMITTED,
-        LICENSE_DENIED_ACTIVATIONIDHASNOMORECOPIESAVAILABLE = MS_CODE_ACTIVATION_ID_UNAVAILABLE,
-        LICENSE_DENIED_ACTIVATIONIDCANNOTDECREASECOPIES = MS_CODE_ACTIVATION_ID_NO_DECREASE,
-        SERVER_ERROR_INTERNALSERVERERROR = BOS_ERR_SERVER_EXCEPTION,
-        CLIENT_ERROR_INTERNALCLIENTERROR = BOS_ERR_CLIENT_INTERNAL,
-        CLIENT_ERROR_CLIENTCOMMUNICATIONERROR = BOS_ERR_CLIENT_COMM,
-        SERVER_ERROR_INTERNALFNSERVERERROR = BOS_ERR_SERVER_INTERNAL,
-        CLIENT_ERROR_OPERATIONBLOCKEDUNTILTIMEPASSES = MS_CODE_SERVER_BUSY_PROCESSING_RESERVATIONS,
     }
 }

@@ -16,8 +16,11 @@ namespace Meldemex.Core.Licensing.Contracts
         /// <summary>
         /// The licence client's status types, numbered after the members above.
         /// </summary>
+        [Description("Continue")]
         Continue,
+        [Description("Ok")]
         Ok,
+        [Description("Error")]
         Error,
     }
 }

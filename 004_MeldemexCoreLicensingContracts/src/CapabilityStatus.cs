@@ -79,12 +79,6 @@ namespace Meldemex.Core.Licensing.Contracts
         /// <summary>
         /// The device ID belongs to a different organisation
         /// </summary>
-        WrongOrganization,
-
-        // The response-code converter's names for the members above.
-        LicenseServerNotFound = ServerUnavailable,
-        DeviceNotListedInEntitlement = WrongOrganization,
-        OlderVersion = UnknownError,
-        Undefined = UnknownError
+        WrongOrganization
     }
 }

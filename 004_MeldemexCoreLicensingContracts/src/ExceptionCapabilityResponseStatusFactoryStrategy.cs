@@ -45,12 +45,6 @@ namespace Meldemex.Core.Licensing.Contracts
                             CapabilityStatus.CorruptResponse,
                             exceptionCapabilityResponse.Message);
                     break;
-                case AiExceptionCapabilityResponseType.FailedRetry:
-                    status = new CapabilityResponseStatus(
-                        exceptionCapabilityResponse.RequestOptions.ParsedActivationId,
-                        CapabilityStatus.RetryRequest,
-                        exceptionCapabilityResponse.Message);
-                    break;
                 default:
                     throw new System.NotSupportedException(
                         string.Format("The AiExceptionCapabilityResponseType {0} is not supported.",

@@ -1,6 +1,6 @@
 namespace Meldemex.Core.Licensing.Contracts
 {
-    public class InMemoryLicensingTrustedStorageLocationProvider : ITrustedStorageLocationProvider
+    public class InMemoryLicensingTrustedStorageLocationProvider : ILicensingTrustedStorageLocationProvider
     {
         /// <summary>
         /// Always returns null; no storage folder is supplied.

@@ -24,7 +24,7 @@ namespace Meldemex.Core.Licensing.Contracts
             // These registrations are in the immutable group, so a custom registry cannot override
             // them.
             c.Set<IParallelTaskProcessor, ParallelTaskProcessor>();
-            c.Set<ITrustedStorageLocationProvider, InMemoryLicensingTrustedStorageLocationProvider>();
+            c.Set<ILicensingTrustedStorageLocationProvider, InMemoryLicensingTrustedStorageLocationProvider>();
 
             // Auto scan the assembly for any ILicensingCapabilityRequestOptionsFactoryStrategy strategy.
             new Scanner().Scan(c, s =>

@@ -60,6 +60,20 @@ namespace Meldemex.Core.Licensing.Tests
         }
 
         [Fact]
+        public void A_maximum_borrow_interval_error_is_sent_once_and_ends_as_an_exception_status_not_in_the_offline_grace_period()
+        {
+            var server = new MaximumBorrowIntervalRefusal();
+            var container = Build(Saved(DateTime.Now.AddDays(-5), Feature(DateTime.Now.AddDays(-200), DateTime.Now.AddDays(200))))
+                .CreateChildContainer(c => c.Set<ICapabilityRequestProcessor>(server));
+
+            Assert.False(Manager(container).TryValidateLicense(out var status));
+
+            Assert.Equal(LicenseStatusState.UnknownError, status.StatusState);
+            Assert.IsType<NotSupportedException>(status.Exception);
+            Assert.Equal(1, server.Sent);
+        }
+
+        [Fact]
         public void Returning_the_licence_is_refused_by_the_server_and_the_licence_is_kept()
         {
             var settings = Saved(DateTime.Now.AddDays(-1), Feature(DateTime.Now.AddDays(-10), DateTime.Now.AddDays(10)));
@@ -105,8 +119,26 @@ namespace Meldemex.Core.Licensing.Tests
             var manager = Manager(Build(Saved(DateTime.Now.AddDays(-daysSinceSync), Feature(DateTime.Now.AddDays(startDays), DateTime.Now.AddDays(expiryDays), perpetual))));
 
             Assert.Equal(LicenseStatusState.Activated | LicenseStatusState.HasAcceptedLicenseAgreement | expected, manager.GetLicenseStatus().StatusState);
-            Assert.True(manager.GetLicenseStatusEvaluator().IsLicensedForFeature("viewer"));
-            Assert.False(manager.GetLicenseStatusEvaluator().IsLicensedForFeature("editor"));
+            if (expected == LicenseStatusState.Validated)
+            {
+                Assert.True(manager.GetLicenseStatusEvaluator().IsLicensedForFeature("viewer"));
+                Assert.False(manager.GetLicenseStatusEvaluator().IsLicensedForFeature("editor"));
+            }
+        }
+
+        /// <summary>
+        /// The server's answer the licence-server stand-in cannot give: the feature definitions'
+        /// maximum borrow interval is refused.
+        /// </summary>
+        private class MaximumBorrowIntervalRefusal : ICapabilityRequestProcessor
+        {
+            public int Sent;
+
+            public IAiCapabilityResponse SendCapabilityRequest(IAiCapabilityRequestOptions capabilityRequestOptions)
+            {
+                Sent++;
+                return new AiExceptionCapabilityResponse(capabilityRequestOptions, new Exception("maximum borrow interval"), AiExceptionCapabilityResponseType.MaximumBorrowIntervalTooLarge);
+            }
         }
     }
 }

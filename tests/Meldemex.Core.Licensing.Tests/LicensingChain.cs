@@ -12,7 +12,7 @@ namespace Meldemex.Core.Licensing.Tests
     /// Joins 001, 004 and 003 as the program does: the bootstrapper scans the assemblies for their
     /// registries, the container is frozen and a child container is used. The test supplies what
     /// the program (013) supplies: the feature list and the settings repository. The drive serial
-    /// (WMI) is fixed, and trusted storage is a temporary folder.
+    /// (WMI) is fixed.
     /// </summary>
     public static class LicensingChain
     {
@@ -30,7 +30,7 @@ namespace Meldemex.Core.Licensing.Tests
                     c.Set<ILocallyStoredSettingsRepository>(settings);
                 },
                 s => s.LookForModules());
-            return root.FreezeInstance().CreateChildContainer(c => c.Set<ITrustedStorageLocationProvider>(new TempStorage()));
+            return root.FreezeInstance().CreateChildContainer();
         }
 
         /// <summary>

@@ -1,6 +1,8 @@
 using System.IO;
 using System.Text;
+using Meldemex.Core.Container;
 using Meldemex.Core.Licensing.Contracts;
+using Meldemex.Core.Localization;
 using Meldemex.Core.Serialization;
 using Xunit;
 using static Meldemex.Core.Licensing.Tests.LicensingChain;
@@ -31,12 +33,25 @@ namespace Meldemex.Core.Licensing.Tests
             Assert.True(read.HasAcceptedLicenseAgreement);
 
             // Keyed by the drive serial: another machine cannot read it.
-            Assert.ThrowsAny<System.Exception>(() => Settings(storage, "cd34").GetLicensingStoredSettings());
+            AssertRefused(storage, "cd34");
 
             var bytes = File.ReadAllBytes(path);
             bytes[bytes.Length / 2] ^= 1;
             File.WriteAllBytes(path, bytes);
-            Assert.ThrowsAny<System.Exception>(() => Settings(storage, "ab12").GetLicensingStoredSettings());
+            AssertRefused(storage, "ab12");
+        }
+
+        /// <summary>
+        /// The refusal the program shows at start: the licence manager's status over the file.
+        /// </summary>
+        private static void AssertRefused(TempStorage storage, string driveSerial)
+        {
+            var container = Build(Settings(storage, driveSerial), driveSerial);
+
+            var status = container.Get<IFactory<ILicenseManager>>().Create().GetLicenseStatus();
+
+            Assert.Equal(LicenseStatusState.UnknownError, status.StatusState);
+            Assert.Equal(container.Get<ILocalizedStrings>()["licensing_error_while_obtaining_current_status"], status.Message);
         }
     }
 }

@@ -66,13 +66,13 @@ namespace Meldemex.Core.Licensing.Flexera
             {
                 switch (capabilityRequestOptions.Operation)
                 {
-                    case AiCapabilityRequestType.Capability:
+                    case AiCapabilityRequestType.Request:
                         return ProcessRequest(licensing, capabilityRequestOptions);
-                    case AiCapabilityRequestType.FeaturesFromTrustedStorage:
+                    case AiCapabilityRequestType.Status:
                         return AiResponseFromTrustedStorage(capabilityRequestOptions, licensing.LicenseManager);
                     default:
-                        // Any request type other than Capability or FeaturesFromTrustedStorage is
-                        // rejected here rather than given a default.
+                        // Any request type other than Request or Status is rejected here rather than
+                        // given a default.
                         throw new System.NotSupportedException(String.Format("The AiCapabilityRequestType member ${0} is not supported.", capabilityRequestOptions.Operation));
                 }
             }

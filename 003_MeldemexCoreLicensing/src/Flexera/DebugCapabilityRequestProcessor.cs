@@ -42,22 +42,22 @@ namespace Meldemex.Core.Licensing.Flexera
 		/// </summary>
 		private readonly IDictionary<AiMessageStatusCode, AiResponseStatus> responseStatusLookup = new Dictionary<AiMessageStatusCode, AiResponseStatus>
 		{
-			{ AiMessageStatusCode.LICENSE_DENIED_ACTIVATIONIDINVALID, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.LICENSE_DENIED_ACTIVATIONIDINVALID, "Specified activation ID is invalid") },
-			{ AiMessageStatusCode.LICENSE_DENIED_ACTIVATIONIDDENIED, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.LICENSE_DENIED_ACTIVATIONIDDENIED, "The activation ID was denied") },
-			{ AiMessageStatusCode.LICENSE_DENIED_ACTIVATIONIDFORBIDDEN, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.LICENSE_DENIED_ACTIVATIONIDFORBIDDEN, "Activation ID not permitted") },
-			{ AiMessageStatusCode.LICENSE_DENIED_ACTIVATIONIDINVALIDCOPIES, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.LICENSE_DENIED_ACTIVATIONIDINVALIDCOPIES, "Invalid activation ID copies") },
-			{ AiMessageStatusCode.LICENSE_DENIED_ACTIVATIONIDEXPIRED, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.LICENSE_DENIED_ACTIVATIONIDEXPIRED, "The activation ID has expired") },
-			{ AiMessageStatusCode.LICENSE_DENIED_ACTIVATIONIDNOMORECOPIESAVAILABLE, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.LICENSE_DENIED_ACTIVATIONIDNOMORECOPIESAVAILABLE, "Activation ID copies exceeds available copies") },
-			{ AiMessageStatusCode.LICENSE_DENIED_OWNERMISMATCH, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.LICENSE_DENIED_OWNERMISMATCH, "Activation ID/Host owner mismatch") },
-			{ AiMessageStatusCode.LICENSE_DENIED_ACTIVATIONIDCANNOTINCREASECOPIES, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.LICENSE_DENIED_ACTIVATIONIDCANNOTINCREASECOPIES, "The activation ID specified cannot have its copies increased") },
-			{ AiMessageStatusCode.LICENSE_DENIED_TOTALAIDCOPIES_REQUESTED_EXCEEDS_ENTITLEMENT, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.LICENSE_DENIED_TOTALAIDCOPIES_REQUESTED_EXCEEDS_ENTITLEMENT, "Total activation ID copies requested exceeds entitled copies") },
-			{ AiMessageStatusCode.LICENSE_DENIED_ACTIVATIONIDHASNOMORECOPIESAVAILABLE, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.LICENSE_DENIED_ACTIVATIONIDHASNOMORECOPIESAVAILABLE, "Specified activation ID has no available copies") },
-			{ AiMessageStatusCode.LICENSE_DENIED_ACTIVATIONIDCANNOTDECREASECOPIES, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.LICENSE_DENIED_ACTIVATIONIDCANNOTDECREASECOPIES, "The activation ID specified cannot have its copies reduced") },
-			{ AiMessageStatusCode.SERVER_ERROR_INTERNALSERVERERROR, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.SERVER_ERROR_INTERNALSERVERERROR, "Internal FNC Server exception occurred") },
-			{ AiMessageStatusCode.CLIENT_ERROR_INTERNALCLIENTERROR, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.CLIENT_ERROR_INTERNALCLIENTERROR, "FNC Client Internal error") },
-			{ AiMessageStatusCode.CLIENT_ERROR_CLIENTCOMMUNICATIONERROR, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.CLIENT_ERROR_CLIENTCOMMUNICATIONERROR, "FNC Client Communication error") },
-			{ AiMessageStatusCode.SERVER_ERROR_INTERNALFNSERVERERROR, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.SERVER_ERROR_INTERNALFNSERVERERROR, "FNC Server internal error occurred") },
-			{ AiMessageStatusCode.CLIENT_ERROR_OPERATIONBLOCKEDUNTILTIMEPASSES, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.CLIENT_ERROR_OPERATIONBLOCKEDUNTILTIMEPASSES, "Server is currently busy processing reservations.") }
+			{ AiMessageStatusCode.MS_CODE_ACTIVATION_ID_INVALID, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.MS_CODE_ACTIVATION_ID_INVALID, "Specified activation ID is invalid") },
+			{ AiMessageStatusCode.MS_CODE_ACTIVATION_ID_DENIED, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.MS_CODE_ACTIVATION_ID_DENIED, "The activation ID was denied") },
+			{ AiMessageStatusCode.MS_CODE_ACTIVATION_ID_NOT_PERMITTED, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.MS_CODE_ACTIVATION_ID_NOT_PERMITTED, "Activation ID not permitted") },
+			{ AiMessageStatusCode.MS_CODE_ACTIVATION_ID_COUNT_INVALID, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.MS_CODE_ACTIVATION_ID_COUNT_INVALID, "Invalid activation ID copies") },
+			{ AiMessageStatusCode.MS_CODE_ACTIVATION_ID_EXPIRED, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.MS_CODE_ACTIVATION_ID_EXPIRED, "The activation ID has expired") },
+			{ AiMessageStatusCode.MS_CODE_ACTIVATION_ID_COUNT_EXCEEDED, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.MS_CODE_ACTIVATION_ID_COUNT_EXCEEDED, "Activation ID copies exceeds available copies") },
+			{ AiMessageStatusCode.MS_CODE_ACTIVATION_ID_MISMATCH, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.MS_CODE_ACTIVATION_ID_MISMATCH, "Activation ID/Host owner mismatch") },
+			{ AiMessageStatusCode.MS_CODE_ACTIVATION_ID_NO_INCREASE, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.MS_CODE_ACTIVATION_ID_NO_INCREASE, "The activation ID specified cannot have its copies increased") },
+			{ AiMessageStatusCode.MS_CODE_ACTIVATION_ID_OVER_COMMITTED, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.MS_CODE_ACTIVATION_ID_OVER_COMMITTED, "Total activation ID copies requested exceeds entitled copies") },
+			{ AiMessageStatusCode.MS_CODE_ACTIVATION_ID_UNAVAILABLE, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.MS_CODE_ACTIVATION_ID_UNAVAILABLE, "Specified activation ID has no available copies") },
+			{ AiMessageStatusCode.MS_CODE_ACTIVATION_ID_NO_DECREASE, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.MS_CODE_ACTIVATION_ID_NO_DECREASE, "The activation ID specified cannot have its copies reduced") },
+			{ AiMessageStatusCode.BOS_ERR_SERVER_EXCEPTION, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.BOS_ERR_SERVER_EXCEPTION, "Internal FNC Server exception occurred") },
+			{ AiMessageStatusCode.BOS_ERR_CLIENT_INTERNAL, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.BOS_ERR_CLIENT_INTERNAL, "FNC Client Internal error") },
+			{ AiMessageStatusCode.BOS_ERR_CLIENT_COMM, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.BOS_ERR_CLIENT_COMM, "FNC Client Communication error") },
+			{ AiMessageStatusCode.BOS_ERR_SERVER_INTERNAL, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.BOS_ERR_SERVER_INTERNAL, "FNC Server internal error occurred") },
+			{ AiMessageStatusCode.MS_CODE_SERVER_BUSY_PROCESSING_RESERVATIONS, new AiResponseStatus(AiMessageStatusType.Error, "public", AiMessageStatusCode.MS_CODE_SERVER_BUSY_PROCESSING_RESERVATIONS, "Server is currently busy processing reservations.") }
 		};
 
 		public DebugCapabilityRequestProcessor(

@@ -12,7 +12,7 @@ namespace Meldemex.Core.Licensing.Flexera
     {
         #region Public Constructors
 
-        public DebugFlexeraLicensingFactory(ITrustedStorageLocationProvider trustedStorageLocationProvider,
+        public DebugFlexeraLicensingFactory(ILicensingTrustedStorageLocationProvider trustedStorageLocationProvider,
             ILicensingAssemblyInformationProvider licensingAssemblyInformationProvider,
             ISystemDriveSerialNumberProvider serialNumberProvider,
             IEnvironmentUserInfoProvider environmentUserInfoProvider,

@@ -17,7 +17,7 @@ namespace Meldemex.Core.Licensing.Flexera
     {
         #region Protected Fields
 
-        protected readonly ITrustedStorageLocationProvider _trustedStorageLocationProvider;
+        protected readonly ILicensingTrustedStorageLocationProvider _trustedStorageLocationProvider;
         private readonly ILicensingAssemblyInformationProvider _licensingAssemblyInformationProvider;
         protected readonly ISystemDriveSerialNumberProvider _serialNumberProvider;
         protected readonly IEnvironmentUserInfoProvider _environmentUserInfoProvider;
@@ -40,7 +40,7 @@ namespace Meldemex.Core.Licensing.Flexera
 
         #region Public Constructors
 
-        public FlexeraLicensingFactory(ITrustedStorageLocationProvider trustedStorageLocationProvider,
+        public FlexeraLicensingFactory(ILicensingTrustedStorageLocationProvider trustedStorageLocationProvider,
             ILicensingAssemblyInformationProvider licensingAssemblyInformationProvider,
             ISystemDriveSerialNumberProvider serialNumberProvider,
             IEnvironmentUserInfoProvider environmentUserInfoProvider, IFactory<ParsedActivationId> parsedActivationIdFactory)

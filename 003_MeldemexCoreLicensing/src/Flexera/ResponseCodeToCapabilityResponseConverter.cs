@@ -46,7 +46,7 @@ namespace Meldemex.Core.Licensing.Flexera
                     var regEx404 = new Regex("404 not found", RegexOptions.IgnoreCase);
                     if(regEx404.IsMatch(status.Details))
                     {
-                        s = CapabilityStatus.LicenseServerNotFound;
+                        s = CapabilityStatus.ServerUnavailable;
                     }
                     else
                     {
@@ -69,11 +69,11 @@ namespace Meldemex.Core.Licensing.Flexera
 
                 case AiMessageStatusCode.DeviceAssociatedWithOrganizationNotListedInEntitlement:
                     message = this._localizedStrings["device_associated_with_org_not_listed_in_entitlement"];
-                    s = CapabilityStatus.DeviceNotListedInEntitlement;
+                    s = CapabilityStatus.WrongOrganization;
                     break;
 
                 case AiMessageStatusCode.OlderVersionActionsFailed:
-                    s = CapabilityStatus.OlderVersion;
+                    s = CapabilityStatus.UnknownError;
                     break;
 
                 case AiMessageStatusCode.LicenseServerUnavailable:
@@ -81,14 +81,14 @@ namespace Meldemex.Core.Licensing.Flexera
                 case AiMessageStatusCode.HostNotFound:
                 case AiMessageStatusCode.ConnectionFailure:
                 case AiMessageStatusCode.ConnectionTimeout:
-                    s = CapabilityStatus.LicenseServerNotFound;
+                    s = CapabilityStatus.ServerUnavailable;
                     break;
 
                 default:
                     // Unmapped codes keep the server text, wrapped in a localized "unknown error"
                     // message, so it stays visible to the user.
                     message = this._localizedStrings.GetWithArgsAsLiterals("license_unknown_error_xxx", message);
-                    s = CapabilityStatus.Undefined;
+                    s = CapabilityStatus.UnknownError;
                     break;
             }
 

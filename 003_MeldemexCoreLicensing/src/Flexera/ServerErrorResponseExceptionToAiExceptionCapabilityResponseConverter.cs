@@ -28,7 +28,7 @@ namespace Meldemex.Core.Licensing.Flexera
 			var elvavelExceptionMessageInLowerInvariantDefensively = ex.Message.ToLowerInvariant();
 			if (elvavelExceptionMessageInLowerInvariantDefensively.Contains("host's uuid does not match expected uuid for that host id"))
 			{
-				capabilityResponse = new AiExceptionCapabilityResponse(requestOptions, ex, AiExceptionCapabilityResponseType.ActivationIdOrLicenseServerMismatch, _localizedStrings["license_device_id_problem_message"]);
+				capabilityResponse = new AiExceptionCapabilityResponse(requestOptions, ex, AiExceptionCapabilityResponseType.InvalidDeviceId, _localizedStrings["license_device_id_problem_message"]);
 				return true;
 			}
 
@@ -42,7 +42,7 @@ namespace Meldemex.Core.Licensing.Flexera
 
 			if (elvavelExceptionMessageInLowerInvariantDefensively.Contains("the remote name could not be resolved"))
 			{
-				capabilityResponse = new AiExceptionCapabilityResponse(requestOptions, ex, AiExceptionCapabilityResponseType.LicenseServerOrNetworkProblem, _localizedStrings["license_server_could_not_be_reached"]);
+				capabilityResponse = new AiExceptionCapabilityResponse(requestOptions, ex, AiExceptionCapabilityResponseType.ServerUnavailable, _localizedStrings["license_server_could_not_be_reached"]);
 				return true;
 			}
 
@@ -50,7 +50,7 @@ namespace Meldemex.Core.Licensing.Flexera
 			// and name-resolution checks are tried first.
 			if (elvavelExceptionMessageInLowerInvariantDefensively.Contains("timeout"))
 			{
-				capabilityResponse = new AiExceptionCapabilityResponse(requestOptions, ex, AiExceptionCapabilityResponseType.LicenseServerOrNetworkProblem, _localizedStrings["license_server_request_timeout"]);
+				capabilityResponse = new AiExceptionCapabilityResponse(requestOptions, ex, AiExceptionCapabilityResponseType.ServerUnavailable, _localizedStrings["license_server_request_timeout"]);
 				return true;
 			}
 
@@ -58,7 +58,7 @@ namespace Meldemex.Core.Licensing.Flexera
 			// error code counts as an altered server response.
 			if (ex is InsufficientDataException idEx && idEx.Code == RequestDataInvalidErrorCode)
 			{
-				capabilityResponse = new AiExceptionCapabilityResponse(requestOptions, ex, AiExceptionCapabilityResponseType.LicenseServerResponseAltered, _localizedStrings["license_server_response_altered"]);
+				capabilityResponse = new AiExceptionCapabilityResponse(requestOptions, ex, AiExceptionCapabilityResponseType.CorruptResponse, _localizedStrings["license_server_response_altered"]);
 				return true;
 			}
 

@@ -27,7 +27,7 @@ namespace Meldemex.Core.Licensing.Flexera
 
 			// The full exception text is inserted literally, so its braces cannot break message
 			// formatting.
-			capabilityResponse = new AiExceptionCapabilityResponse(requestOptions, ex, AiExceptionCapabilityResponseType.LicenseServerOrNetworkProblem, _localizedStrings.GetWithArgsAsLiterals("license_server_exception_while_executing_xxx", ex.ToString()));
+			capabilityResponse = new AiExceptionCapabilityResponse(requestOptions, ex, AiExceptionCapabilityResponseType.ServerUnavailable, _localizedStrings.GetWithArgsAsLiterals("license_server_exception_while_executing_xxx", ex.ToString()));
 			return true;
 		}
 	}
