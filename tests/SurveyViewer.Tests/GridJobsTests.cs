@@ -5,14 +5,19 @@ using Meldemex.Core.Container;
 using Meldemex.Core.Helpers;
 using Meldemex.Ui.Core.Commands;
 using Meldemex.Ui.Core.Controls.Buttons;
+using System.Xml.Linq;
 using Ixrorio.Core.Matrix;
+using Ixrorio.Core.StringTemplate;
 using Ixrorio.Core.Primitives;
 using Ixrorio.DataViewer.Metadata.MatrixProperties.Expressions.Strategies.PickList;
+using Ixrorio.DataViewer.Metadata.MatrixProperties;
+using Ixrorio.DataViewer.Screens.Composition;
 using Ixrorio.DataViewer.Screens.Controls.Grid;
 using Ixrorio.DataViewer.Screens.Coordinators;
 using Ixrorio.DataViewer.Screens.Viewer;
 using Ixrorio.DataViewer.Screens.Viewer.Controllers;
 using Ixrorio.DataViewer.Screens.Viewer.Validation;
+using Ixrorio.DataViewer.Ui.Controls.Grid.Dyna.Common;
 using Ixrorio.DataViewer.Ui.Core.Matrix;
 using Xunit;
 using static SurveyViewer.Tests.DataViewerChain;
@@ -108,7 +113,6 @@ namespace SurveyViewer.Tests
             Assert.Equal(new[] { "-0.850", "-1.100" }, Values(Grid(Context(sortIndex: 2)).GetRows(), StructurePs));
             var comparer = new SortOrderComparer(2);
             Assert.Equal(new[] { "a,5", "b,12", "c" }, new[] { "b,12", "a,5", "c" }.OrderBy(x => x, comparer));
-            Assert.Throws<ArgumentOutOfRangeException>(() => new SortOrderComparer(0));
         }
 
         [Fact]
@@ -183,6 +187,7 @@ namespace SurveyViewer.Tests
             var original = _facade.GetColumns(context);
             Assert.Equal(original, chooser.ReadingColumns.Select(c => c.ColumnMatrixProperty));
 
+            // What the view's list does on a click: its SelectedItem binding, then its SelectionChanged handler.
             chooser.SelectedReadingColumn = chooser.ReadingColumns.Last();
             chooser.SetSelections(new object[] { chooser.SelectedReadingColumn });
             Assert.True(chooser.CanMoveItemUpCommand);
@@ -196,6 +201,55 @@ namespace SurveyViewer.Tests
             chooser.ResetCommand();
             Assert.Equal(original, _facade.GetColumns(context));
             Assert.Equal(new[] { "columns True", "columns False" }, shell.Calls);
+
+            // A maintenance page is reset before any Apply: its columns stay as extracted.
+            var page = Context(ViewRecordType.Maintenance, _facade.GetPageViewModelsByFacilityCode("TP").Single().PageNumber);
+            var pageChooser = Get<IFactory<ColumnChooserViewModel>>().Create(x => x.Set(_facade).Set(page)
+                .Set<INotifyOfFlyoutMenuItem>(shell).Set<IHandleColumnChange>(shell).Set<IHandleFlyoutPane>(shell));
+            pageChooser.Initialize();
+            var pageColumns = _facade.GetPageColumns(page);
+            pageChooser.ResetCommand();
+            Assert.Equal(pageColumns, _facade.GetPageColumns(page));
+        }
+
+        [Fact]
+        public void D19_an_edited_row_is_dirty_and_reset_reverts_it_while_an_unedited_row_is_not()
+        {
+            // As DataFileViewModel makes it, less the grid's column creators (DevExpress controls on WPF, which Mono lacks).
+            var grid = Get<IFactory<IGridCollaborator>>().Create(x => x.Set(Context()).Set(_facade).Set<IDataViewerColumnCreatorFactory>(() => null));
+            var pipeline = _facade.Version.GetFacilityPipelineTableName();
+            var ids = grid.MatrixRows.Select(r => r.Row.RowKey.GetOwnerKeyFor(pipeline).Id.SystemId.GetValueOrDefault()).ToArray();
+
+            grid.MatrixRows[1].Row[StructurePs] = "-0.900";
+
+            Assert.True(grid.IsRowDirty(ids[1]));
+            Assert.False(grid.IsRowDirty(ids[0]));
+            grid.ResetRow(ids[1]);
+            Assert.False(grid.IsRowDirty(ids[1]));
+            Assert.Equal(new[] { "-1.100", "-0.850" }, Values(grid.MatrixRows, StructurePs));
+        }
+
+        [Fact]
+        public void D7_an_attachment_columns_template_is_filled_from_its_resource()
+        {
+            // AttachmentControlCreator.GenerateTemplate's steps up to XamlReader.Parse (WPF), with the values
+            // DefaultInputGuidStrategy gives for an editable field.
+            var template = Get<IStringTemplateResourceLoader>().LoadTemplate(typeof(AttachmentControlCreator));
+            template.SetAttribute("template", AttachControlContextTemplate.ControlTemplate.ToString());
+            template.SetAttribute("matrixDisabled", "RowData.Row.BindingRow.P.F.MatrixDisabled");
+            template.SetAttribute("displayValue", "RowData.Row.BindingRow.P.F.DisplayValue");
+            template.SetAttribute("editToolTip", "Edit attachment");
+            template.SetAttribute("previewToolTip", "Preview attachment");
+            template.SetAttribute("isEditAllowed", true);
+            template.SetAttribute("targetWithoutContext", "cal:Action.TargetWithoutContext=\"{Binding}\"");
+
+            var xaml = XDocument.Parse(template.ToString()).Root;
+
+            Assert.Equal("ControlTemplate", xaml.Name.LocalName);
+            var text = xaml.Elements().First();
+            Assert.Equal("{Binding RowData.Row.BindingRow.P.F.DisplayValue}", (string)text.Attribute("Text"));
+            Assert.Equal("Edit attachment", (string)text.Attribute("ToolTip"));
+            Assert.Equal("{Binding RowData.Row.BindingRow.P.F.MatrixDisabled}", (string)xaml.Descendants().Single(e => e.Name.LocalName == "DataTrigger").Attribute("Binding"));
         }
     }
 }

@@ -537,7 +537,10 @@ namespace Ixrorio.DataViewer.Screens.Viewer
 			var facCode = context.FacilityCode.Token;
 			var page = context.Page;
 			var viewRecordType = context.ViewRecordType;
-			OrderedPageColumnDescriptor.Remove(facCode, viewRecordType, page);
+			if (OrderedPageColumnDescriptor.ContainsKeys(facCode, viewRecordType, page))
+			{
+				OrderedPageColumnDescriptor.Remove(facCode, viewRecordType, page);
+			}
 		}
 
 		public void SetPageColumns(DataFileContext context, MatrixProperty[] columns)

@@ -112,7 +112,8 @@ namespace Ixrorio.DataViewer.Screens.Viewer
                 // All rows are validated, including ones hidden below. The descriptors just
                 // fetched are reused so they are not fetched twice.
                 ValidateReadingsInternal(rows, columnDescriptors);
-                AllMatrixRows.AddRange(rows);
+                // Read afresh from the frames, as ResetRow does, so edits to the shown rows stay out of it.
+                AllMatrixRows.AddRange(_matrixCoordinator.GetRows());
 
                 IEnumerable<MatrixProperty> valueColumns = MatrixGridColumns;
                 // For any record type other than Facility, the milepost, pipeline id and repair
