@@ -27,12 +27,9 @@ namespace Abt.Controls.SciChart.Visuals
             RenderableSeries.CollectionChanged += (s, e) => AttachSeries();
         }
 
-        /// <summary>The licence text handed in by the program; the stand-in only keeps it.</summary>
-        public static string LicenseKey { get; private set; }
-
+        /// <summary>The licence text handed in by the program; the stand-in draws nothing and has no use for it.</summary>
         public static void SetLicenseKey(string key)
         {
-            LicenseKey = key;
         }
 
         public ObservableCollection<IRenderableSeries> RenderableSeries { get; }

@@ -25,9 +25,9 @@ using static SurveyViewer.Tests.DataViewerChain;
 namespace SurveyViewer.Tests
 {
     /// <summary>
-    /// D7-D9, D11-D14: the grid's data for a loaded file, through the facade and the coordinators as
+    /// D7-D9, D11-D14, D19: the grid's data for a loaded file, through the facade and the coordinators as
     /// GridCollaborator and the history screen make them (their column creators are DevExpress
-    /// controls, so the screens themselves are not made here).
+    /// controls, so the screens are not made here, and GridCollaborator is made without them).
     /// </summary>
     public class GridJobsTests : IDisposable
     {
