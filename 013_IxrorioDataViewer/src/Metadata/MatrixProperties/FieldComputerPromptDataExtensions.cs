@@ -356,7 +356,10 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties {
             var framesArray = frames as FieldComputerFrame[] ?? frames.ToArray();
             // Every frame uses the first frame's version, even if later frames differ.
             int version = framesArray.GetVersion();
-            foreach (var frame in framesArray) {
+            var table = GetFacilityInspectionTableName(version);
+            var field = GetFacilityInspectionDateFieldName(version);
+            // A frame saved with its inspection dates (a reopened DVA) is not expanded again.
+            foreach (var frame in framesArray.Where(f => f.FrameData.GetFieldComputerPromptDataByTableAndField(table, field) == null)) {
                 // ToArray snapshots the milepost records because InsertPromptData changes
                 // FrameData during the loop.
                 foreach (var milepostYRecord in frame.FrameData.Where(fd => fd.IsMilepostFieldComputerPromptData()).ToArray()) {
@@ -416,16 +419,17 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties {
 
             int version = framesArray.GetVersion();
             string maintenanceSuffix = GetMaintenanceTableNameComponent(version);
+            string repairFoundDateField = GetFacilityMaintenanceRepairFoundDateFieldName(version);
             foreach (var frame in framesArray) {
                 // Each distinct page that has a maintenance prompt gets exactly one
-                // repair-found-date entry.
+                // repair-found-date entry, unless it holds one already (a reopened DVA).
                 var pageNumbers = frame.FrameData.Select(fd => fd.PageNumber).Distinct().ToArray();
 
                 for (int index = 0; index < pageNumbers.Length; index++) {
                     int pageNumber = pageNumbers[index];
 
                     var promptData = frame.FrameData.FirstOrDefault(fd => fd.PageNumber == pageNumber && fd.Table.Contains(maintenanceSuffix));
-                    if (promptData == null) {
+                    if (promptData == null || frame.FrameData.Any(fd => fd.PageNumber == pageNumber && fd.Field == repairFoundDateField)) {
                         continue;
                     }
 

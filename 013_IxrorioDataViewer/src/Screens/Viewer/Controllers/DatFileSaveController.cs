@@ -179,7 +179,7 @@ namespace Ixrorio.DataViewer.Screens.Viewer.Controllers
                 IsBuildOnFocus = false,
                 AllowOther = data.AllowOther,
                 SortOrder = PickListSortOrder.Alphabetical.ToString(),
-                Items = data.GetPickListItems().Select(ToPickListItemData).ToArray(),
+                Items = data.GetPickListItemsExcludingOther().Select(ToPickListItemData).ToArray(),
                 MultiSelectOtherWidth = null,
                 IsMultiColumn = false,
                 IsDynamicPickList = data.IsDynamicPickList,
