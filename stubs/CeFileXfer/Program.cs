@@ -1,7 +1,7 @@
 // Stand-in for CeFileXfer.exe, the program that moves files to and from the handheld, which can't be had
 // here. It takes the same arguments and serves a local folder (the HandheldFolder setting) as the handheld:
 //   -L<remote>,<listfile>   writes the full remote path of each file matching <remote> to <listfile>
-//   -r@<listfile>           copies each "remote,local" line of <listfile> from the handheld; a file that is
+//   -r@<listfile>           copies each "remote,local" line of <listfile> from the handheld; a file (or its folder)
 //                           missing there is reported on standard error and the others are still copied
 //   -r<remote>,<local>      copies one file from the handheld
 // It returns 0 when it ran (with any missing file of a list reported on standard error) and 1, with the reason
@@ -63,7 +63,7 @@ namespace CeFileXfer
             {
                 Receive(remoteAndLocal);
             }
-            catch (FileNotFoundException e)
+            catch (Exception e) when (e is FileNotFoundException || e is DirectoryNotFoundException)
             {
                 Console.Error.WriteLine(e.Message);
             }
