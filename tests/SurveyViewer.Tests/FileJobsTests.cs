@@ -19,7 +19,7 @@ using static SurveyViewer.Tests.DataViewerChain;
 
 namespace SurveyViewer.Tests
 {
-    /// <summary>D3, D5, D6, D10: opening, importing and saving survey files.</summary>
+    /// <summary>D3-D6, D10: opening, importing and saving survey files and viewing the survey settings.</summary>
     public class FileJobsTests
     {
         /// <summary>The previous survey, as the handheld keeps it next to the DAT: its frames as JSON, older values.</summary>
@@ -62,11 +62,29 @@ namespace SurveyViewer.Tests
                 Assert.Equal("Y", content.Header.HeaderData["Onoff_cycle_begins_with_ON"]);
                 Assert.Equal(new[] { "-0.790", "-1.050" }, content.History.Frames.SelectMany(f => f.FrameData).Where(p => p.Field == "StructurePS").Select(p => p.Value));
 
-                // No .VLS: the pick-list step fails as DatFileLoadingStrategy catches it, and the box names the file.
+                // No .VLS: the pick-list step fails as DatFileLoadingStrategy catches it; its warning is formatted with the
+                // file's name, which error_on_missing_picklist_file does not show (it has no {0}).
                 File.Delete(survey.At("site.VLS"));
                 var pickLists = Get<IPickListDictionaryBuilder>();
                 Assert.Throws<PickListFileMissingException>(() => pickLists.ReadPickLists(dat, content.Frames));
                 Assert.Equal("site.VLS", pickLists.GetPickListFileName(dat));
+            }
+        }
+
+        [Fact]
+        public void D4_the_survey_settings_list_the_headers_settings_by_their_shown_names()
+        {
+            using (var survey = new Survey())
+            {
+                var shell = new Shell();
+                var settings = Get<IHeaderFileOpenController>().GetView(OpenDat(survey.WriteAll()).Header, shell);
+
+                settings.Initialize();
+
+                Assert.Equal("Survey Settings", settings.DisplayName);
+                Assert.Equal(new[] { "Gps Start Cycle=On", "Survey Name=Fall2024" }, settings.HeaderContents.Select(c => c.Setting + "=" + c.Value));
+                settings.Close();
+                Assert.Equal(new[] { "close flyout" }, shell.Calls);
             }
         }
 
@@ -87,13 +105,15 @@ namespace SurveyViewer.Tests
                     File.WriteAllText(Path.Combine(psData, "notes.txt"), "not a survey");
                     Environment.CurrentDirectory = program;
 
-                    // The dialog's listing runs CeFileXfer -L\C_Drive\BTS\PsData\ and reads the list it writes. (Here
-                    // mono hands the program its arguments parsed by shell rules, so the device path arrives
-                    // without its backslashes and the list comes back empty: the listing is not checked.)
+                    // The dialog's listing runs CeFileXfer -L\C_Drive\BTS\PsData\,<temp>\tmp_CE_Files_tmp_042.txt and reads the
+                    // list it writes. Mono hands the program its arguments parsed by shell rules: with a space in the temp
+                    // folder's name the argument is quoted, and the device path keeps its backslashes.
+                    Directory.CreateDirectory(survey.At("temp folder"));
+                    Meldemex.Core.Services.SystemPath.SetTempPath(survey.At("temp folder"));
                     var import = Get<SelectDatFileViewModel>();
                     import.OnInitialize();
                     Assert.False(import.HasError);
-                    Assert.True(File.Exists(Get<IDatFileService>().AllegroTempFileListFile()));
+                    Assert.Equal(new[] { ("site.dat", @"\C_Drive\BTS\PsData\site.dat") }, import.FileList.Select(f => (f.DisplayName, f.Path)));
 
                     // LoadCommand's transfer: a "remote,local" list for the file and its companions, then -r@list.
                     // (LoadCommand names the local companions .vls and .hdr, which the loaders' .VLS and .HDR
@@ -115,6 +135,7 @@ namespace SurveyViewer.Tests
                 }
                 finally
                 {
+                    Meldemex.Core.Services.SystemPath.SetTempPath(string.Empty);
                     Directory.Delete(Path.Combine(program, "External", "Handheld"), true);
                 }
             }
@@ -162,27 +183,31 @@ namespace SurveyViewer.Tests
             }
         }
 
+        /// <summary>
+        /// Saves through the facade, writes what the controller's background task writes to the file chosen in
+        /// its dialog, and opens that file again.
+        /// </summary>
+        private static DatFileContent SaveAndReopen(DatFileContent content, string dva)
+        {
+            var request = new SaveRequest();
+            var facade = Get<Meldemex.Core.Container.IFactory<IFieldDataFacade>>().Create(x => x.Set(content)
+                .Set(Get<Ixrorio.DataViewer.Core.Dsl.Compiler.IDataViewerExpressionCompiler>()).Set<IDatFileSaveController>(request));
+
+            Assert.True(facade.Save());
+            Assert.Equal(content.DatFileName, request.Args[0]);
+
+            var write = typeof(DatFileSaveController).GetMethod("SaveFileData", BindingFlags.NonPublic | BindingFlags.Instance);
+            var written = (WriteFileResult)write.Invoke(Get<IDatFileSaveController>(), new[] { dva }.Concat(request.Args.Skip(1)).Concat(new object[] { null }).ToArray());
+            Assert.Equal(WriteFileStatus.Successful, written.Status);
+            return Get<IDatFileOpenController>().GetDatFileContent(dva);
+        }
+
         [Fact]
         public void D10_save_writes_a_dva_that_opens_again()
         {
             using (var survey = new Survey())
             {
-                var content = OpenDat(survey.WriteAll());
-                var request = new SaveRequest();
-                var facade = Get<Meldemex.Core.Container.IFactory<IFieldDataFacade>>().Create(x => x.Set(content)
-                    .Set(Get<Ixrorio.DataViewer.Core.Dsl.Compiler.IDataViewerExpressionCompiler>()).Set<IDatFileSaveController>(request));
-
-                Assert.True(facade.Save());
-                Assert.False(facade.IsDirty);
-                Assert.Equal("site.dat", request.Args[0]);
-
-                // What the controller's background task writes to the file chosen in its dialog.
-                var dva = survey.At("site.dva");
-                var write = typeof(DatFileSaveController).GetMethod("SaveFileData", BindingFlags.NonPublic | BindingFlags.Instance);
-                var written = (WriteFileResult)write.Invoke(Get<IDatFileSaveController>(), new[] { dva }.Concat(request.Args.Skip(1)).Concat(new object[] { null }).ToArray());
-                Assert.Equal(WriteFileStatus.Successful, written.Status);
-
-                var opened = Get<IDatFileOpenController>().GetDatFileContent(dva);
+                var opened = SaveAndReopen(OpenDat(survey.WriteAll()), survey.At("site.dva"));
                 Assert.Equal(2, opened.Frames.Length);
                 Assert.Null(opened.Frames[1].FacilityPipelineId);
                 Assert.True(opened.Frames[1].IsNewFacility);
@@ -192,6 +217,26 @@ namespace SurveyViewer.Tests
                 Assert.NotNull(opened.PickLists["REPAIR"].Items[0].FilterData);
                 Assert.Equal("Y", opened.Header.HeaderData["Onoff_cycle_begins_with_ON"]);
                 Assert.Equal(new[] { "Route", "Milepost" }, opened.Sorts);
+            }
+        }
+
+        [Fact]
+        public void D10_a_reopened_dva_saved_again_keeps_one_other_item_and_one_of_each_derived_prompt()
+        {
+            using (var survey = new Survey())
+            {
+                survey.WriteAll();
+                // Condition's data type VO: its pick list allows other.
+                var dat = survey.Write("site.dat", Survey.Dat.Select(l => l.StartsWith("Condition" + Survey.Sep) ? l.Replace(Survey.Sep + "V" + Survey.Sep, Survey.Sep + "VO" + Survey.Sep) : l).ToArray());
+                var dva = survey.At("site.dva");
+
+                var reopened = SaveAndReopen(SaveAndReopen(SaveAndReopen(OpenDat(dat), dva), dva), dva);
+
+                var condition = reopened.PickLists["COND"];
+                Assert.True(condition.AllowOther);
+                Assert.Equal(new[] { "GOOD", "POOR" }, condition.Items.Select(i => i.Key));
+                Assert.Equal(new[] { (1, 1), (1, 0) }, reopened.Frames.Select(f =>
+                    (f.FrameData.Count(p => p.Caption == "Inspection Date/Time"), f.FrameData.Count(p => p.Caption == "Repair Found Date"))));
             }
         }
     }

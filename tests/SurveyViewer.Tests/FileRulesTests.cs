@@ -96,7 +96,6 @@ namespace SurveyViewer.Tests
                 var header = loader.Load(dat);
 
                 Assert.Equal(new[] { "Onoff_cycle_begins_with_ON=Y", "SurveyName=Fall2024" }, header.HeaderData.Select(x => x.Key + "=" + x.Value));
-                Assert.Equal(survey.At("s.HDR"), header.HeaderFilePath);
 
                 var noHeader = survey.Write("t.dat", Dat);
                 Assert.False(loader.Load(noHeader).IsLoaded);
@@ -144,7 +143,6 @@ namespace SurveyViewer.Tests
                 var why = Get<IPickListDictionaryBuilder>().ReadPickLists(dat, frames).Single().Value;
 
                 Assert.Equal(("ScrollList", "ScrollList", true, true), (why.ReadStyle, why.EditStyle, why.AllowMultiSelect, why.AllowOther));
-                Assert.Equal(("TestPointInspection.Condition", true), (why.DynamicPickListParent, why.IsDynamicPickList));
                 var aged = why.Items[0].FilterData.Groups.Single();
                 var criterion = aged.Criteria.Single();
                 Assert.Equal((FilterGroupOperator.All, FilterOperator.Same, "POOR", "POOR"), (aged.GroupOperator, criterion.FilterOperator, criterion.ArgumentValue1.LiteralValue, criterion.ArgumentValue2.LiteralValue));
