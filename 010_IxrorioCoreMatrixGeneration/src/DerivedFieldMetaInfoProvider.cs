@@ -62,7 +62,7 @@ namespace Ixrorio.Core.MatrixGeneration
             // Only installed properties are scanned, and only derived ones among them.
             var derivedFieldModels =
                 _metaPropertyProviderModel.GetAllProperties()
-                    .Where(x => x.FieldOriginType == FieldOriginType.Installed)
+                    .Where(x => x.FieldOriginType == FieldOriginType.System)
                     .Where(x => x.IsDerived()).ToArray();
 
             foreach (var derivedFieldModel in derivedFieldModels)

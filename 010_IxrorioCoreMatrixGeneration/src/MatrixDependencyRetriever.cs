@@ -54,7 +54,7 @@ namespace Ixrorio.Core.MatrixGeneration
 
 			var attributeNames = _metadataAttributesProvider
 				.GetAttributes()
-				.Where(att => att.ValueIsExpression == true && att.EvaluationScope == EvaluationScopeType.Row)
+				.Where(att => att.ValueIsExpression == true && att.EvaluationScope == EvaluationScopeType.GridRow)
 				.Select(x => x.Name)
 				.ToArray();
 

@@ -78,9 +78,9 @@ namespace Ixrorio.Core.MatrixGeneration
         {
             switch (outputClass)
             {
-                case OutputClassType.FieldComputer:
+                case OutputClassType.FieldComputerSurvey:
                     return GetSpecificationForFieldComputer(moduleCode, matrixGridCache);
-                case OutputClassType.Route:
+                case OutputClassType.DefineRoutes:
                     return GetSpecificationForRoutes(moduleCode, matrixGridCache);
                 default:
                     // Reports need the sort defaults and facility-code additions made in the
@@ -276,11 +276,11 @@ namespace Ixrorio.Core.MatrixGeneration
 
             // Default sort keys are appended only for Data outputs, after any user-chosen sort
             // items, so user sorting takes precedence.
-            if (matrixReportSpecification.MatrixSpecification.OutputClassType == OutputClassType.Data)
+            if (matrixReportSpecification.MatrixSpecification.OutputClassType == OutputClassType.ChangeLog)
             {
                 var sortItems = matrixReportSpecification.MatrixSpecification.SortSpecification.Content.ToList();
                 if (matrixReportSpecification.MatrixSpecification.OutputOptionSpecification.OutputType ==
-                    OutputClassType.Facility)
+                    OutputClassType.Information)
                 {
                     // At most one of these three date keys is added, since OutputType has a single
                     // value; other output types get none.

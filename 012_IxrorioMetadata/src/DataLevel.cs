@@ -76,8 +76,4 @@ public enum DataLevel
     Asset,
 
     Projection,
-
-    Library = catalog,
-
-    SubAsset = subinfo,
 }

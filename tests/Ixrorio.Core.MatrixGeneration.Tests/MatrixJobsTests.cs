@@ -64,7 +64,7 @@ namespace Ixrorio.Core.MatrixGeneration.Tests
 
         internal static MatrixSpecification Spec(params MetaPropertyKey[] keys)
         {
-            return new MatrixSpecification { PropertyKeys = keys, FacilityCodes = new[] { TP }, LayoutFacilityCodes = new FacilityCode[0], OutputClassType = OutputClassType.Data };
+            return new MatrixSpecification { PropertyKeys = keys, FacilityCodes = new[] { TP }, LayoutFacilityCodes = new FacilityCode[0], OutputClassType = OutputClassType.ChangeLog };
         }
 
         /// <summary>Property configuration, then the matrix the grid's coordinator factory makes, filled by the hydrator.</summary>
@@ -82,7 +82,7 @@ namespace Ixrorio.Core.MatrixGeneration.Tests
             Guid fso = Guid.NewGuid(), survey = Guid.NewGuid();
             var parent = new MatrixSpecResult
             {
-                OutputClassType = OutputClassType.Data, PropertyKeys = new[] { Name, Reading }, FacilityCodes = new[] { TP }, SelectedLayoutThemeName = "Readings",
+                OutputClassType = OutputClassType.ChangeLog, PropertyKeys = new[] { Name, Reading }, FacilityCodes = new[] { TP }, SelectedLayoutThemeName = "Readings",
                 SortItem = new SortListItem { Name = "By name", Content = new[] { new SortItem { MetaPropertyKey = Name } } },
                 BasedOnSpecification = new BasedOnSpecification(), OutputOptionSpecification = new OutputOptionSpecification()
             };
@@ -92,7 +92,7 @@ namespace Ixrorio.Core.MatrixGeneration.Tests
             cache.Set(new SelectedContinuousSurveyData { Id = survey });
 
             var family = Host.Connect(Survey(), x => x.Set<IQueryHandler<GetDynaContentSpecQuery, DynaContentSpecFamilyResult>>(server))
-                .Get<IMatrixSpecificationProvider>().GetSpecificationFor(fso, OutputClassType.Data, cache);
+                .Get<IMatrixSpecificationProvider>().GetSpecificationFor(fso, OutputClassType.ChangeLog, cache);
 
             Assert.Equal(fso, server.Asked.FsoInstanceId);
             Assert.Equal(HostRegistry.User.Id, server.Asked.UserId);

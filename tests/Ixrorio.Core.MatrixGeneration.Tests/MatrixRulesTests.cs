@@ -35,7 +35,7 @@ namespace Ixrorio.Core.MatrixGeneration.Tests
             var activeFso = new ActiveFso(Guid.NewGuid(), Guid.NewGuid());
             var server = new Server<GetReportSpecQuery, GetReportSpecQueryResult>(q => new GetReportSpecQueryResult
             {
-                OutputClassType = OutputClassType.Data, FacilityCodes = new[] { TP }, ProfileName = "Weekly",
+                OutputClassType = OutputClassType.ChangeLog, FacilityCodes = new[] { TP }, ProfileName = "Weekly",
                 OutputOptionSpecification = new OutputOptionSpecification { OutputType = OutputClassType.Inspection }, BasedOnSpecification = new BasedOnSpecification(),
                 SortItem = new SortListItem { Content = new[] { new SortItem { MetaPropertyKey = Name, SortOrder = OrderBy.Descending } } },
                 Filter = new FilterData { Groups = new FilterGroupData[0] }
@@ -53,7 +53,7 @@ namespace Ixrorio.Core.MatrixGeneration.Tests
                 report.MatrixSpecification.SortSpecification.Content.Select(x => x.MetaPropertyKey));
             Assert.Equal(OrderBy.Descending, report.MatrixSpecification.SortSpecification.Content.Last().SortOrder);
             Assert.NotSame(report.MatrixSpecification.Filter, cache.Get<FilterData>());
-            Assert.Throws<IxrorioException>(() => provider.GetSpecificationFor(activeFso, new ModuleCode("CPDM"), OutputClassType.Data, OutputMedium.Report, cache));
+            Assert.Throws<IxrorioException>(() => provider.GetSpecificationFor(activeFso, new ModuleCode("CPDM"), OutputClassType.ChangeLog, OutputMedium.Report, cache));
 
             var copy = provider.Copy(report.MatrixSpecification);
             Assert.NotSame(report.MatrixSpecification.SortSpecification.Content[0], copy.SortSpecification.Content[0]);

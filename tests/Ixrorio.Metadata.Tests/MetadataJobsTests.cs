@@ -312,7 +312,7 @@ namespace Ixrorio.Metadata.Tests
                     new object[] { Guid.NewGuid(), "Monthly readings", (int)BasedOnMode.Route, Guid.NewGuid(), content, (int)ThemeAccessLevel.Public, (int)ThemeOutput.Summary })
                 .With("FacilityAddition", "Id,FacilityCode,Name,Module,IsDeleted", new object[] { Guid.NewGuid(), "UV", "Utility Valve", "VM", false })
                 .With("FacilitySpecificOutputAddition", "Id,OutputClassType,OutputMedium,FacilitySpecificOutputTypeMode,SerializedFacilityCodes,FacilitySpecificOutputId,FacilitySpecificOutputInstanceId",
-                    new object[] { Guid.NewGuid(), (int)OutputClassType.Facility, (int)OutputMedium.Screen, (int)FacilitySpecificOutputTypeMode.MultipleFacilities,
+                    new object[] { Guid.NewGuid(), (int)OutputClassType.Information, (int)OutputMedium.Screen, (int)FacilitySpecificOutputTypeMode.MultipleFacilities,
                         serializer.Serialize(typeof(FacilityCodeToken[]), new[] { new FacilityCodeToken { Token = "UV" } }), fso, fsoi });
             var c = MetadataChain.Connect(db);
 
@@ -326,10 +326,10 @@ namespace Ixrorio.Metadata.Tests
             var guids = c.Get<IScenarioGuidsProvider>();
             Func<OutputClassType, OutputMedium, FacilitySpecificOutputTypeMode, string, ScenarioWithGuid> match = (type, medium, mode, code) =>
                 guids.GetMatch(type, medium, mode, null, new[] { new FacilityCode(code) });
-            Assert.Equal("9fa11011-6d12-4290-b1cf-7968c8cd64ca", match(OutputClassType.TranslationDefaults, OutputMedium.WritableTable, FacilitySpecificOutputTypeMode.All, "ZZ").FsoGuid);
-            Assert.Equal("9D63F0AE-6537-4A80-8CF6-B95144990577", match(OutputClassType.FacilityType, OutputMedium.Output, FacilitySpecificOutputTypeMode.NonPOP, "UV").FsoGuid);
-            Assert.Equal("0cff7de2-f98b-4e8f-bb9c-8c6361137b13", match(OutputClassType.FacilityTypeLocationIDOverride, OutputMedium.Output, FacilitySpecificOutputTypeMode.Additional, "UV").FsoGuid);
-            Assert.Equal(fsoi.ToString(), match(OutputClassType.Facility, OutputMedium.Screen, FacilitySpecificOutputTypeMode.MultipleFacilities, "UV").FsoiGuid);
+            Assert.Equal("9fa11011-6d12-4290-b1cf-7968c8cd64ca", match(OutputClassType.Catalog, OutputMedium.WritableTable, FacilitySpecificOutputTypeMode.SingleFacilityType, "ZZ").FsoGuid);
+            Assert.Equal("9D63F0AE-6537-4A80-8CF6-B95144990577", match(OutputClassType.Inspection, OutputMedium.Output, FacilitySpecificOutputTypeMode.NonPOP, "UV").FsoGuid);
+            Assert.Equal("0cff7de2-f98b-4e8f-bb9c-8c6361137b13", match(OutputClassType.DataCollectionReport, OutputMedium.Output, FacilitySpecificOutputTypeMode.ModuleFacilityTypes, "UV").FsoGuid);
+            Assert.Equal(fsoi.ToString(), match(OutputClassType.Information, OutputMedium.Screen, FacilitySpecificOutputTypeMode.MultipleFacilities, "UV").FsoiGuid);
         }
 
         [Fact]

@@ -54,6 +54,22 @@ namespace Ixrorio.Metadata.Tests
         }
 
         [Fact]
+        public void A_subinfo_parent_is_a_sub_level_and_what_the_repository_writes_for_it_reads_back()
+        {
+            Assert.True(Ixrorio.Metadata.MetaParents.DataLevelExtensions.IsSubDataLevel(DataLevel.subinfo));
+            var db = new ScriptedDb();
+            var read = MetadataChain.Connect(db).Get<ITransactionBoundary>().Execute((c, t) =>
+            {
+                var parents = c.Get<Ixrorio.Metadata.MetaParents.Additions.IMetaParentAdditionRepository>();
+                parents.Create(new Ixrorio.Metadata.MetaParents.Additions.MetaParentAddition { Name = "AnodeBed", Parent = "Rectifier", DataLevel = DataLevel.subinfo });
+                var written = ((SqlParameterCollection)db.Last("INSERT INTO MetaParentAddition").Parameters)["@DataLevel"].Value;
+                db.With("MetaParentAddition", "Id,Name,DataLevel", new object[] { Guid.NewGuid(), "AnodeBed", written });
+                return parents.GetAll().Single();
+            });
+            Assert.Equal(DataLevel.subinfo, read.DataLevel);
+        }
+
+        [Fact]
         public void A_user_gets_only_the_modules_the_module_licence_activates_in_their_order()
         {
             var available = MetadataChain.Connect(new ScriptedDb()).Get<IAvailableUserModulesProvider>().GetAvailableModulesForUser(Guid.NewGuid());

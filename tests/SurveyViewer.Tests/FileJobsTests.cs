@@ -54,7 +54,7 @@ namespace SurveyViewer.Tests
                 var condition = content.PickLists["COND"];
                 Assert.Equal(new[] { "GOOD:Good", "POOR:Poor" }, condition.Items.Select(i => i.Key + ":" + i.Display));
                 Assert.Equal(("PickList", "DelimitedList", false), (condition.ReadStyle, condition.EditStyle, condition.IsDynamicPickList));
-                Assert.Equal(PickListSortOrder.PickListOrder, Enum.Parse(typeof(PickListSortOrder), condition.SortOrder));
+                Assert.Equal(PickListSortOrder.Defined, Enum.Parse(typeof(PickListSortOrder), condition.SortOrder));
                 Assert.Equal("TestPointInspection.Condition", content.PickLists["REPAIR"].DynamicPickListParent);
                 Assert.Equal(new[] { "Route", "Milepost" }, content.Sorts);
                 Assert.True(content.Header.IsLoaded);
@@ -187,7 +187,7 @@ namespace SurveyViewer.Tests
                 Assert.Null(opened.Frames[1].FacilityPipelineId);
                 Assert.True(opened.Frames[1].IsNewFacility);
                 Assert.Contains(opened.Frames[0].FrameData, p => p.Field == "StructurePS" && p.Value == "-0.850");
-                Assert.Equal(PickListSortOrder.Alphabetical, Enum.Parse(typeof(PickListSortOrder), opened.PickLists["REPAIR"].SortOrder));
+                Assert.Equal("Description", opened.PickLists["REPAIR"].SortOrder);
                 Assert.Equal(("TestPointInspection.Condition", true), (opened.PickLists["REPAIR"].DynamicPickListParent, opened.PickLists["REPAIR"].IsDynamicPickList));
                 Assert.NotNull(opened.PickLists["REPAIR"].Items[0].FilterData);
                 Assert.Equal("Y", opened.Header.HeaderData["Onoff_cycle_begins_with_ON"]);

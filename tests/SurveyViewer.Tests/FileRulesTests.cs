@@ -147,7 +147,7 @@ namespace SurveyViewer.Tests
                 Assert.Equal(("TestPointInspection.Condition", true), (why.DynamicPickListParent, why.IsDynamicPickList));
                 var aged = why.Items[0].FilterData.Groups.Single();
                 var criterion = aged.Criteria.Single();
-                Assert.Equal((FilterGroupOperator.All, FilterOperator.Same, "POOR", "POOR"), (aged.GroupOperator, criterion.FilterOperator, criterion.ArgumentValue1.LiteralValue, criterion.ArgumentValue2.LiteralValue));
+                Assert.Equal((FilterGroupOperator.And, FilterOperator.IsEqualTo, "POOR", "POOR"), (aged.GroupOperator, criterion.FilterOperator, criterion.ArgumentValue1.LiteralValue, criterion.ArgumentValue2.LiteralValue));
                 var broken = why.Items[1].FilterData.Groups.Single().Criteria.Single();
                 Assert.Equal((null, ".f.", ".t."), (broken.FilterProperty, broken.ArgumentValue1.LiteralValue, broken.ArgumentValue2.LiteralValue));
                 Assert.Equal(new[] { "One" }, Get<IDatSortItemsLoader>().Load(dat));

@@ -15,8 +15,7 @@ namespace Ixrorio.Contracts.Dashboard
         /// <summary>
         /// Descending order
         /// </summary>
-        DESC,
-        Descending = DESC
+        DESC
     }
 
 }

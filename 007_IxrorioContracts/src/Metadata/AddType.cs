@@ -16,13 +16,6 @@ namespace Ixrorio.Contracts.Metadata
         Xml,
         Decimal,
         NvarCharMax,
-        NChar,
-        Integer = Int,
-        BigInteger = BigInt,
-        Boolean = Bit,
-        DateTime = DateTime2,
-        String = NvarChar,
-        Text = NvarCharMax,
-        Guid = UniqueIdentifier
+        NChar
     }
 }

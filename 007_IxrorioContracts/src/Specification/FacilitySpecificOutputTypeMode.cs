@@ -14,12 +14,6 @@ namespace Ixrorio.Contracts.Specification
         FieldComputerSurveyFacilityTypes,
         Specified,
         NonPOP,
-        MultipleFacilities,
-        SingleFacility = SingleFacilityType,
-        All = SingleFacilityType,
-        IsFacilitySpecific = SingleFacilityType,
-        Additional = ModuleFacilityTypes,
-        IsRoutable = RoutableFacilityTypes,
-        ISendableToFieldComputerOrHaveLogicCurrent = FieldComputerSurveyFacilityTypes
+        MultipleFacilities
     }
 }

@@ -12,14 +12,6 @@ namespace Ixrorio.Core.PickLists
         Icon = 4,
         DelimitedList = 5,
         PickList = 6,
-        ScrollList = 7,
-        Value = ShowValue,
-        KeyOnly = ShowValue,
-        Name = ShowDescription,
-        Label = ShowDescription,
-        CodeAndText = ShowValueAndDescription,
-        KeyAndDescription = ShowValueAndDescription,
-        KeyAndValue = ShowValueAndDescription,
-        LookupNameWithDescription = ShowValueAndDescription
+        ScrollList = 7
     }
 }

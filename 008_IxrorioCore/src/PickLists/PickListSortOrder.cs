@@ -9,16 +9,6 @@ namespace Ixrorio.Core.PickLists
         Description = 1,
         Defined = 2,
         Icon = 3,
-        FirstClickGrowingFirst = 4,
-        Key = Value,
-        Token = Value,
-        Text = Description,
-        Name = Description,
-        ByDisplayName = Description,
-        Display = Description,
-        Alpha = Description,
-        Alphabetical = Description,
-        Native = Defined,
-        PickListOrder = Defined
+        FirstClickGrowingFirst = 4
     }
 }

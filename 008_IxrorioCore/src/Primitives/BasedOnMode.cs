@@ -16,7 +16,6 @@ namespace Ixrorio.Core.Primitives
         Selected = 0x10,
         QUERY = 0x20,
         SourceTable = 0x40,
-        LargeTextMode = 0x80,
-        RoW = SelectedROW
+        LargeTextMode = 0x80
     }
 }

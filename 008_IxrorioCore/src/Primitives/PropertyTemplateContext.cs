@@ -62,18 +62,6 @@ namespace Ixrorio.Core.Primitives
         VariableTemplate = 53,
         VlsTemplate = 54,
         DataViewer = 55,
-        Frame = 56,
-        FacilityInspectionMaintenance = FacilityInspection_FacilityMaintenance,
-        PipelineSection = RightOfWayAndPipeline,
-        DynamicSensorData = Series,
-        ContinuousSurveyFolder = SurveyTypeSurveyFolder,
-        ContinuousSurvey = SurveyTypeSurvey,
-        Information = FacilityTypeInformation,
-        Inspection = FacilityTypeInspection,
-        Maintenance = FacilityTypeMaintenance,
-        SubInformation = SubFacilityTypeInformation,
-        SubInspection = SubFacilityTypeInspection,
-        StationaryDataLoggerWaveform = StationaryDataLoggerWaveForm,
-        StationaryDataLoggerWaveformMeasurement = StationaryDataLoggerWaveFormMeasurement
+        Frame = 56
     }
 }

@@ -105,7 +105,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties
                 var model = _mppm.GetProperty(metaPropertyKey);
                 // Milepost formatting is attached only to the OutputExpression attribute of
                 // milepost fields.
-                if (model.FieldEditorType == FieldEditorType.MilepostUdf
+                if (model.FieldEditorType == FieldEditorType.MilePost
                     && attribute == "OutputExpression")
                 {
                     return scope =>
@@ -153,7 +153,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties
             if (_additionParents.Contains(metaPropertyKey.ParentKey.ParentName))
             {
                 var model = _mppm.GetProperty(metaPropertyKey);
-                if (model.FieldEditorType == FieldEditorType.MilepostUdf
+                if (model.FieldEditorType == FieldEditorType.MilePost
                     && attribute == "OutputExpression")
                 {
                     return (input, scope, callback) =>

@@ -79,17 +79,17 @@ namespace Ixrorio.Metadata.Bridging
 			new DashboardDrilldownSortColumn
 			{
 				Column = Wkmk.Facility_Pipeline.PipelineId.PropertyName,
-				ColumnSortOrder = DrilldownColumnSortOrder.Descending
+				ColumnSortOrder = DrilldownColumnSortOrder.DESC
 			},
 			new DashboardDrilldownSortColumn
 			{
 				Column = Wkmk.Facility_Pipeline.Facility_PipelineMilepost.PropertyName,
-				ColumnSortOrder = DrilldownColumnSortOrder.Descending
+				ColumnSortOrder = DrilldownColumnSortOrder.DESC
 			},
 			new DashboardDrilldownSortColumn
 			{
 				Column = Wkmk.Facility.FacilityIdentifier.PropertyName,
-				ColumnSortOrder = DrilldownColumnSortOrder.Descending
+				ColumnSortOrder = DrilldownColumnSortOrder.DESC
 			}
 		};
 
@@ -102,7 +102,7 @@ namespace Ixrorio.Metadata.Bridging
 			new DashboardDrilldownSortColumn
 			{
 				Column = "FacilityId",
-				ColumnSortOrder = DrilldownColumnSortOrder.Descending
+				ColumnSortOrder = DrilldownColumnSortOrder.DESC
 			}
 		};
 
@@ -111,12 +111,12 @@ namespace Ixrorio.Metadata.Bridging
 			new DashboardDrilldownSortColumn
 			{
 				Column = Wkmk.Facility_Pipeline.PipelineId.PropertyName,
-				ColumnSortOrder = DrilldownColumnSortOrder.Descending
+				ColumnSortOrder = DrilldownColumnSortOrder.DESC
 			},
 			new DashboardDrilldownSortColumn
 			{
 				Column = Wkmk.Facility_Pipeline.Facility_PipelineMilepost.PropertyName,
-				ColumnSortOrder = DrilldownColumnSortOrder.Descending
+				ColumnSortOrder = DrilldownColumnSortOrder.DESC
 			}
 		};
 
@@ -129,12 +129,12 @@ namespace Ixrorio.Metadata.Bridging
 			new DashboardDrilldownSortColumn
 			{
 				Column = "FacilityId",
-				ColumnSortOrder = DrilldownColumnSortOrder.Descending
+				ColumnSortOrder = DrilldownColumnSortOrder.DESC
 			},
 			new DashboardDrilldownSortColumn
 			{
 				Column = "Id",
-				ColumnSortOrder = DrilldownColumnSortOrder.Descending
+				ColumnSortOrder = DrilldownColumnSortOrder.DESC
 			}
 		};
 
@@ -143,17 +143,17 @@ namespace Ixrorio.Metadata.Bridging
 			new DashboardDrilldownSortColumn
 			{
 				Column = Wkmk.Facility_Pipeline.PipelineId.PropertyName,
-				ColumnSortOrder = DrilldownColumnSortOrder.Descending
+				ColumnSortOrder = DrilldownColumnSortOrder.DESC
 			},
 			new DashboardDrilldownSortColumn
 			{
 				Column = Wkmk.Facility_Pipeline.Facility_PipelineMilepost.PropertyName,
-				ColumnSortOrder = DrilldownColumnSortOrder.Descending
+				ColumnSortOrder = DrilldownColumnSortOrder.DESC
 			},
 			new DashboardDrilldownSortColumn
 			{
 				Column = Wkmk.FacilityMaintenance.FacilityMaintenanceRepairFoundDateTime.PropertyName,
-				ColumnSortOrder = DrilldownColumnSortOrder.Descending
+				ColumnSortOrder = DrilldownColumnSortOrder.DESC
 			}
 		};
 
@@ -165,7 +165,7 @@ namespace Ixrorio.Metadata.Bridging
 			new DashboardDrilldownSortColumn
 			{
 				Column = "Id",
-				ColumnSortOrder = DrilldownColumnSortOrder.Descending
+				ColumnSortOrder = DrilldownColumnSortOrder.DESC
 			}
 		};
 
@@ -174,17 +174,17 @@ namespace Ixrorio.Metadata.Bridging
 			new DashboardDrilldownSortColumn
 			{
 				Column = Wkmk.Facility_Pipeline.PipelineId.PropertyName,
-				ColumnSortOrder = DrilldownColumnSortOrder.Descending
+				ColumnSortOrder = DrilldownColumnSortOrder.DESC
 			},
 			new DashboardDrilldownSortColumn
 			{
 				Column = Wkmk.Facility_Pipeline.Facility_PipelineMilepost.PropertyName,
-				ColumnSortOrder = DrilldownColumnSortOrder.Descending
+				ColumnSortOrder = DrilldownColumnSortOrder.DESC
 			},
 			new DashboardDrilldownSortColumn
 			{
 				Column = Wkmk.FacilityInspection.FacilityInspectionDateTime.PropertyName,
-				ColumnSortOrder = DrilldownColumnSortOrder.Descending
+				ColumnSortOrder = DrilldownColumnSortOrder.DESC
 			}
 		};
 
@@ -194,7 +194,7 @@ namespace Ixrorio.Metadata.Bridging
 				new DashboardDrilldownSortColumn
 				{
 					Column = "FacilityId",
-					ColumnSortOrder = DrilldownColumnSortOrder.Descending
+					ColumnSortOrder = DrilldownColumnSortOrder.DESC
 				}
 			};
 

@@ -164,21 +164,21 @@ namespace Ixrorio.Metadata.MetaParents
             switch (dataLevel)
             {
                 case DataLevel.facinspmaint:
-                    return PropertyTemplateContext.FacilityInspectionMaintenance;
+                    return PropertyTemplateContext.FacilityInspection_FacilityMaintenance;
                 case DataLevel.rightofway:
-                    return PropertyTemplateContext.PipelineSection;
+                    return PropertyTemplateContext.RightOfWayAndPipeline;
                 case DataLevel.pipeline:
-                    return PropertyTemplateContext.PipelineSection;
+                    return PropertyTemplateContext.RightOfWayAndPipeline;
                 case DataLevel.pipelineinfo:
                     return PropertyTemplateContext.PipelineInformation;
                 case DataLevel.pipelinemaintenance:
                     return PropertyTemplateContext.PipelineMaintenance;
                 case DataLevel.series:
-                    return PropertyTemplateContext.DynamicSensorData;
+                    return PropertyTemplateContext.Series;
                 case DataLevel.continuoussurveyfolder:
-                    return PropertyTemplateContext.ContinuousSurveyFolder;
+                    return PropertyTemplateContext.SurveyTypeSurveyFolder;
                 case DataLevel.continuoussurveyreading:
-                    return PropertyTemplateContext.ContinuousSurvey;
+                    return PropertyTemplateContext.SurveyTypeSurvey;
                 case DataLevel.facility:
                     return PropertyTemplateContext.Facility;
                 case DataLevel.subfacility:
@@ -192,15 +192,15 @@ namespace Ixrorio.Metadata.MetaParents
                 case DataLevel.facmaint:
                     return PropertyTemplateContext.FacilityMaintenance;
                 case DataLevel.info:
-                    return PropertyTemplateContext.Information;
+                    return PropertyTemplateContext.FacilityTypeInformation;
                 case DataLevel.maint:
-                    return PropertyTemplateContext.Maintenance;
+                    return PropertyTemplateContext.FacilityTypeMaintenance;
                 case DataLevel.insp:
-                    return PropertyTemplateContext.Inspection;
+                    return PropertyTemplateContext.FacilityTypeInspection;
                 case DataLevel.subinfo:
-                    return PropertyTemplateContext.SubInformation;
+                    return PropertyTemplateContext.SubFacilityTypeInformation;
                 case DataLevel.subinsp:
-                    return PropertyTemplateContext.SubInspection;
+                    return PropertyTemplateContext.SubFacilityTypeInspection;
                 case DataLevel.system:
                     return PropertyTemplateContext.System;
                 case DataLevel.stationarydatalogger:
@@ -208,9 +208,9 @@ namespace Ixrorio.Metadata.MetaParents
                 case DataLevel.stationarydataloggermeasurement:
                     return PropertyTemplateContext.StationaryDataLoggerMeasurement;
                 case DataLevel.stationarydataloggerwaveform:
-                    return PropertyTemplateContext.StationaryDataLoggerWaveform;
+                    return PropertyTemplateContext.StationaryDataLoggerWaveForm;
                 case DataLevel.stationarydataloggerwaveformmeasurement:
-                    return PropertyTemplateContext.StationaryDataLoggerWaveformMeasurement;
+                    return PropertyTemplateContext.StationaryDataLoggerWaveFormMeasurement;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(dataLevel));
             }
@@ -227,22 +227,22 @@ namespace Ixrorio.Metadata.MetaParents
             {
                 case DataLevel.facinsp:
                 case DataLevel.insp:
-                    return OutputClassType.P;
+                    return OutputClassType.Inspection;
                 case DataLevel.facinfo:
                 case DataLevel.info:
-                    return OutputClassType.D;
+                    return OutputClassType.Information;
                 case DataLevel.facmaint:
                 case DataLevel.maint:
                     return OutputClassType.Maintenance;
                 case DataLevel.subinfo:
                 case DataLevel.subfacinfo:
-                    return OutputClassType.SubD;
+                    return OutputClassType.SubInformation;
                 case DataLevel.subinsp:
-                    return OutputClassType.SubP;
+                    return OutputClassType.SubInspection;
                 case DataLevel.continuoussurveyfolder:
-                    return OutputClassType.FolderDev;
+                    return OutputClassType.ContinuousSurveyFolder;
                 case DataLevel.continuoussurveyreading:
-                    return OutputClassType.ContinuousReading;
+                    return OutputClassType.Continuous;
                 default:
                     throw new NotSupportedException("Unsupported DataLevel for user defined derivations: " + level);
             }

@@ -77,7 +77,6 @@ namespace Ixrorio.Metadata.MetaPropertyAttributes
         Global,
         PropertyTemplateContext,
         GridRow,
-        Cell,
-        Row = GridRow
+        Cell
     }
 }

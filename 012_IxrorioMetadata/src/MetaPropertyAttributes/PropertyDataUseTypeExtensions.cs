@@ -9,11 +9,11 @@ namespace Ixrorio.Metadata.MetaPropertyAttributes
 		{
 			switch (dataUseType)
 			{
-				case PropertyDataUseType.Calculation:
+				case PropertyDataUseType.Calculated:
 					return FieldEditorType.Calculation;
-				case PropertyDataUseType.Picklist:
+				case PropertyDataUseType.Validated:
 					return FieldEditorType.Picklist;
-				case PropertyDataUseType.MilePost:
+				case PropertyDataUseType.Milepost:
 					return FieldEditorType.MilePost;
 				case PropertyDataUseType.Normal:
 				default:

@@ -121,7 +121,7 @@ namespace Ixrorio.Metadata.Reports {
         /// This mode is the key the interaction factory uses to pick this implementation.
         /// </summary>
         public ReportRunnerMode GetReportRunnerMode() {
-            return ReportRunnerMode.Console;
+            return ReportRunnerMode.Service;
         }
 
         /// <summary>

@@ -35,7 +35,6 @@ namespace Ixrorio.Contracts.Specification.Reports
 
     public enum ReportRunnerMode
     {
-        User, Service,
-        Console = Service
+        User, Service
     }
 }

@@ -55,7 +55,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration
             var dataLevel = parent.DataLevel;
             var templateContext = scope.Get<PropertyTemplateContext>();
 
-            if (dataLevel == DataLevel.Library && templateContext != PropertyTemplateContext.MatrixPropertyEditor)
+            if (dataLevel == DataLevel.catalog && templateContext != PropertyTemplateContext.MatrixPropertyEditor)
             {
                 return true;
             }

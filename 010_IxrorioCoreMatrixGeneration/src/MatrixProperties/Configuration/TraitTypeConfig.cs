@@ -304,7 +304,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration {
                 .AppliesTo(IsDefaultTraitType);
 
             ForTrait<TraitType.IsAttachedDocument, bool>()
-                .OutputExpression((k, x) => k.FieldEditorType == FieldEditorType.AttachedDocuments)
+                .OutputExpression((k, x) => k.FieldEditorType == FieldEditorType.AttachedDocument)
                 .AppliesTo(IsDefaultTraitType);
 
             ForTrait<TraitType.FieldComputerACDC, FieldComputerACDC?>()

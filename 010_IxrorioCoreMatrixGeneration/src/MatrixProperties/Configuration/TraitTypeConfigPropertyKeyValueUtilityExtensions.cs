@@ -31,7 +31,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration
             {
                 return true;
             }
-            if (dataLevel == DataLevel.Library && templateContext != PropertyTemplateContext.MatrixPropertyEditor)
+            if (dataLevel == DataLevel.catalog && templateContext != PropertyTemplateContext.MatrixPropertyEditor)
             {
                 return true;
             }

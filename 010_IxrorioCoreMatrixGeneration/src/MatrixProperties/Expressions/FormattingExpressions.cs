@@ -73,7 +73,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
         public static string GetDecimalMask(IPropertyModel key, IExpressionScope s)
         {
             //Decimal Mask only really applies to numeric types
-            if (key.SqlDataType != SqlDataType.Decimal)
+            if (key.SqlDataType != SqlDataType.@decimal)
             {
                 return string.Empty;
             }
@@ -140,7 +140,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
             if (isAttachedDocument == null || !isAttachedDocument.Value)
             {
                 //this isn't an attached document
-                if (key.FieldEditorType == FieldEditorType.CalculatedField ||
+                if (key.FieldEditorType == FieldEditorType.Calculation ||
                     key.HasOutputExpression == true)
                 {
                     //this is a calculated field or has a matrix property expression
@@ -326,7 +326,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
         static bool IsSubFacilityInformationOrInspectionAndSubFacilityNotActive(IPropertyModel key, IExpressionScope expressionScope)
         {
             DataLevel[] subFacilityLevels = {
-                DataLevel.SubAsset
+                DataLevel.subinfo
             };
             // An unknown data level falls back to the enum default, which does not count as a
             // sub-asset level.

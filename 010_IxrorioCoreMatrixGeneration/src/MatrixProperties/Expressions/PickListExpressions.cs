@@ -239,7 +239,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
 
         private static PickListDefinition GetEmptyPickListDefinition()
         {
-            return new PickListDefinition(typeof(string), PickListItemDisplayStyle.KeyOnly, PickListItemDisplayStyle.KeyOnly, false, false, false, PickListSortOrder.Key, new PickListItem[0]);
+            return new PickListDefinition(typeof(string), PickListItemDisplayStyle.ShowValue, PickListItemDisplayStyle.ShowValue, false, false, false, PickListSortOrder.Value, new PickListItem[0]);
         }
 
         private static PickListSelection CreatePickListSelectionForSingleSelect(object value)

@@ -161,7 +161,6 @@ namespace Ixrorio.Metadata.MetaProperties.Installed
         System,
         UserDefined,
         SystemUserDefined,
-        Installed = System,
     }
 
     [Serializable()]
@@ -189,9 +188,6 @@ namespace Ixrorio.Metadata.MetaProperties.Installed
         CompensationRun,
         DefaultValueOnlyEditor,
         CalculatedFieldAttachedDocument,
-        CalculatedField = Calculation,
-        AttachedDocuments = AttachedDocument,
-        MilepostUdf = MilePost,
     }
 
     [Serializable()]
@@ -245,10 +241,6 @@ namespace Ixrorio.Metadata.MetaProperties.Installed
         varcharmax,
 
         xml,
-
-        Decimal = @decimal,
-
-        Double = numeric,
     }
 
     [Serializable()]

@@ -13,25 +13,25 @@ namespace Ixrorio.Metadata.MetaProperties.Installed
             switch (sqlDataType)
             {
                 case SqlDataType.@int:
-                    return AddType.Integer;
+                    return AddType.Int;
                 case SqlDataType.bigint:
-                    return AddType.BigInteger;
+                    return AddType.BigInt;
                 case SqlDataType.bit:
-                    return AddType.Boolean;
+                    return AddType.Bit;
                 case SqlDataType.datetime2:
-                    return AddType.DateTime;
+                    return AddType.DateTime2;
                 case SqlDataType.date:
                     return AddType.Date;
                 case SqlDataType.@decimal:
                     return AddType.Decimal;
                 case SqlDataType.nvarchar:
-                    return AddType.String;
+                    return AddType.NvarChar;
                 // nvarcharmax maps to Text while plain nvarchar maps to String, so the two must
                 // stay on separate cases.
                 case SqlDataType.nvarcharmax:
-                    return AddType.Text;
+                    return AddType.NvarCharMax;
                 case SqlDataType.uniqueidentifier:
-                    return AddType.Guid;
+                    return AddType.UniqueIdentifier;
                 case SqlDataType.xml:
                     return AddType.Xml;
             }

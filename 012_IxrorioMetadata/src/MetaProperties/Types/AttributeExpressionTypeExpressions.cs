@@ -224,8 +224,8 @@ namespace Ixrorio.Metadata.MetaProperties.Types
          // Defaults used whenever there is no stored definition: value display, no multi-select,
          // no "Other", no build on focus, no items.
          return new PickListDefinition(typeof (string),
-                                       PickListItemDisplayStyle.Value,
-                                       PickListItemDisplayStyle.Value,
+                                       PickListItemDisplayStyle.ShowValue,
+                                       PickListItemDisplayStyle.ShowValue,
                                        false,
                                        false,
                                        false,

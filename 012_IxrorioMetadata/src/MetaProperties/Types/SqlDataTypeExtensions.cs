@@ -91,17 +91,17 @@ namespace Ixrorio.Metadata.MetaProperties.Types {
     /// </summary>
     public static SqlDataType ToSqlDataType(this PropertyDataType dataType) {
       switch (dataType) {
-        case PropertyDataType.String:
+        case PropertyDataType.Character:
           return SqlDataType.nvarchar;
-        case PropertyDataType.Decimal:
+        case PropertyDataType.Numeric:
           return SqlDataType.@decimal;
         case PropertyDataType.Date:
           return SqlDataType.datetime2;
-        case PropertyDataType.Boolean:
+        case PropertyDataType.Logical:
           return SqlDataType.bit;
         case PropertyDataType.Memo:
           return SqlDataType.nvarcharmax;
-        case PropertyDataType.DateTime:
+        case PropertyDataType.DateTime2:
           return SqlDataType.datetime2;
         case PropertyDataType.Integer:
           return SqlDataType.@int;
@@ -139,17 +139,17 @@ namespace Ixrorio.Metadata.MetaProperties.Types {
         case SqlDataType.nvarchar:
         case SqlDataType.nchar:
         case SqlDataType.sysname:
-          return PropertyDataType.String;
+          return PropertyDataType.Character;
         case SqlDataType.@decimal:
         case SqlDataType.numeric:
-          return PropertyDataType.Decimal;
+          return PropertyDataType.Numeric;
         case SqlDataType.date:
           return PropertyDataType.Date;
         case SqlDataType.datetime2:
         case SqlDataType.datetimeoffset:
-          return PropertyDataType.DateTime;
+          return PropertyDataType.DateTime2;
         case SqlDataType.bit:
-          return PropertyDataType.Boolean;
+          return PropertyDataType.Logical;
         case SqlDataType.varbinarymax:
         case SqlDataType.varcharmax:
         case SqlDataType.nvarcharmax:

@@ -60,10 +60,10 @@ namespace Ixrorio.Metadata.MetaSpecification.Model
             // layouts are offered.
             if (specification.Medium == OutputMedium.Screen)
             {
-                if (specification.ColumnarOutput) ThemeOutputs = ThemeOutputs | ThemeOutput.Sortable;
-                if (specification.FormOutput) ThemeOutputs = ThemeOutputs | ThemeOutput.Editable;
-                if (specification.SummaryOutput) ThemeOutputs = ThemeOutputs | ThemeOutput.SummaryOutput;
-                if (specification.GraphOutput) ThemeOutputs = ThemeOutputs | ThemeOutput.GraphOutput;
+                if (specification.ColumnarOutput) ThemeOutputs = ThemeOutputs | ThemeOutput.Columnar;
+                if (specification.FormOutput) ThemeOutputs = ThemeOutputs | ThemeOutput.Form;
+                if (specification.SummaryOutput) ThemeOutputs = ThemeOutputs | ThemeOutput.Summary;
+                if (specification.GraphOutput) ThemeOutputs = ThemeOutputs | ThemeOutput.Graph;
 
             }
             else
@@ -76,7 +76,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model
             // Sortable|Editable layout needs both flags, so a non-screen output, whose
             // ThemeOutputs has no flags, keeps only layouts whose ThemeType is the empty value.
             Layouts = DefinitionSpecification.Layouts
-                .Where(x => ((ThemeOutputs & x.ThemeType) == x.ThemeType) && (x.ThemeAccessLevel == ThemeAccessLevel.STANDARD || x.UserProfileId == userId))
+                .Where(x => ((ThemeOutputs & x.ThemeType) == x.ThemeType) && (x.ThemeAccessLevel == ThemeAccessLevel.Public || x.UserProfileId == userId))
                 .OrderBy(x => (x.Name ?? "").ToLower())
                 .ToArray();
 
@@ -84,22 +84,22 @@ namespace Ixrorio.Metadata.MetaSpecification.Model
             // ThemeOutputs. Standard themes go to everyone; the rest go only to the user who owns
             // them.
             Sorts = DefinitionSpecification.Sorts
-                .Where(x =>  x.ThemeAccessLevel == ThemeAccessLevel.STANDARD || x.UserProfileId == userId)
+                .Where(x =>  x.ThemeAccessLevel == ThemeAccessLevel.Public || x.UserProfileId == userId)
                 .OrderBy(x => (x.Name ?? "").ToLower())
                 .ToArray();
 
             SummaryLayouts = DefinitionSpecification.SummaryLayouts
-                .Where(x => x.ThemeAccessLevel == ThemeAccessLevel.STANDARD || x.UserProfileId == userId)
+                .Where(x => x.ThemeAccessLevel == ThemeAccessLevel.Public || x.UserProfileId == userId)
                 .OrderBy(x => (x.Name ?? "").ToLower())
                 .ToArray();
 
             GraphLayouts = DefinitionSpecification.GraphLayouts
-                .Where(x => x.ThemeAccessLevel == ThemeAccessLevel.STANDARD || x.UserProfileId == userId)
+                .Where(x => x.ThemeAccessLevel == ThemeAccessLevel.Public || x.UserProfileId == userId)
                 .OrderBy(x => (x.Name ?? "").ToLower())
                 .ToArray();
 
             FormLayouts = DefinitionSpecification.FormLayouts
-                .Where(x => x.ThemeAccessLevel == ThemeAccessLevel.STANDARD || x.UserProfileId == userId)
+                .Where(x => x.ThemeAccessLevel == ThemeAccessLevel.Public || x.UserProfileId == userId)
                 .OrderBy(x => (x.Name ?? "").ToLower())
                 .ToArray();
 
@@ -148,12 +148,12 @@ namespace Ixrorio.Metadata.MetaSpecification.Model
                     new FilterCriterionData
                     {
                         FilterProperty = Wkmk.Facility_Pipeline.Facility_PipelineRelativeMilepost.ToToken(),
-                        FilterOperator = FilterOperator.NotBlank
+                        FilterOperator = FilterOperator.IsNotMissing
                     },
                     new FilterCriterionData
                     {
                         FilterProperty = Wkmk.FacilityInspection.FacilityInspectionDateTime.ToToken(),
-                        FilterOperator = FilterOperator.NotBlank
+                        FilterOperator = FilterOperator.IsNotMissing
                     }
                 }
             };
@@ -178,7 +178,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model
         /// </summary>
         private static BasedOnMode GetFirstBasedOnModeAvailable(OutputSpecification specification)
         {
-            if (specification.CanBeBasedOnRoW) return BasedOnMode.RoW;
+            if (specification.CanBeBasedOnRoW) return BasedOnMode.SelectedROW;
             if (specification.CanBeBasedOnRoute) return BasedOnMode.Route;
             if (specification.CanBeBasedOnSchedule) return BasedOnMode.Schedule;
             throw new InvalidOperationException("No BasedOn modes are available to this output.");
@@ -217,15 +217,15 @@ namespace Ixrorio.Metadata.MetaSpecification.Model
             //selection based overrides:
             if (Preferences.LastBasedOnMode == BasedOnMode.Selected)
             {
-                Preferences.LastBasedOnMode = BasedOnMode.RoW;
+                Preferences.LastBasedOnMode = BasedOnMode.SelectedROW;
             }
 
             // The switch reads the saved mode, not BasedOn. Each branch resolves themes from that
             // mode's own saved ids and writes the resolved ids back.
             switch (Preferences.LastBasedOnMode)
             {
-                case BasedOnMode.RoW:
-                    LastSort = GetLastSort(BasedOnMode.RoW, Preferences.LastSortBySelectedRow);
+                case BasedOnMode.SelectedROW:
+                    LastSort = GetLastSort(BasedOnMode.SelectedROW, Preferences.LastSortBySelectedRow);
                     SortDateFirstMode = Preferences.LastSortDateFirstBySelectedRow;
 
                     // Writing the resolved id back lets the preference follow a fallback choice. A
@@ -236,25 +236,25 @@ namespace Ixrorio.Metadata.MetaSpecification.Model
                         Preferences.LastSortBySelectedRow = LastSort.Id;
                     }
 
-                    LastLayout = GetLastLayout(BasedOnMode.RoW, Preferences.LastLayoutBySelectedRow);
+                    LastLayout = GetLastLayout(BasedOnMode.SelectedROW, Preferences.LastLayoutBySelectedRow);
                     if (LastLayout.IsNotNull())
                     {
                         Preferences.LastLayoutBySelectedRow = LastLayout.Id;
                     }
 
-                    LastSummaryLayout = GetLastSummary(BasedOnMode.RoW, Preferences.LastSummaryLayoutBySelectedRow);
+                    LastSummaryLayout = GetLastSummary(BasedOnMode.SelectedROW, Preferences.LastSummaryLayoutBySelectedRow);
                     if (LastSummaryLayout.IsNotNull())
                     {
                         Preferences.LastSummaryLayoutBySelectedRow = LastSummaryLayout.Id;
                     }
 
-                    LastGraphLayout = GetLastGraph(BasedOnMode.RoW, Preferences.LastGraphLayoutBySelectedRow);
+                    LastGraphLayout = GetLastGraph(BasedOnMode.SelectedROW, Preferences.LastGraphLayoutBySelectedRow);
                     if (LastGraphLayout.IsNotNull())
                     {
                         Preferences.LastGraphLayoutBySelectedRow = LastGraphLayout.Id;
                     }
 
-                    LastFormLayout =  GetLastForm(BasedOnMode.RoW, Preferences.LastFormLayoutBySelectedRow);
+                    LastFormLayout =  GetLastForm(BasedOnMode.SelectedROW, Preferences.LastFormLayoutBySelectedRow);
                     if (LastFormLayout.IsNotNull())
                     {
                         Preferences.LastFormLayoutBySelectedRow = LastFormLayout.Id;
@@ -365,7 +365,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model
 
 
                     break;
-                case BasedOnMode.RoW | BasedOnMode.Route:
+                case BasedOnMode.SelectedROW | BasedOnMode.Route:
                     break;
 
             }

@@ -16,8 +16,8 @@ namespace Ixrorio.Metadata.Security.Menu
             return
                 specification.BasedOnMode != Core.Primitives.BasedOnMode.QUERY &&
                 ((specification.OutputClassType != OutputClassType.Label && specification.Medium != Core.Primitives.OutputMedium.Forms)
-                    ? FlagEnumIsAnyOf(specification.ThemeOutputs, ThemeOutput.Print)
-                    : FlagEnumIsAnyOf(specification.ThemeOutputs, ThemeOutput.Design));
+                    ? FlagEnumIsAnyOf(specification.ThemeOutputs, ThemeOutput.Columnar)
+                    : FlagEnumIsAnyOf(specification.ThemeOutputs, ThemeOutput.Form));
         }
 
         public bool IsSortAvailable(CustomizeViewMenuSpecification specification)
@@ -26,15 +26,15 @@ namespace Ixrorio.Metadata.Security.Menu
             return specification.OutputClassType != OutputClassType.PackShipImage
                 && specification.BasedOnMode != Core.Primitives.BasedOnMode.QUERY
                 && ((specification.OutputClassType != OutputClassType.Label && specification.Medium != Core.Primitives.OutputMedium.Forms)
-                    ? FlagEnumIsAnyOf(specification.ThemeOutputs, ThemeOutput.Print)
-                    : FlagEnumIsAnyOf(specification.ThemeOutputs, ThemeOutput.Design));
+                    ? FlagEnumIsAnyOf(specification.ThemeOutputs, ThemeOutput.Columnar)
+                    : FlagEnumIsAnyOf(specification.ThemeOutputs, ThemeOutput.Form));
         }
 
         public bool IsSortGroupingAvailable(CustomizeViewMenuSpecification specification)
         {
             // Sort grouping is offered only on the print medium with the Print theme output set.
             return specification.Medium == Core.Primitives.OutputMedium.Print &&
-                 FlagEnumIsAnyOf(specification.ThemeOutputs, ThemeOutput.Print);
+                 FlagEnumIsAnyOf(specification.ThemeOutputs, ThemeOutput.Columnar);
         }
 
         public bool IsFiltersAvailable(CustomizeViewMenuSpecification specification)
@@ -44,14 +44,14 @@ namespace Ixrorio.Metadata.Security.Menu
             // non-label, non-forms branch.
             return specification.OutputClassType != OutputClassType.PackShipImage
                     && ((specification.OutputClassType != OutputClassType.Label && specification.Medium != Core.Primitives.OutputMedium.Forms)
-                    ? FlagEnumIsAnyOf(specification.ThemeOutputs, ThemeOutput.Print, ThemeOutput.Layouts)
-                    : FlagEnumIsAnyOf(specification.ThemeOutputs, ThemeOutput.Design));
+                    ? FlagEnumIsAnyOf(specification.ThemeOutputs, ThemeOutput.Columnar, ThemeOutput.Summary)
+                    : FlagEnumIsAnyOf(specification.ThemeOutputs, ThemeOutput.Form));
         }
 
         public bool IsSummaryLayoutAvailable(CustomizeViewMenuSpecification specification)
         {
             return specification.Medium == Core.Primitives.OutputMedium.Print &&
-                 FlagEnumIsAnyOf(specification.ThemeOutputs, ThemeOutput.Layouts);
+                 FlagEnumIsAnyOf(specification.ThemeOutputs, ThemeOutput.Summary);
         }
 
         public bool IsFormsLayoutAvailable(CustomizeViewMenuSpecification specification)
@@ -65,7 +65,7 @@ namespace Ixrorio.Metadata.Security.Menu
         public bool IsReportFormsDesignerAvailable(CustomizeViewMenuSpecification specification)
         {
             return specification.Medium == Core.Primitives.OutputMedium.Print &&
-                specification.ThemeOutputs.HasFlag(ThemeOutput.Report);
+                specification.ThemeOutputs.HasFlag(ThemeOutput.ReportForm);
         }
 
         public bool IsGraphLayoutAvailable(CustomizeViewMenuSpecification specification)

@@ -18,7 +18,7 @@ namespace Ixrorio.Metadata.Security.Menu
 		/// </summary>
 		private readonly Dictionary<MenuAccessLevel, Func<MenuNodeSettings, bool>> _strategies = new Dictionary<MenuAccessLevel, Func<MenuNodeSettings, bool>>
 		{
-		  { MenuAccessLevel.View, s => s.IsNonSecurableAccess },
+		  { MenuAccessLevel.Access, s => s.IsNonSecurableAccess },
 		  { MenuAccessLevel.Edit, s => s.IsNonSecurableEdit },
 		  { MenuAccessLevel.Add, s => s.IsNonSecurableAdd },
 		  { MenuAccessLevel.Delete, s => s.IsNonSecurableDelete },

@@ -59,7 +59,7 @@ namespace Ixrorio.Metadata.SystemOptions.Framework
 				{
 					// With no stored shared entry, an option is private only when its class
 					// declares SystemOption as its default scope.
-					var isDefaultSystemOption = type.GetAttributeValue<SystemOptionDefaultScopeAttribute, bool>(x => x.DefaultScope == SystemOptionScope.SystemOption);
+					var isDefaultSystemOption = type.GetAttributeValue<SystemOptionDefaultScopeAttribute, bool>(x => x.DefaultScope == SystemOptionScope.Private);
 					setSystemOption.SetIsPrivate(isDefaultSystemOption);
 				}
 				

@@ -237,12 +237,12 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties
         {
             return new PickListDefinition(
                 typeof(string),
-                PickListItemDisplayStyle.KeyAndDescription,
-                PickListItemDisplayStyle.KeyAndDescription,
+                PickListItemDisplayStyle.ShowValueAndDescription,
+                PickListItemDisplayStyle.ShowValueAndDescription,
                 false,
                 false,
                 false,
-                PickListSortOrder.Alpha,
+                PickListSortOrder.Description,
                 new PickListItem[0]);
         }
 

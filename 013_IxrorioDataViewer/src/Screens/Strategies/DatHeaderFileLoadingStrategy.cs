@@ -165,7 +165,7 @@ namespace Ixrorio.DataViewer.Screens.Strategies
                         AllowMultiSelect = multiSelect,
                         IsBuildOnFocus = false,
                         AllowOther = other,
-                        SortOrder = PickListSortOrder.PickListOrder.ToString(),
+                        SortOrder = PickListSortOrder.Defined.ToString(),
                         Items = pickList.PickListItems.ToArray(),
                         MultiSelectOtherWidth = null,
                         IsMultiColumn = false,

@@ -103,11 +103,11 @@ namespace Ixrorio.DataViewer.Screens.Strategies
                         {
                             // All criteria must match; each filter value is compared in two forms,
                             // once as written and once with ".f." replaced by ".t.".
-                            GroupOperator = FilterGroupOperator.All,
+                            GroupOperator = FilterGroupOperator.And,
                             Criteria = groups.Select(m => new FilterCriterionData()
                             {
                                 FilterProperty = !string.IsNullOrEmpty(m.Key) ? ResolveFilterProperty(m.Key) : null,
-                                FilterOperator = FilterOperator.Same,
+                                FilterOperator = FilterOperator.IsEqualTo,
                                 ArgumentValue1 = new FilterExpressionData()
                                 {
                                     LiteralValue = m.Value

@@ -12,10 +12,6 @@ namespace Ixrorio.Contracts.Domain.PropertySources.Primitives
         Logical,
         Memo,
         DateTime2,
-        Integer,
-        String = Character,
-        Decimal = Numeric,
-        Boolean = Logical,
-        DateTime = DateTime2
+        Integer
     }
 }

@@ -9,9 +9,6 @@ namespace Ixrorio.Contracts.Domain.PropertySources.Primitives
         Calculated,
         Milepost,
         Validated,
-        DetailField,
-        Calculation = Calculated,
-        MilePost = Milepost,
-        Picklist = Validated
+        DetailField
     }
 }

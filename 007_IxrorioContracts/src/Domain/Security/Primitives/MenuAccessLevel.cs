@@ -35,7 +35,6 @@ namespace Ixrorio.Contracts.Domain.Security.Primitives
         None = 4,
         Administer = 5,
         Write = 6,
-        Read = 7,
-        View = Access
+        Read = 7
     }
 }

@@ -8,10 +8,6 @@ namespace Ixrorio.Contracts.Domain.SystemOptions.Primatives
         TwoLevels = 2,   
         ThreeLevels = 3, 
         FourLevels = 4,  
-        FiveLevels = 5,
-        TwoLevel = TwoLevels,
-        ThreeLevel = ThreeLevels,
-        FourLevel = FourLevels,
-        HLV2 = TwoLevels
+        FiveLevels = 5
     }
 }

@@ -18,7 +18,6 @@ namespace Ixrorio.Contracts.Domain.SystemOptions.Primatives
 		/// <summary>
 		/// A Plus ("+")
 		/// </summary>
-		Plus,
-		Dot = Period
+		Plus
 	}
 }

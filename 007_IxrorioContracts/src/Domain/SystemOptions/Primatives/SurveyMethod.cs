@@ -13,7 +13,6 @@ namespace Ixrorio.Contracts.Domain.SystemOptions.Primatives
         /// <summary>
         /// 1: Master selected by the matrix checkbox, Details are children under the master.
         /// </summary>
-        All = 1,
-        ProcessAndMilepost = Any
+        All = 1         
     }
 }

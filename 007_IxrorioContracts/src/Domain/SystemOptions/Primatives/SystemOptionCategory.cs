@@ -21,8 +21,6 @@ namespace Ixrorio.Contracts.Domain.SystemOptions.Primatives
         Ixrorio = 13,
         Measurement = 14,
         SkyMultiServer = 15,
-        UserInterface = 16,
-        Email = EmailNotification,
-        Fieldcomputer = FieldComputer
+        UserInterface = 16
     }
 }

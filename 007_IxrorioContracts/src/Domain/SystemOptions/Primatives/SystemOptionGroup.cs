@@ -26,7 +26,6 @@ namespace Ixrorio.Contracts.Domain.SystemOptions.Primatives
         Hierarchy = 18,
         IXRORIO5 = 19,
         LicenseRules = 20,
-        Titles = 21,
-        MapOptions = Mapping
+        Titles = 21
     }
 }

@@ -6,10 +6,6 @@ namespace Ixrorio.Contracts.Domain.SystemOptions.Primatives
     public enum SystemOptionScope
     {
         Public = 0,
-        Private = 1,
-        Global = Public,
-        EnterpriseGlobal = Public,
-        User = Private,
-        SystemOption = Private
+        Private = 1
     }
 }

@@ -13,7 +13,6 @@ namespace Ixrorio.Contracts.Domain.SystemOptions.Primatives
         /// <summary>
         /// Current Logged in User is carried forward based on the technician form in USER SECURITY
         /// </summary>
-        Security = 1,
-        LastInspector = LastTechnician
+        Security = 1
     }
 }

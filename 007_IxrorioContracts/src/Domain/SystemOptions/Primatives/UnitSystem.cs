@@ -6,7 +6,6 @@ namespace Ixrorio.Contracts.Domain.SystemOptions.Primatives
     public enum UnitSystem
     {
         English = 0,
-        Metric = 1,
-        USEnglish = English
+        Metric = 1
     }
 }

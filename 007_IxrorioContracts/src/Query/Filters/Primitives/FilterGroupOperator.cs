@@ -7,7 +7,6 @@ namespace Ixrorio.Contracts.Query.Filters.Primitives
     {
         And,
         Or,
-        Exception,
-        All = And
+        Exception
     }
 }

@@ -29,16 +29,6 @@ namespace Ixrorio.Contracts.Query.Filters.Primitives
         EqualIgnoreCase,
         EqualMetaPropertyValue,
         InsideDateRange,
-        OverlapsDateRange,
-        Equal = IsEqualTo,
-        EqualTo = IsEqualTo,
-        Same = IsEqualTo,
-        NotEqual = DoesNotEqual,
-        Greater = IsGreaterThan,
-        GreaterThanOrEqual = IsGreaterThanOrEqualTo,
-        Less = IsLessThan,
-        Between = IsBetween,
-        IsNull = IsMissing,
-        NotBlank = IsNotMissing
+        OverlapsDateRange
     }
 }

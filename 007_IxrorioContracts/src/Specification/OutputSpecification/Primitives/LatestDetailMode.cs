@@ -6,7 +6,6 @@ namespace Ixrorio.Contracts.Specification.OutputSpecification.Primitives
     public enum LatestDetailMode
     {
         BeforeSummationFilters = 1,
-        AfterSummationFilters = 2,
-        Latest = BeforeSummationFilters
+        AfterSummationFilters = 2
     }
 }

@@ -24,17 +24,6 @@ namespace Ixrorio.Contracts.Specification.OutputSpecification.Primitives
         NumericValue,
         Constant,
         CountCharacters,
-        MultiValueCalculation_Sum_If_Else_Sum,
-        Total = Sum,
-        Difference = ComparisonDifference,
-        Percentage = ComparisonPercentage,
-        Percent = ComparisonPercentage,
-        Corridors = CountRows,
-        NetEffectiveCorridors = TotalRows,
-        Miles = CountFacilities,
-        Sections = TotalFacilities,
-        InspectionNeeds = CountInspections,
-        MaintenanceNeeds = CountMaintenance,
-        ProratedShareWithinDenominator = SumWithinTotalFacilitiesOn
+        MultiValueCalculation_Sum_If_Else_Sum
     }
 }

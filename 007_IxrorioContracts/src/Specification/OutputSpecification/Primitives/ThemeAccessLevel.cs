@@ -6,11 +6,6 @@ namespace Ixrorio.Contracts.Specification.OutputSpecification.Primitives
     public enum ThemeAccessLevel
     {
         Private,
-        Public,
-        STANDARD = Public,
-        Global = Public,
-        All = Public,
-        Predefined = Public,
-        System = Public
+        Public
     }
 }

@@ -29,7 +29,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.TraitTypeVa
         public string GetDecimalMask(IPropertyModel key, IExpressionScope s)
         {
 
-            if (key.SqlDataType != SqlDataType.Double)
+            if (key.SqlDataType != SqlDataType.numeric)
             {
                 return string.Empty;
             }
@@ -69,7 +69,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.TraitTypeVa
 
         public bool GetDecimalMaskHasError(IPropertyModel key, IExpressionScope s)
         {
-            if (key.SqlDataType != SqlDataType.Double)
+            if (key.SqlDataType != SqlDataType.numeric)
             {
                 return false;
             }

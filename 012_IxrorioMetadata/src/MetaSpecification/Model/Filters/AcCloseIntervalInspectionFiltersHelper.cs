@@ -15,7 +15,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.Filters {
             }
         }
         public override IEnumerable<FilterCriterionData> GetSurveyFolderFilters(Func<Core.Primitives.MetaPropertyKey, FilterOperator, object, object, string, FilterCriterionData> filterCreator) {
-            yield return filterCreator(Wkmk.ACCISurveyFolder.ACCISurveyStartDate, FilterOperator.Between, null, null, null);
+            yield return filterCreator(Wkmk.ACCISurveyFolder.ACCISurveyStartDate, FilterOperator.IsBetween, null, null, null);
             yield return filterCreator(Wkmk.ACCISurveyFolder.ACCISurveySurveyor, FilterOperator.Contains, null, null, null);
             yield return filterCreator(Wkmk.ACCISurveyFolder.ACCISurveyVendor, FilterOperator.Contains, null, null, null);
             yield return filterCreator(Wkmk.ACCISurveyFolder.ACCISurveyInterval, FilterOperator.Contains, null, null, null);
@@ -26,10 +26,10 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.Filters {
         /// </summary>
         public override IEnumerable<FilterCriterionData> GetReadingsFilters(Func<Core.Primitives.MetaPropertyKey, FilterOperator, object, object, string, FilterCriterionData> filterCreator, out FilterCriterionData[] orFilters) {
             orFilters = new[] {
-                filterCreator(Wkmk.ACCIInspection.ACCIInspectionACPS, FilterOperator.IsNull, null, null, null)
+                filterCreator(Wkmk.ACCIInspection.ACCIInspectionACPS, FilterOperator.IsMissing, null, null, null)
             };
             return new[]{
-                filterCreator(Wkmk.ACCIInspection.ACCIInspectionMilepost, FilterOperator.Between, null, null, null)
+                filterCreator(Wkmk.ACCIInspection.ACCIInspectionMilepost, FilterOperator.IsBetween, null, null, null)
             };
         }
     }

@@ -16,7 +16,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.Filters {
             }
         }
         public override IEnumerable<FilterCriterionData> GetSurveyFolderFilters(Func<Core.Primitives.MetaPropertyKey, FilterOperator, object, object, string, FilterCriterionData> filterCreator) {
-            yield return filterCreator(Wkmk.ACCASurveyFolder.ACCASurveyStartDate, FilterOperator.Between, null, null, null);
+            yield return filterCreator(Wkmk.ACCASurveyFolder.ACCASurveyStartDate, FilterOperator.IsBetween, null, null, null);
             yield return filterCreator(Wkmk.ACCASurveyFolder.ACCASurveySurveyor, FilterOperator.Contains, null, null, null);
             yield return filterCreator(Wkmk.ACCASurveyFolder.ACCASurveyVendor, FilterOperator.Contains, null, null, null);
         }
@@ -29,14 +29,14 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.Filters {
             orFilters = new[] {
                 filterCreator(Wkmk.ACCAInspection.ACCAInspectionIndicationScore, FilterOperator.Contains, null, null, null), 
                 filterCreator(Wkmk.ACCAInspection.ACCAInspectionIndicationClassification, FilterOperator.Contains, null, null, null), 
-                filterCreator(Wkmk.ACCAInspection.PCMCurrent, FilterOperator.Less, null, null, null), 
-                filterCreator(Wkmk.ACCAInspection.LossperDistance, FilterOperator.Less, null, null, null),
+                filterCreator(Wkmk.ACCAInspection.PCMCurrent, FilterOperator.IsLessThan, null, null, null), 
+                filterCreator(Wkmk.ACCAInspection.LossperDistance, FilterOperator.IsLessThan, null, null, null),
                 filterCreator(Wkmk.ACCAInspection.LogNumber, FilterOperator.Contains, null, null, null),
-                filterCreator(Wkmk.ACCAInspection.LocateCurrent, FilterOperator.Between, null, null, null),
-                filterCreator(Wkmk.ACCAInspection.Depth, FilterOperator.Less, null, null, null)
+                filterCreator(Wkmk.ACCAInspection.LocateCurrent, FilterOperator.IsBetween, null, null, null),
+                filterCreator(Wkmk.ACCAInspection.Depth, FilterOperator.IsLessThan, null, null, null)
             };
             return new[]{
-                filterCreator(Wkmk.ACCAInspection.ACCAInspectionMilepost, FilterOperator.Between, null, null, null)
+                filterCreator(Wkmk.ACCAInspection.ACCAInspectionMilepost, FilterOperator.IsBetween, null, null, null)
             };
         }
     }

@@ -16,7 +16,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.Filters {
             }
         }
         public override IEnumerable<FilterCriterionData> GetSurveyFolderFilters(Func<Core.Primitives.MetaPropertyKey, FilterOperator, object, object, string, FilterCriterionData> filterCreator) {
-            yield return filterCreator(Wkmk.ACVGSurveyFolder.ACVGSurveyStartDate, FilterOperator.Between, null, null, null);
+            yield return filterCreator(Wkmk.ACVGSurveyFolder.ACVGSurveyStartDate, FilterOperator.IsBetween, null, null, null);
             yield return filterCreator(Wkmk.ACVGSurveyFolder.ACVGSurveySurveyor, FilterOperator.Contains, null, null, null);
             yield return filterCreator(Wkmk.ACVGSurveyFolder.ACVGSurveyVendor, FilterOperator.Contains, null, null, null);
         }
@@ -28,12 +28,12 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.Filters {
             orFilters = new[] {
                 filterCreator(Wkmk.ACVGInspection.ACVGInspectionIndicationScore, FilterOperator.Contains, null, null, null), 
                 filterCreator(Wkmk.ACVGInspection.ACVGInspectionIndicationClassification, FilterOperator.Contains, null, null, null), 
-                filterCreator(Wkmk.ACVGInspection.DecibelReading, FilterOperator.Between, null, null, null),
+                filterCreator(Wkmk.ACVGInspection.DecibelReading, FilterOperator.IsBetween, null, null, null),
                 filterCreator(Wkmk.ACVGInspection.AnomalyDirection, FilterOperator.Contains, null, null, null),
                 filterCreator(Wkmk.ACVGInspection.Holiday, FilterOperator.Contains, null, null, null)
             };
             return new[]{
-                filterCreator(Wkmk.ACVGInspection.ACVGInspectionMilepost, FilterOperator.Between, null, null, null)
+                filterCreator(Wkmk.ACVGInspection.ACVGInspectionMilepost, FilterOperator.IsBetween, null, null, null)
             };
         }
     }

@@ -15,7 +15,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.Filters {
             }
         }
         public override IEnumerable<FilterCriterionData> GetSurveyFolderFilters(Func<Core.Primitives.MetaPropertyKey, FilterOperator, object, object, string, FilterCriterionData> filterCreator) {
-            yield return filterCreator(Wkmk.CISurveyFolder.CISurveyStartDate, FilterOperator.Between, null, null, null);
+            yield return filterCreator(Wkmk.CISurveyFolder.CISurveyStartDate, FilterOperator.IsBetween, null, null, null);
             yield return filterCreator(Wkmk.CISurveyFolder.CISurveySurveyor, FilterOperator.Contains, null, null, null);
             yield return filterCreator(Wkmk.CISurveyFolder.CISurveyVendor, FilterOperator.Contains, null, null, null);
             yield return filterCreator(Wkmk.CISurveyFolder.CISurveyInterval, FilterOperator.Contains, null, null, null);
@@ -27,14 +27,14 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.Filters {
         /// </summary>
         public override IEnumerable<FilterCriterionData> GetReadingsFilters(Func<Core.Primitives.MetaPropertyKey, FilterOperator, object, object, string, FilterCriterionData> filterCreator, out FilterCriterionData[] orFilters) {
             orFilters = new[]{
-                filterCreator(Wkmk.CIInspection.CIInspectionStructurePS, FilterOperator.IsNull, null, null, null),
+                filterCreator(Wkmk.CIInspection.CIInspectionStructurePS, FilterOperator.IsMissing, null, null, null),
                 filterCreator(Wkmk.CIInspection.CIInspectionStructurePS, FilterOperator.EqualMetaPropertyValue, null, null, null),
-                filterCreator(Wkmk.CIInspection.CIInspectionStructureIRF, FilterOperator.IsNull, null, null, null),
+                filterCreator(Wkmk.CIInspection.CIInspectionStructureIRF, FilterOperator.IsMissing, null, null, null),
                 filterCreator(Wkmk.CIInspection.CIInspectionStructureIRF, FilterOperator.EqualMetaPropertyValue, null, null, null),
                 filterCreator(Wkmk.CIInspection.CIInspectionStructurePS, FilterOperator.EqualMetaPropertyValue, Wkmk.CIInspection.CIInspectionStructureIRF, null, null)
             };
             return new[] { 
-                filterCreator(Wkmk.CIInspection.CIInspectionMilepost, FilterOperator.Between, null, null, null)
+                filterCreator(Wkmk.CIInspection.CIInspectionMilepost, FilterOperator.IsBetween, null, null, null)
             };
         }
     }

@@ -16,7 +16,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.Filters {
             }
         }
         public override IEnumerable<FilterCriterionData> GetSurveyFolderFilters(Func<Core.Primitives.MetaPropertyKey, FilterOperator, object, object, string, FilterCriterionData> filterCreator) {
-            yield return filterCreator(Wkmk.DCVGSurveyFolder.DCVGSurveyStartDate, FilterOperator.Between, null, null, null);
+            yield return filterCreator(Wkmk.DCVGSurveyFolder.DCVGSurveyStartDate, FilterOperator.IsBetween, null, null, null);
             yield return filterCreator(Wkmk.DCVGSurveyFolder.DCVGSurveySurveyor, FilterOperator.Contains, null, null, null);
             yield return filterCreator(Wkmk.DCVGSurveyFolder.DCVGSurveyVendor, FilterOperator.Contains, null, null, null);
         }
@@ -28,13 +28,13 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.Filters {
             orFilters = new[]{
                 filterCreator(Wkmk.DCVGInspection.DCVGInspectionIndicationScore, FilterOperator.Contains, null, null, null), 
                 filterCreator(Wkmk.DCVGInspection.DCVGInspectionIndicationClassification, FilterOperator.Contains, null, null, null), 
-                filterCreator(Wkmk.DCVGInspection.IR, FilterOperator.Less, null, null, null), 
-                filterCreator(Wkmk.DCVGInspection.IR, FilterOperator.Greater, null, null, null),
-                filterCreator(Wkmk.DCVGInspection.SignalStrength, FilterOperator.Greater, null, null, null),
-                filterCreator(Wkmk.DCVGInspection.DCVGInspectionSoilResistivity, FilterOperator.Less, null, null, null)
+                filterCreator(Wkmk.DCVGInspection.IR, FilterOperator.IsLessThan, null, null, null), 
+                filterCreator(Wkmk.DCVGInspection.IR, FilterOperator.IsGreaterThan, null, null, null),
+                filterCreator(Wkmk.DCVGInspection.SignalStrength, FilterOperator.IsGreaterThan, null, null, null),
+                filterCreator(Wkmk.DCVGInspection.DCVGInspectionSoilResistivity, FilterOperator.IsLessThan, null, null, null)
             };
             return new[]{
-                filterCreator(Wkmk.DCVGInspection.DCVGInspectionMilepost, FilterOperator.Between, null, null, null)
+                filterCreator(Wkmk.DCVGInspection.DCVGInspectionMilepost, FilterOperator.IsBetween, null, null, null)
             };
         }
     }

@@ -29,7 +29,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.Filters
             FilterOperator, object, object, 
             string, FilterCriterionData> filterCreator)
         {
-            yield return filterCreator(Wkmk.InLineSurveyFolder.InLineSurveyStartDate, FilterOperator.GreaterThanOrEqual, null, null, null);
+            yield return filterCreator(Wkmk.InLineSurveyFolder.InLineSurveyStartDate, FilterOperator.IsGreaterThanOrEqualTo, null, null, null);
 
             yield return filterCreator(Wkmk.InLineSurveyFolder.ProjectManager, FilterOperator.In, null, null, null);
 
@@ -48,7 +48,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.Filters
             
             // Returned as an array because the out parameter rules out yield. The only reading
             // filter is milepost with GreaterThanOrEqual.
-            return new[] { filterCreator(Wkmk.InLineInspection.InLineInspectionMilepost, FilterOperator.GreaterThanOrEqual, null, null, null) };
+            return new[] { filterCreator(Wkmk.InLineInspection.InLineInspectionMilepost, FilterOperator.IsGreaterThanOrEqualTo, null, null, null) };
         }
     }
 }

@@ -30,7 +30,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.Filters
             FilterOperator, object, object, 
             string, FilterCriterionData> filterCreator)
         {
-            yield return filterCreator(Wkmk.PearsonSurveyFolder.PearsonSurveyStartDate, FilterOperator.GreaterThanOrEqual, null, null, null);
+            yield return filterCreator(Wkmk.PearsonSurveyFolder.PearsonSurveyStartDate, FilterOperator.IsGreaterThanOrEqualTo, null, null, null);
 
             yield return filterCreator(Wkmk.PearsonSurveyFolder.PearsonSurveySurveyor, FilterOperator.In, null, null, null);
 
@@ -54,7 +54,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.Filters
             };
             
             // The milepost filter uses GreaterThanOrEqual and has no upper bound.
-            return new[] { filterCreator(Wkmk.PearsonInspection.PearsonInspectionMilepost, FilterOperator.GreaterThanOrEqual, null, null, null) };
+            return new[] { filterCreator(Wkmk.PearsonInspection.PearsonInspectionMilepost, FilterOperator.IsGreaterThanOrEqualTo, null, null, null) };
         }
     }
 }

@@ -17,7 +17,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.Filters {
             }
         }
         public override IEnumerable<FilterCriterionData> GetSurveyFolderFilters(Func<Core.Primitives.MetaPropertyKey, FilterOperator, object, object, string, FilterCriterionData> filterCreator) {
-            yield return filterCreator(Wkmk.SoilResistivitySurveyFolder.SoilResistivitySurveyStartDate, FilterOperator.Between, null, null, null);
+            yield return filterCreator(Wkmk.SoilResistivitySurveyFolder.SoilResistivitySurveyStartDate, FilterOperator.IsBetween, null, null, null);
             yield return filterCreator(Wkmk.SoilResistivitySurveyFolder.SoilResistivitySurveySurveyor, FilterOperator.Contains, null, null, null);
             yield return filterCreator(Wkmk.SoilResistivitySurveyFolder.SoilResistivitySurveyVendor, FilterOperator.Contains, null, null, null);
         }
@@ -29,11 +29,11 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.Filters {
             orFilters = new[] {
                 filterCreator(Wkmk.SoilResistivityInspection.SoilResistivityInspectionIndicationScore, FilterOperator.Contains, null, null, null), 
                 filterCreator(Wkmk.SoilResistivityInspection.SoilResistivityInspectionIndicationClassification, FilterOperator.Contains, null, null, null), 
-                filterCreator(Wkmk.SoilResistivityInspection.SoilResistivityInspectionSoilResistivity, FilterOperator.Between, null, null, null), 
-                filterCreator(Wkmk.SoilResistivityInspection.Conductivity, FilterOperator.Between, null, null, null)
+                filterCreator(Wkmk.SoilResistivityInspection.SoilResistivityInspectionSoilResistivity, FilterOperator.IsBetween, null, null, null), 
+                filterCreator(Wkmk.SoilResistivityInspection.Conductivity, FilterOperator.IsBetween, null, null, null)
             };
             return new[] {
-                filterCreator(Wkmk.SoilResistivityInspection.SoilResistivityInspectionMilepost, FilterOperator.Between, null, null, null)
+                filterCreator(Wkmk.SoilResistivityInspection.SoilResistivityInspectionMilepost, FilterOperator.IsBetween, null, null, null)
             };
         }
     }

@@ -22,7 +22,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses
             FacilityCode facilityCode,
             MetaParentKey miniGridMetaParentKey,
             MetaParentKey miniGridFilteringMetaParentKey)
-            : this(FacilitySpecificOutputTypeMode.SingleFacility, medium, facilityCode.WrapInEnumerable())
+            : this(FacilitySpecificOutputTypeMode.SingleFacilityType, medium, facilityCode.WrapInEnumerable())
         {
             MiniGridMetaParentKey = miniGridMetaParentKey;
             MiniGridFilteringMetaParentKey = miniGridFilteringMetaParentKey;
@@ -44,7 +44,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses
         }
 
         public FacilitySpecificOutput(OutputMedium medium, FacilityCode facilityCode)
-            : this(FacilitySpecificOutputTypeMode.SingleFacility, medium, facilityCode.WrapInEnumerable())
+            : this(FacilitySpecificOutputTypeMode.SingleFacilityType, medium, facilityCode.WrapInEnumerable())
         {
         }
 
@@ -53,7 +53,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses
         /// enumerates it still works.
         /// </summary>
         public FacilitySpecificOutput(OutputMedium medium)
-            : this(FacilitySpecificOutputTypeMode.SingleFacility, medium, Enumerable.Empty<FacilityCode>())
+            : this(FacilitySpecificOutputTypeMode.SingleFacilityType, medium, Enumerable.Empty<FacilityCode>())
         {
         }
 

@@ -46,10 +46,10 @@ namespace Ixrorio.Metadata.Security.Menu.MenuNodeStrategies
             // Only facility-specific specifications whose class type is exactly DataEntry are
             // kept; spreadsheet and map dataviews are requested but then dropped.
             var specs = _menuModelSpecificationProvider
-                .GetSpecifications(new ModuleCode(_moduleCode.Code), OutputClassType.DataEntry | OutputClassType.SpreadsheetDataview | OutputClassType.MapDataview, OutputMedium.RootAndDetail)
+                .GetSpecifications(new ModuleCode(_moduleCode.Code), OutputClassType.ContinuousSurveyFolder | OutputClassType.SpreadsheetDataview | OutputClassType.MapDataview, OutputMedium.RootAndDetail)
                 .ToArray()
-                .Where(x => x.FacilitySpecificOutputTypeMode == FacilitySpecificOutputTypeMode.IsFacilitySpecific &&
-                            x.OutputClassType == OutputClassType.DataEntry)
+                .Where(x => x.FacilitySpecificOutputTypeMode == FacilitySpecificOutputTypeMode.SingleFacilityType &&
+                            x.OutputClassType == OutputClassType.ContinuousSurveyFolder)
                 .ToArray();
 
             // Keys on FacilityCodes[0]; a specification with an empty FacilityCodes list throws

@@ -39,10 +39,10 @@ namespace Ixrorio.Metadata.Security.Menu.MenuNodeStrategies
             // Same query as the continuous folder maintenance strategy but with the DataEntry
             // filter inverted, so the two produce disjoint node sets.
             var specs = _menuModelSpecificationProvider
-                .GetSpecifications(parentContext.ModuleCode, OutputClassType.DataEntry | OutputClassType.SpreadsheetDataview | OutputClassType.MapDataview, OutputMedium.RootAndDetail)
+                .GetSpecifications(parentContext.ModuleCode, OutputClassType.ContinuousSurveyFolder | OutputClassType.SpreadsheetDataview | OutputClassType.MapDataview, OutputMedium.RootAndDetail)
                 .ToArray()
-                .Where(x => x.FacilitySpecificOutputTypeMode == FacilitySpecificOutputTypeMode.IsFacilitySpecific && 
-                            x.OutputClassType != OutputClassType.DataEntry)
+                .Where(x => x.FacilitySpecificOutputTypeMode == FacilitySpecificOutputTypeMode.SingleFacilityType && 
+                            x.OutputClassType != OutputClassType.ContinuousSurveyFolder)
                 .ToArray();
 
             // Throws when a specification has no facility codes; only the first code is used for

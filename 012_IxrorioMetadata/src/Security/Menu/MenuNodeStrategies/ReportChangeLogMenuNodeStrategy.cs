@@ -37,7 +37,7 @@ namespace Ixrorio.Metadata.Security.Menu.MenuNodeStrategies
         {
             // Takes the first tabular selection-grid layout; with none, spec is null and
             // CreateResult throws a NullReferenceException.
-            var spec = _menuModelSpecificationProvider.GetSpecifications(OutputClassType.GridLayout, OutputMedium.TabularSelectionGrid).FirstOrDefault();
+            var spec = _menuModelSpecificationProvider.GetSpecifications(OutputClassType.ChangeLog, OutputMedium.TabularSelectionGrid).FirstOrDefault();
             return CreateResult(spec, node, parentContext).WrapInEnumerable();
         }
 

@@ -8,7 +8,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Bullhorn
     /// <summary>
     /// The global, administrative level API URL for Bullhorn<footer>**ISSUE8240** - URLs now use www</footer>
     /// </summary>
-    [SystemOptionDefaultScope(SystemOptionScope.Global)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public)]
     [SystemOptionCategory(SystemOptionCategory.ApplicationGateway, SystemOptionGroup.Bullhorn, 0)]
     public class ExtractEndpointUrl : GlobalSystemOption<string>
     {
@@ -36,7 +36,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Bullhorn
     /// <summary>
     /// The global, administrative level mapping API URL for Bullhorn<footer>**ISSUE8240** - URLs now use www</footer>
     /// </summary>
-    [SystemOptionDefaultScope(SystemOptionScope.Global)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public)]
     [SystemOptionCategory(SystemOptionCategory.ApplicationGateway, SystemOptionGroup.Bullhorn, 0)]
     public class MappingEndpointUrl : GlobalSystemOption<string>
     {

@@ -9,7 +9,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Criteria
   /// Global setting for the minimum PS to CS difference, with a default of 0.100, stored under
   /// "PSCSDIFF".
   /// </summary>
-  [SystemOptionDefaultScope(SystemOptionScope.Global, IsAdminScope = false)]
+  [SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = false)]
   [SystemOptionCategory(SystemOptionCategory.Criteria, SystemOptionGroup.General)]
   public class CasingCriteriaMinimumDifferenceBetweenPSAndCS : GlobalSystemOption<decimal>
   {

@@ -7,7 +7,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Criteria
   /// Global default scope on a user option; the value looks forward 0 days by default, stored under
   /// "EFFNATLOOKFORWARD".
   /// </summary>
-  [SystemOptionDefaultScope(SystemOptionScope.Global, IsAdminScope = true)]
+  [SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = true)]
   [SystemOptionCategory(SystemOptionCategory.Criteria, SystemOptionGroup.General)]
   public class DaysToLookForwardFromInspectionForNativePS : UserSystemOption<int>
   {

@@ -9,7 +9,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Criteria
   /// Global criteria setting whose cycle duration defaults to 4 and has no stored constant and no
   /// input mask.
   /// </summary>
-  [SystemOptionDefaultScope(SystemOptionScope.Global, IsAdminScope = false)]
+  [SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = false)]
   [SystemOptionCategory(SystemOptionCategory.Criteria, SystemOptionGroup.General)]
   public class DefaultTelluricCycleDuration : GlobalSystemOption<int>
   {

@@ -9,7 +9,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Criteria
   /// Global criteria setting whose threshold defaults to 0.010, with no stored constant and no
   /// input mask.
   /// </summary>
-  [SystemOptionDefaultScope(SystemOptionScope.Global, IsAdminScope = false)]
+  [SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = false)]
   [SystemOptionCategory(SystemOptionCategory.Criteria, SystemOptionGroup.General)]
   public class DefaultTelluricThreshold : GlobalSystemOption<decimal> 
   {

@@ -9,7 +9,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Criteria
   /// Global, hidden setting with a default of 3.000; entries must carry exactly three decimal
   /// places.
   /// </summary>
-  [SystemOptionDefaultScope(SystemOptionScope.Global, IsAdminScope = false)]
+  [SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = false)]
   [SystemOptionCategory(SystemOptionCategory.Criteria, SystemOptionGroup.General)]
   public class HighAcPsCriteria : GlobalSystemOption<decimal>
   {

@@ -6,7 +6,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Editing
   /// <summary>
   /// By Pass Options on Active Grid
   /// </summary>
-  [SystemOptionDefaultScope(SystemOptionScope.User, IsAdminScope = true)]
+  [SystemOptionDefaultScope(SystemOptionScope.Private, IsAdminScope = true)]
   [SystemOptionCategory(SystemOptionCategory.Editing, SystemOptionGroup.GridOptions)]
   public class ByPassOptionsOnActiveGrid : UserSystemOption<bool>
   {

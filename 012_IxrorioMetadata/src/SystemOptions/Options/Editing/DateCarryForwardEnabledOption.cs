@@ -7,7 +7,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Editing
   /// Per-user setting restricted to administrators; dates carry forward by default, and the setting
   /// sits with the other carry-forward settings.
   /// </summary>
-  [SystemOptionDefaultScope(SystemOptionScope.User, IsAdminScope = true)]
+  [SystemOptionDefaultScope(SystemOptionScope.Private, IsAdminScope = true)]
   [SystemOptionCategory(SystemOptionCategory.Editing, SystemOptionGroup.CarryForwardSettings)]
   public class DateCarryForwardEnabledOption : UserSystemOption<bool>
   {

@@ -8,7 +8,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Editing
   /// <summary>
   /// Will turn on or off change tracking.
   /// </summary>
-  [SystemOptionDefaultScope(SystemOptionScope.Global, IsAdminScope = false)]
+  [SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = false)]
   [SystemOptionCategory(SystemOptionCategory.Editing, SystemOptionGroup.General)]
   public class EnabledChangeLog : GlobalSystemOption<bool>
   {

@@ -8,12 +8,12 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Editing
   /// <summary>
   /// The Mapping Unit System Option.
   /// </summary>
-  [SystemOptionDefaultScope(SystemOptionScope.User, IsAdminScope = true)]
-  [SystemOptionCategory(SystemOptionCategory.Editing, SystemOptionGroup.MapOptions)]
+  [SystemOptionDefaultScope(SystemOptionScope.Private, IsAdminScope = true)]
+  [SystemOptionCategory(SystemOptionCategory.Editing, SystemOptionGroup.Mapping)]
   public class MappingUnitsOption : UserSystemOption<UnitSystem>
   {
     /// <inheritdoc />
-    public override UnitSystem DefaultValue => UnitSystem.USEnglish;
+    public override UnitSystem DefaultValue => UnitSystem.English;
 
     /// <inheritdoc />
     public override Guid Id => new Guid("D4EDD957-5167-4012-999E-AF30554E0D60");

@@ -7,7 +7,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Editing
   /// Global default scope on a user option; remarks are not required unless this is switched on,
   /// stored under "REQUIRESURVEYREMARKS".
   /// </summary>
-  [SystemOptionDefaultScope(SystemOptionScope.Global, IsAdminScope = true)]
+  [SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = true)]
   [SystemOptionCategory(SystemOptionCategory.Editing, SystemOptionGroup.AlertMessageOptions)]
   public class RequireRemarksWhenRangeOrCriteriaIsViolatedOption : UserSystemOption<bool>
   {

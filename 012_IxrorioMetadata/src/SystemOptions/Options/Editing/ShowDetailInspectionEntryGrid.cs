@@ -7,7 +7,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Editing
   /// Per-user setting restricted to administrators that is off by default and has no stored
   /// constant.
   /// </summary>
-  [SystemOptionDefaultScope(SystemOptionScope.User, IsAdminScope = true)]
+  [SystemOptionDefaultScope(SystemOptionScope.Private, IsAdminScope = true)]
   [SystemOptionCategory(SystemOptionCategory.Editing, SystemOptionGroup.General)]
   public class ShowDetailInspectionEntryGrid : UserSystemOption<bool>
   {

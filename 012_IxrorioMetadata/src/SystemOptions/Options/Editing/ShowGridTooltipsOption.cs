@@ -7,7 +7,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Editing
   /// Per-user setting restricted to administrators that shows grid tooltips by default; stored
   /// under "GRIDTOOLTIPS".
   /// </summary>
-  [SystemOptionDefaultScope(SystemOptionScope.User, IsAdminScope = true)]
+  [SystemOptionDefaultScope(SystemOptionScope.Private, IsAdminScope = true)]
   [SystemOptionCategory(SystemOptionCategory.Editing, SystemOptionGroup.GridOptions)]
   public class ShowGridTooltipsOption : UserSystemOption<bool>
   {

@@ -7,7 +7,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Editing
   /// Per-user setting with technician carry-forward on by default; having no stored constant means
   /// there is no mapped stored value.
   /// </summary>
-  [SystemOptionDefaultScope(SystemOptionScope.User, IsAdminScope = true)]
+  [SystemOptionDefaultScope(SystemOptionScope.Private, IsAdminScope = true)]
   [SystemOptionCategory(SystemOptionCategory.Editing, SystemOptionGroup.CarryForwardSettings)]
   public class TechnicianCarryForwardEnabledOption : UserSystemOption<bool>
   {

@@ -7,12 +7,12 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Editing
   /// Global default scope on a user option; the technician carried forward defaults to the last
   /// inspector, stored under "TECHNICIAN".
   /// </summary>
-  [SystemOptionDefaultScope(SystemOptionScope.Global, IsAdminScope = true)]
+  [SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = true)]
   [SystemOptionCategory(SystemOptionCategory.Editing, SystemOptionGroup.CarryForwardSettings)]
   public class TechnicianCarryForwardMethodOption : UserSystemOption<TechnicianCarryForwardMethod>
   {
     /// <inheritdoc />
-    public override TechnicianCarryForwardMethod DefaultValue => TechnicianCarryForwardMethod.LastInspector;
+    public override TechnicianCarryForwardMethod DefaultValue => TechnicianCarryForwardMethod.LastTechnician;
 
     /// <inheritdoc />
     public override System.Guid Id => new System.Guid("CDBA85D0-BB7C-41DB-8D87-0CE0EB247993");

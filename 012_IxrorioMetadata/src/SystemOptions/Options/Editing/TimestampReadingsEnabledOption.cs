@@ -7,7 +7,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Editing
   /// Global default scope; readings are not timestamped by default, although the option sits in the
   /// carry-forward group.
   /// </summary>
-  [SystemOptionDefaultScope(SystemOptionScope.Global, IsAdminScope = true)]
+  [SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = true)]
   [SystemOptionCategory(SystemOptionCategory.Editing, SystemOptionGroup.CarryForwardSettings)]
   public class TimestampReadingsEnabledOption : UserSystemOption<bool>
   {

@@ -7,7 +7,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Editing
   /// Declared as a user option with a global default scope; warns below protection criteria unless
   /// it is turned off.
   /// </summary>
-  [SystemOptionDefaultScope(SystemOptionScope.Global, IsAdminScope = true)]
+  [SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = true)]
   [SystemOptionCategory(SystemOptionCategory.Editing, SystemOptionGroup.AlertMessageOptions)]
   public class WarnWhenBelowProtectionCriteriaEnabledOption : UserSystemOption<bool>
   {

@@ -8,8 +8,8 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Email
     /// This option holds a time of day for mail work. Only the hour and minute of the default carry
     /// meaning.
     /// </summary>
-    [SystemOptionDefaultScope(SystemOptionScope.Global)]
-    [SystemOptionCategory(SystemOptionCategory.Email, SystemOptionGroup.IXRORIO5, 6)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public)]
+    [SystemOptionCategory(SystemOptionCategory.EmailNotification, SystemOptionGroup.IXRORIO5, 6)]
     public class EmailDefaultTime : GlobalSystemOption<DateTime>
     {
         public override Guid Id { get { return new Guid("60AD259C-D10F-48ED-A556-DC8C5E01F745"); } }
@@ -39,8 +39,8 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Email
     /// <summary>
     /// The disable email service
     /// </summary>
-    [SystemOptionDefaultScope(SystemOptionScope.Global)]
-    [SystemOptionCategory(SystemOptionCategory.Email, SystemOptionGroup.IXRORIO5, 5)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public)]
+    [SystemOptionCategory(SystemOptionCategory.EmailNotification, SystemOptionGroup.IXRORIO5, 5)]
     public class DisableEmailService : GlobalSystemOption<bool>
     {
         /// <summary>
@@ -64,8 +64,8 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Email
     /// <summary>
     /// The email from
     /// </summary>
-    [SystemOptionDefaultScope(SystemOptionScope.Global)]
-    [SystemOptionCategory(SystemOptionCategory.Email, SystemOptionGroup.IXRORIO5, 4)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public)]
+    [SystemOptionCategory(SystemOptionCategory.EmailNotification, SystemOptionGroup.IXRORIO5, 4)]
     public class EmailFrom : GlobalSystemOption<string>
     {
         /// <summary>
@@ -118,8 +118,8 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Email
     /// <summary>
     /// The email log retention in days
     /// </summary>
-    [SystemOptionDefaultScope(SystemOptionScope.Global)]
-    [SystemOptionCategory(SystemOptionCategory.Email, SystemOptionGroup.IXRORIO5, 7)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public)]
+    [SystemOptionCategory(SystemOptionCategory.EmailNotification, SystemOptionGroup.IXRORIO5, 7)]
     public class EmailLogRetentionInDays : GlobalSystemOption<int>
     {
         /// <summary>
@@ -150,8 +150,8 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Email
     /// <summary>
     /// The email smtp host name
     /// </summary>
-    [SystemOptionDefaultScope(SystemOptionScope.Global)]
-    [SystemOptionCategory(SystemOptionCategory.Email, SystemOptionGroup.IXRORIO5, 1)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public)]
+    [SystemOptionCategory(SystemOptionCategory.EmailNotification, SystemOptionGroup.IXRORIO5, 1)]
     public class EmailSmtpHostName : GlobalSystemOption<string>
     {
         /// <summary>
@@ -183,8 +183,8 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Email
     /// The email smtp password
     /// </summary>
     [SystemOptionDefaultEditor(SystemOptionEditorType.Password)]
-    [SystemOptionDefaultScope(SystemOptionScope.Global)]
-    [SystemOptionCategory(SystemOptionCategory.Email, SystemOptionGroup.IXRORIO5, 3)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public)]
+    [SystemOptionCategory(SystemOptionCategory.EmailNotification, SystemOptionGroup.IXRORIO5, 3)]
     public class EmailSmtpPassword : GlobalSystemOption<string>
     {
         /// <summary>
@@ -211,8 +211,8 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Email
     /// <summary>
     /// The email smtp user name
     /// </summary>
-    [SystemOptionDefaultScope(SystemOptionScope.Global)]
-    [SystemOptionCategory(SystemOptionCategory.Email, SystemOptionGroup.IXRORIO5, 2)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public)]
+    [SystemOptionCategory(SystemOptionCategory.EmailNotification, SystemOptionGroup.IXRORIO5, 2)]
     public class EmailSmtpUserName : GlobalSystemOption<string>
     {
         /// <summary>

@@ -7,8 +7,8 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Email
     /// <summary>
     /// The email enable ssl
     /// </summary>
-    [SystemOptionDefaultScope(SystemOptionScope.Global)]
-    [SystemOptionCategory(SystemOptionCategory.Email, SystemOptionGroup.IXRORIO5, 5)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public)]
+    [SystemOptionCategory(SystemOptionCategory.EmailNotification, SystemOptionGroup.IXRORIO5, 5)]
     public class EmailEnableSSL : GlobalSystemOption<bool>
     {
         /// <summary>

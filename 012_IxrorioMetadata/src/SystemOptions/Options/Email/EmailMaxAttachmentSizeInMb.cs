@@ -7,8 +7,8 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Email
     /// <summary>
     /// The email max attachment size in mb
     /// </summary>
-    [SystemOptionDefaultScope(SystemOptionScope.Global)]
-    [SystemOptionCategory(SystemOptionCategory.Email, SystemOptionGroup.IXRORIO5, 8)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public)]
+    [SystemOptionCategory(SystemOptionCategory.EmailNotification, SystemOptionGroup.IXRORIO5, 8)]
     public class EmailMaxAttachmentSizeInMb : GlobalSystemOption<int>
     {
         public override Guid Id { get { return new Guid("50DD94FE-E192-4248-87E7-40DAA0BF2A58"); } }

@@ -8,8 +8,8 @@ namespace Ixrorio.Metadata.SystemOptions.Options.FieldComputer {
   /// Global setting that stays hidden from the settings screen and holds at most 255 characters,
   /// with an empty default.
   /// </summary>
-  [SystemOptionDefaultScope(SystemOptionScope.Global, IsAdminScope = false)]
-  [SystemOptionCategory(SystemOptionCategory.Fieldcomputer, SystemOptionGroup.Fieldcomputer)]
+  [SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = false)]
+  [SystemOptionCategory(SystemOptionCategory.FieldComputer, SystemOptionGroup.Fieldcomputer)]
   public class CloudEndpointUrl : GlobalSystemOption<string> {
 
     public override Guid Id => new Guid("4E662780-F5FC-47BC-AB8E-024415F46F65");

@@ -9,8 +9,8 @@ namespace Ixrorio.Metadata.SystemOptions.Options.FieldComputer
   /// Global setting hidden from the settings screen; its value must match the grouped hexadecimal
   /// pattern of the edit mask, and the default is empty.
   /// </summary>
-  [SystemOptionDefaultScope(SystemOptionScope.Global, IsAdminScope = false)]
-  [SystemOptionCategory(SystemOptionCategory.Fieldcomputer, SystemOptionGroup.Fieldcomputer)]
+  [SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = false)]
+  [SystemOptionCategory(SystemOptionCategory.FieldComputer, SystemOptionGroup.Fieldcomputer)]
   public class CloudIntegrationToken : GlobalSystemOption<string>
   {
     public override Guid Id => new Guid("06F02322-2CC7-4315-A874-4D170323BBF6");

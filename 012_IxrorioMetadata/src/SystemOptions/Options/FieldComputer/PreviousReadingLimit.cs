@@ -6,7 +6,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.FieldComputer
   /// <summary>
   /// The Previous Reading Limit in FieldComputer.
   /// </summary>
-  [SystemOptionDefaultScope(SystemOptionScope.Global, IsAdminScope = true)]
+  [SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = true)]
   [SystemOptionCategory(SystemOptionCategory.Measurement, SystemOptionGroup.General)]
   public class PreviousReadingLimit : GlobalSystemOption<int>
   {

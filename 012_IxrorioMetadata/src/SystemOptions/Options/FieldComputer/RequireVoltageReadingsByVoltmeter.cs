@@ -7,7 +7,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.FieldComputer
   /// Declared as a user option but given a global default scope restricted to administrators; off
   /// by default.
   /// </summary>
-  [SystemOptionDefaultScope(SystemOptionScope.Global, IsAdminScope = true)]
+  [SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = true)]
   [SystemOptionCategory(
     SystemOptionCategory.Measurement,
     SystemOptionGroup.General)]

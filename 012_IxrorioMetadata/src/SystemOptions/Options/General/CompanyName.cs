@@ -8,7 +8,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.General
     /// <summary>
     /// The company name.
     /// </summary>
-    [SystemOptionDefaultScope(SystemOptionScope.Global)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public)]
     [SystemOptionCategory(SystemOptionCategory.UserInterface, SystemOptionGroup.Titles, 0)]
     public class CompanyName : GlobalSystemOption<string>
     {

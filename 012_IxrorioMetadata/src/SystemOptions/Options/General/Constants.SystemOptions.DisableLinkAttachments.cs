@@ -7,7 +7,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.General
     /// <summary>
     /// The disable link attachments.
     /// </summary>
-    [SystemOptionDefaultScope(SystemOptionScope.Global)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public)]
     [SystemOptionCategory(SystemOptionCategory.UserInterface, SystemOptionGroup.Functionality, 5)]
     public class DisableLinkAttachments : GlobalSystemOption<bool>
     {

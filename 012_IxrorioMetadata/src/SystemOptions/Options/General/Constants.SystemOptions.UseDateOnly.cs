@@ -4,7 +4,7 @@ using Ixrorio.Metadata.SystemOptions.Framework;
 
 namespace Ixrorio.Metadata.SystemOptions.Options.General
 {
-    [SystemOptionDefaultScope(SystemOptionScope.Global)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public)]
     [SystemOptionCategory(SystemOptionCategory.UserInterface, SystemOptionGroup.Functionality, 0)]
     public class UseDateOnly : GlobalSystemOption<bool>
     {

@@ -7,7 +7,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.General
     /// <summary>
     /// The disable attached document preview.
     /// </summary>
-    [SystemOptionDefaultScope(SystemOptionScope.Global)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public)]
     [SystemOptionCategory(SystemOptionCategory.UserInterface, SystemOptionGroup.Controls, 0)]
     public class DisableAttachedDocumentPreview : GlobalSystemOption<bool>
     {

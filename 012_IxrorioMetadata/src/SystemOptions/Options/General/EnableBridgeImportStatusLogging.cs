@@ -7,7 +7,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.General
     /// <summary>
     /// The enable bridge import status logging.
     /// </summary>
-    [SystemOptionDefaultScope(SystemOptionScope.Global)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public)]
     [SystemOptionCategory(SystemOptionCategory.UserInterface, SystemOptionGroup.Functionality, 0)]
     public class EnableBridgeImportStatusLogging : GlobalSystemOption<bool>
     {

@@ -8,7 +8,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.General
     /// <summary>
     /// This is scoped per user, so each user can hold their own value.
     /// </summary>
-    [SystemOptionDefaultScope(SystemOptionScope.User)]
+    [SystemOptionDefaultScope(SystemOptionScope.Private)]
     [SystemOptionCategory(SystemOptionCategory.UserInterface, SystemOptionGroup.Functionality, 0)]
     public class EnableClassicMenu : UserSystemOption<bool>
     {

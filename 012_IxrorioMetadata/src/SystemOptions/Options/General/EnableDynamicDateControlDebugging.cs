@@ -7,7 +7,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.General
     /// <summary>
     /// The enable dynamic date control debugging.
     /// </summary>
-    [SystemOptionDefaultScope(SystemOptionScope.User)]
+    [SystemOptionDefaultScope(SystemOptionScope.Private)]
     [SystemOptionCategory(SystemOptionCategory.UserInterface, SystemOptionGroup.Functionality, 0)]
     public class EnableDynamicDateControlDebugging : UserSystemOption<bool>
     {

@@ -7,7 +7,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.General
     /// <summary>
     /// The include unit of measure in all captions.
     /// </summary>
-    [SystemOptionDefaultScope(SystemOptionScope.User, IsAdminScope = true)]
+    [SystemOptionDefaultScope(SystemOptionScope.Private, IsAdminScope = true)]
     [SystemOptionCategory(SystemOptionCategory.UserInterface, SystemOptionGroup.Functionality, 0)]
     public class IncludeUnitOfMeasureInAllCaptions : UserSystemOption<bool>
     {

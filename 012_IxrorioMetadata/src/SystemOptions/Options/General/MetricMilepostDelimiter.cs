@@ -13,7 +13,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.General
     ///  comma: "," 
     ///  plus: "+"
     /// </summary>
-    [SystemOptionDefaultScope(SystemOptionScope.Global)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public)]
     [SystemOptionCategory(SystemOptionCategory.UserInterface, SystemOptionGroup.Functionality, 0)]
     public class MetricMilepostDelimiter : GlobalSystemOption<MetricMilepostDelimiterOption>
     {
@@ -77,7 +77,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.General
             get
             {
                 // Dot is the default, which matches the fallback used by both conversions below.
-                return MetricMilepostDelimiterOption.Dot;
+                return MetricMilepostDelimiterOption.Period;
             }
         }
 
@@ -116,7 +116,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.General
                 case "+":
                     return MetricMilepostDelimiterOption.Plus;
                 default:
-                    return MetricMilepostDelimiterOption.Dot;
+                    return MetricMilepostDelimiterOption.Period;
             }
         }
     }

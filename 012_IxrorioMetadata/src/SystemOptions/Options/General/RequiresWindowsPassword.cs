@@ -7,7 +7,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.General
     /// <summary>
     /// The requires windows password.
     /// </summary>
-    [SystemOptionDefaultScope(SystemOptionScope.Global)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public)]
     [SystemOptionCategory(SystemOptionCategory.SkyMultiServer, SystemOptionGroup.LicenseRules, 0)]
     public class RequiresWindowsPassword : GlobalSystemOption<bool>
     {

@@ -7,14 +7,14 @@ namespace Ixrorio.Metadata.SystemOptions.Options.General
     /// <summary>
     /// The method or type of survey conducted for a given asset.
     /// </summary>
-    [SystemOptionDefaultScope(SystemOptionScope.Global, IsAdminScope = true)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = true)]
     [SystemOptionCategory(SystemOptionCategory.UserInterface, SystemOptionGroup.Functionality, 0)]
     public class SurveyMode : UserSystemOption<SurveyMethod>
     {
         /// <summary>
         /// Survey mode defaults to ProcessAndMilepost.
         /// </summary>
-        public override SurveyMethod DefaultValue { get { return SurveyMethod.ProcessAndMilepost; } }
+        public override SurveyMethod DefaultValue { get { return SurveyMethod.Any; } }
 
         /// <summary>
         /// Stored values are keyed by this Guid, so it must stay unique and unchanged.

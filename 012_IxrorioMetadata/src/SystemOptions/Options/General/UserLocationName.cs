@@ -8,7 +8,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.General
   /// <summary>
   /// The User Location Name.
   /// </summary>
-  [SystemOptionDefaultScope(SystemOptionScope.Global, IsAdminScope = false)]
+  [SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = false)]
   [SystemOptionCategory(SystemOptionCategory.General, SystemOptionGroup.General)]
   public class UserLocationName : GlobalSystemOption<string>
   {

@@ -9,7 +9,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Hierarchy
 	/// per-user values are ignored.
 	/// </summary>
 	[SystemOptionCategory(SystemOptionCategory.Hierarchy, SystemOptionGroup.Hierarchy)]
-	[SystemOptionDefaultScope(SystemOptionScope.EnterpriseGlobal, IsAdminScope = false)]
+	[SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = false)]
 	public class HideParallelLines : GlobalSystemOption<bool>
 	{
 		public override Guid Id

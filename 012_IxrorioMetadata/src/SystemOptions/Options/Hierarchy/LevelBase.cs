@@ -38,7 +38,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Hierarchy
     }
 
     [SystemOptionCategory(SystemOptionCategory.Hierarchy, SystemOptionGroup.Hierarchy, order: 1)]
-    [SystemOptionDefaultScope(SystemOptionScope.EnterpriseGlobal, IsAdminScope = false)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = false)]
     public class Level1 : LevelBase
     {
         /// <summary>
@@ -71,7 +71,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Hierarchy
     }
 
     [SystemOptionCategory(SystemOptionCategory.Hierarchy, SystemOptionGroup.Hierarchy, order: 2)]
-    [SystemOptionDefaultScope(SystemOptionScope.EnterpriseGlobal, IsAdminScope = false)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = false)]
     public class Level2 : LevelBase
     {
         public override Guid Id
@@ -104,7 +104,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Hierarchy
         /// </summary>
         private bool Visible(object[] dependencies)
         {
-            return (HierarchyLevels)dependencies.Single(x => x.IsTypeOf<HierarchyLevels>().IsNotNull()) >= HierarchyLevels.TwoLevel;
+            return (HierarchyLevels)dependencies.Single(x => x.IsTypeOf<HierarchyLevels>().IsNotNull()) >= HierarchyLevels.TwoLevels;
         }
 
         public override string Version7Constant
@@ -124,7 +124,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Hierarchy
     }
 
     [SystemOptionCategory(SystemOptionCategory.Hierarchy, SystemOptionGroup.Hierarchy, order: 3)]
-    [SystemOptionDefaultScope(SystemOptionScope.EnterpriseGlobal, IsAdminScope = false)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = false)]
     public class Level3 : LevelBase
     {
         public override Guid Id
@@ -153,7 +153,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Hierarchy
         private bool Visible(object[] dependencies)
         {
             // Shown only for more than two levels.
-            return (HierarchyLevels)dependencies.Single(x => x.IsTypeOf<HierarchyLevels>().IsNotNull()) > HierarchyLevels.TwoLevel;
+            return (HierarchyLevels)dependencies.Single(x => x.IsTypeOf<HierarchyLevels>().IsNotNull()) > HierarchyLevels.TwoLevels;
         }
 
         public override string Version7Constant
@@ -173,7 +173,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Hierarchy
     }
 
     [SystemOptionCategory(SystemOptionCategory.Hierarchy, SystemOptionGroup.Hierarchy, order: 4)]
-    [SystemOptionDefaultScope(SystemOptionScope.EnterpriseGlobal, IsAdminScope = false)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = false)]
     public class Level4 : LevelBase
     {
         public override Guid Id
@@ -199,7 +199,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Hierarchy
         private bool Visible(object[] dependencies)
         {
             // Shown only for more than three levels.
-            return (HierarchyLevels)dependencies.Single(x => x.IsTypeOf<HierarchyLevels>().IsNotNull()) > HierarchyLevels.ThreeLevel;
+            return (HierarchyLevels)dependencies.Single(x => x.IsTypeOf<HierarchyLevels>().IsNotNull()) > HierarchyLevels.ThreeLevels;
         }
 
         public override string Version7Constant
@@ -219,7 +219,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Hierarchy
     }
 
     [SystemOptionCategory(SystemOptionCategory.Hierarchy, SystemOptionGroup.Hierarchy, order: 5)]
-    [SystemOptionDefaultScope(SystemOptionScope.EnterpriseGlobal, IsAdminScope = false)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = false)]
     public class Level5 : LevelBase
     {
         public override Guid Id
@@ -245,7 +245,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Hierarchy
         private bool Visible(object[] dependencies)
         {
             // Shown only for more than four levels.
-            return (HierarchyLevels)dependencies.Single(x => x.IsTypeOf<HierarchyLevels>().IsNotNull()) > HierarchyLevels.FourLevel;
+            return (HierarchyLevels)dependencies.Single(x => x.IsTypeOf<HierarchyLevels>().IsNotNull()) > HierarchyLevels.FourLevels;
         }
 
 

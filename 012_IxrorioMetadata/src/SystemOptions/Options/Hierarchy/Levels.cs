@@ -4,7 +4,7 @@ using Ixrorio.Metadata.SystemOptions.Framework;
 
 namespace Ixrorio.Metadata.SystemOptions.Options.Hierarchy
 {
-    [SystemOptionDefaultScope(SystemOptionScope.Global)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public)]
     [SystemOptionCategory(SystemOptionCategory.Ixrorio, SystemOptionGroup.Hierarchy, 0)]
     public class Levels : GlobalSystemOption<HierarchyLevels>
     {
@@ -18,7 +18,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Hierarchy
         /// <summary>
         /// Unless a value has been saved, the hierarchy uses HLV2.
         /// </summary>
-        public override HierarchyLevels DefaultValue { get { return HierarchyLevels.HLV2; } }
+        public override HierarchyLevels DefaultValue { get { return HierarchyLevels.TwoLevels; } }
         public override string Version7Constant { get { return "LEVELS"; } }
         public override string Caption { get { return "Levels"; } }
 

@@ -9,7 +9,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Reports
 	/// entry marks it so.
 	/// </summary>
 	[SystemOptionCategory(SystemOptionCategory.Reports, SystemOptionGroup.Reports)]
-	[SystemOptionDefaultScope(SystemOptionScope.EnterpriseGlobal, IsAdminScope = true)]
+	[SystemOptionDefaultScope(SystemOptionScope.Public, IsAdminScope = true)]
 	public class SignatureLineCaption : UserSystemOption<string>
 	{
 		public override Guid Id

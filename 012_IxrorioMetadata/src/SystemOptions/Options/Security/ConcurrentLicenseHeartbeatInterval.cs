@@ -7,7 +7,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Security
     /// <summary>
     /// The heart beat interval in hours.
     /// </summary>
-    [SystemOptionDefaultScope(SystemOptionScope.Global)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public)]
     [SystemOptionCategory(SystemOptionCategory.SkyMultiServer, SystemOptionGroup.LicenseRules, 0)]
     public class ConcurrentLicenseHeartbeatInterval : GlobalSystemOption<decimal>
     {

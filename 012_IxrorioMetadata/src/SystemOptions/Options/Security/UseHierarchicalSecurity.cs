@@ -7,7 +7,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Security
     /// <summary>
     /// The use hierarchical security option.
     /// </summary>
-    [SystemOptionDefaultScope(SystemOptionScope.Global)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public)]
     [SystemOptionCategory(SystemOptionCategory.Authentication, SystemOptionGroup.Authentication, 0)]
     public class UseHierarchicalSecurity : GlobalSystemOption<bool>
     {

@@ -178,7 +178,7 @@ namespace Ixrorio.DataViewer.Screens.Viewer.Controllers
                 AllowMultiSelect = data.AllowMultiSelect,
                 IsBuildOnFocus = false,
                 AllowOther = data.AllowOther,
-                SortOrder = PickListSortOrder.Alphabetical.ToString(),
+                SortOrder = PickListSortOrder.Description.ToString(),
                 Items = data.GetPickListItems().Select(ToPickListItemData).ToArray(),
                 MultiSelectOtherWidth = null,
                 IsMultiColumn = false,

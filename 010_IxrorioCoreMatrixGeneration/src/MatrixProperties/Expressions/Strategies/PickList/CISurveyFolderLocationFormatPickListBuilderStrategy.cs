@@ -63,12 +63,12 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.
             return new PickListDefinition
             (
                 type: typeof(string),
-                groupDisplayStyle: PickListItemDisplayStyle.Name,
-                itemDisplayStyle: PickListItemDisplayStyle.Name,
+                groupDisplayStyle: PickListItemDisplayStyle.ShowDescription,
+                itemDisplayStyle: PickListItemDisplayStyle.ShowDescription,
                 allowNull: false,
                 allowEditOnSelectedValue: false,
                 allowRefine: true,
-                sortOrder: PickListSortOrder.Display,
+                sortOrder: PickListSortOrder.Description,
                 items: pickListItems,
                 collapsedGroupCount: null,
                 showAGroup: false,

@@ -40,12 +40,12 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.
 
             return new PickListDefinition(
                 type: typeof(string),
-                groupDisplayStyle: PickListItemDisplayStyle.Name,
-                itemDisplayStyle: PickListItemDisplayStyle.Name,
+                groupDisplayStyle: PickListItemDisplayStyle.ShowDescription,
+                itemDisplayStyle: PickListItemDisplayStyle.ShowDescription,
                 allowNull: false,
                 allowEditOnSelectedValue: false,
                 allowRefine: true,
-                sortOrder: PickListSortOrder.Name,
+                sortOrder: PickListSortOrder.Description,
                 items: matrixPicklistItems,
                 collapsedGroupCount: null,
                 showAGroup: false,
@@ -97,7 +97,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.
                     Criteria = new FilterCriterionData()
                     {
                         FilterProperty = Facility_Pipeline.PipelineId.ToToken(),
-                        FilterOperator = FilterOperator.EqualTo,
+                        FilterOperator = FilterOperator.IsEqualTo,
                         ArgumentValue1 = new FilterExpressionData()
                         {
                             LiteralValue = pipelineId.ToString()

@@ -56,12 +56,12 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.
 
             return new PickListDefinition(
                 type: typeof(string),
-                groupDisplayStyle: PickListItemDisplayStyle.Name,
-                itemDisplayStyle: PickListItemDisplayStyle.Name,
+                groupDisplayStyle: PickListItemDisplayStyle.ShowDescription,
+                itemDisplayStyle: PickListItemDisplayStyle.ShowDescription,
                 allowNull: false,
                 allowEditOnSelectedValue: false,
                 allowRefine: false,
-                sortOrder: PickListSortOrder.Display,
+                sortOrder: PickListSortOrder.Description,
                 items: facilities
             );
         }

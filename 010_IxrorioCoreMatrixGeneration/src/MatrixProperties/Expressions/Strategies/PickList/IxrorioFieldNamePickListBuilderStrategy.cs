@@ -48,12 +48,12 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.
 
             var pickListDefinition = new PickListDefinition(
                 typeof(string),
-                PickListItemDisplayStyle.CodeAndText,
-                PickListItemDisplayStyle.CodeAndText,
+                PickListItemDisplayStyle.ShowValueAndDescription,
+                PickListItemDisplayStyle.ShowValueAndDescription,
                 false,
                 AllowMultiselect,
                 AllowOther,
-                PickListSortOrder.Text,
+                PickListSortOrder.Description,
                 items);
 
             // The default is always the alphabetically first field. First throws if no property

@@ -70,12 +70,12 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.
 
             var pld = new PickListDefinition(
                 typeof(string),
-                PickListItemDisplayStyle.CodeAndText,
-                PickListItemDisplayStyle.CodeAndText,
+                PickListItemDisplayStyle.ShowValueAndDescription,
+                PickListItemDisplayStyle.ShowValueAndDescription,
                 false,
                 ALLOW_MULTISELECT,
                 true,
-                PickListSortOrder.Token,
+                PickListSortOrder.Value,
                 items);
 
             if (_isDefaultLocationFormatKey)

@@ -36,12 +36,12 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.
         {
             var pld = new PickListDefinition(
                 typeof(string),
-                PickListItemDisplayStyle.CodeAndText,
-                PickListItemDisplayStyle.CodeAndText,
+                PickListItemDisplayStyle.ShowValueAndDescription,
+                PickListItemDisplayStyle.ShowValueAndDescription,
                 false,
                 ALLOW_MULTISELECT,
                 false,
-                PickListSortOrder.Text,
+                PickListSortOrder.Description,
                 Years());
 
             return pld;

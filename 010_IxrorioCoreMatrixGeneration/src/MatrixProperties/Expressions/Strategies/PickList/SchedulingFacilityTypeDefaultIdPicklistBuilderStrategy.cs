@@ -35,12 +35,12 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.
 
 			return new PickListDefinition(
 				typeof(string),
-				PickListItemDisplayStyle.Label,
-				PickListItemDisplayStyle.Label,
+				PickListItemDisplayStyle.ShowDescription,
+				PickListItemDisplayStyle.ShowDescription,
 				false,
 				false,
 				false,
-				PickListSortOrder.ByDisplayName,
+				PickListSortOrder.Description,
 				pickListItems);
 		}
 

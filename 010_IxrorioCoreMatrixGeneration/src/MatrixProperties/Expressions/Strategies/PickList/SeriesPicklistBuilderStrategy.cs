@@ -55,12 +55,12 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.
 
 			return new PickListDefinition(
 				typeof (string),
-				PickListItemDisplayStyle.Label,
-				PickListItemDisplayStyle.Label,
+				PickListItemDisplayStyle.ShowDescription,
+				PickListItemDisplayStyle.ShowDescription,
 				false,
 				false,
 				true,
-				PickListSortOrder.ByDisplayName,
+				PickListSortOrder.Description,
 				pickListItems,
 				null,
 				true,

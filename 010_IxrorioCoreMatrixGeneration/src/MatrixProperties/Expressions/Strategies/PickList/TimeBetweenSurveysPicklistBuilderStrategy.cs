@@ -38,7 +38,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.
             IEnumerable<PickListItem> items = _timeBetwenSurveysPicklistItemsProvider.GetTimeBetweenSurveysPicklistItems();
 
             // Native sort order keeps the items in the order the provider returns them.
-            return new PickListDefinition(typeof(string), PickListItemDisplayStyle.LookupNameWithDescription, PickListItemDisplayStyle.LookupNameWithDescription, false, false, false, PickListSortOrder.Native, items);
+            return new PickListDefinition(typeof(string), PickListItemDisplayStyle.ShowValueAndDescription, PickListItemDisplayStyle.ShowValueAndDescription, false, false, false, PickListSortOrder.Defined, items);
         }
 
         public bool CanBuild(MetaPropertyKey key, PropertyTemplateContext? propertyTemplateContext)

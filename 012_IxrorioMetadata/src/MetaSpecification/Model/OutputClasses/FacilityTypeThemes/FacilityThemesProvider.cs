@@ -57,7 +57,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.FacilityTypeThe
             // refreshed when the meta context is rebuilt. A user sees every global theme plus
             // their own.
             return _themesByUserId.GetOrAdd(userId, id => _facilityTypeThemes.Value.Where(t =>
-                t.AccessLevel == Contracts.Specification.OutputSpecification.Primitives.ThemeAccessLevel.Global ||
+                t.AccessLevel == Contracts.Specification.OutputSpecification.Primitives.ThemeAccessLevel.Public ||
                 t.UserProfileId == userId).ToArray());
         }
     }

@@ -112,7 +112,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.FacilityTypeThe
                 Name = facilityTypeThemeInfo.Name,
                 AccessLevel = facilityTypeThemeInfo.AccessLevel,
                 SerializedContent = _objectSerializer.Serialize(facilityTypeThemeInfo.FacilityTypes),
-                UserProfileId = facilityTypeThemeInfo.AccessLevel == Contracts.Specification.OutputSpecification.Primitives.ThemeAccessLevel.Global ? (Guid?)null : userId,
+                UserProfileId = facilityTypeThemeInfo.AccessLevel == Contracts.Specification.OutputSpecification.Primitives.ThemeAccessLevel.Public ? (Guid?)null : userId,
                 CreatedDateTime = _currentDateTime.Now(),
                 CreatedUserProfileId = userId,
             };

@@ -67,7 +67,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.FacilityTypeThe
                     Name = facilityTypeTheme.Name,
                     IsInstalled = true,
                     FacilityTypes = facilityTypeTheme.Codes.Select(c => c.Token).ToArray(),
-                    AccessLevel = Contracts.Specification.OutputSpecification.Primitives.ThemeAccessLevel.All
+                    AccessLevel = Contracts.Specification.OutputSpecification.Primitives.ThemeAccessLevel.Public
                 };
                 // Drops facility types from modules that are not present, so a theme may keep zero
                 // facility types.

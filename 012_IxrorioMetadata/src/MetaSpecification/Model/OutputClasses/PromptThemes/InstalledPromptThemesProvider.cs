@@ -51,7 +51,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.PromptThemes
                     FacilitySpecificOutputId = new Guid(x.ParentId),
                     Name = _localizedStrings[x.Name],
                     BasedOnMode = (Ixrorio.Core.Primitives.BasedOnMode)Enum.Parse(typeof(Ixrorio.Core.Primitives.BasedOnMode), x.BasedOnModeType.GetValueOrDefault().ToString()),
-                    ThemeAccessLevel = ThemeAccessLevel.System,
+                    ThemeAccessLevel = ThemeAccessLevel.Public,
                     IsInstalled = true,
                     ThemeType = ThemeOutput.MetaPromptThemes,
                     Content = new PromptThemeContent

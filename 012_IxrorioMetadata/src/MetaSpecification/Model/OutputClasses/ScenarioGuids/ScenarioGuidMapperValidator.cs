@@ -101,7 +101,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.ScenarioGuids
                                                           .Replace("{0}", outputClassType + "." + s.OutputClassType)
                                                           .Replace("{1}", outputMedium + "." + s.Medium)
                                                           .Replace("{2}", facilitySpecificOutputTypeMode + "." + s.FacilityTypesListDescription)
-                                                          .Replace("{3}", s.FacilityTypesListDescription == FacilitySpecificOutputTypeMode.SingleFacility ? $@"new FacilityCode(""{s.FacilityCodes.First().Token}"").WrapInEnumerable()" : "??? substitute proper query as seen on other entries ???")
+                                                          .Replace("{3}", s.FacilityTypesListDescription == FacilitySpecificOutputTypeMode.SingleFacilityType ? $@"new FacilityCode(""{s.FacilityCodes.First().Token}"").WrapInEnumerable()" : "??? substitute proper query as seen on other entries ???")
                                                           .Replace("{4}", @"""{0}""".FormatWith(Guid.NewGuid().ToString()))
                                                           .Replace("{5}", @"""{0}""".FormatWith(Guid.NewGuid().ToString()))
                                                           .Replace("{6}", miniGridMetaParentKey != null ? miniGridMetaParentKey.ParentName : "");

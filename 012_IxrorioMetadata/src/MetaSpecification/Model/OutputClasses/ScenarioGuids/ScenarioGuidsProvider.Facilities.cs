@@ -29,8 +29,8 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.ScenarioGuids
             {
                 FacilitySpecificOutputTypeMode.Specified,
                 FacilitySpecificOutputTypeMode.NonPOP,
-                FacilitySpecificOutputTypeMode.IsRoutable,
-                FacilitySpecificOutputTypeMode.ISendableToFieldComputerOrHaveLogicCurrent
+                FacilitySpecificOutputTypeMode.RoutableFacilityTypes,
+                FacilitySpecificOutputTypeMode.FieldComputerSurveyFacilityTypes
             };
 
         private IEnumerable<FacilityCode> GetSchedulableFacilities()

@@ -101,11 +101,11 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.ScenarioGuids
                 // other than the three listed keeps a null key and is filed under the sentinel.
                 switch(addition.OutputClassType)
                 {
-                    case OutputClassType.ResultClassTypeAll11:
+                    case OutputClassType.SchedulingTypesFacilityLevelOverrides:
                         miniGridMetaParentKey = Wkmk.SchedulingFacilityTypeFacilityLevelOverride.AsMetaParentKey();
                         break;
-                    case OutputClassType.ResultClassTypeAll23:
-                    case OutputClassType.ResultClassTypeAll24:
+                    case OutputClassType.InspectionToMaintenanceLinks:
+                    case OutputClassType.MaintenanceToInspectionLinks:
                         miniGridMetaParentKey = Wkmk.FacilityInspection_FacilityMaintenance.AsMetaParentKey();
                         break;
                 }

@@ -133,7 +133,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList.Primitives
         {
             get
             {
-                return string.Equals(Key, "OTHER") ? _pickListDisplayFormatter.DisplayWhenSelected(PickListItemDisplayStyle.KeyAndValue, Key, Display) : _pickListDisplayFormatter.DisplayWhenSelected(ReadStyle, Key, Display);
+                return string.Equals(Key, "OTHER") ? _pickListDisplayFormatter.DisplayWhenSelected(PickListItemDisplayStyle.ShowValueAndDescription, Key, Display) : _pickListDisplayFormatter.DisplayWhenSelected(ReadStyle, Key, Display);
             }
         }
 
@@ -141,7 +141,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList.Primitives
         {
             get
             {
-                return string.Equals(Key, "OTHER") ? _pickListDisplayFormatter.DisplayWhenSelecting(PickListItemDisplayStyle.KeyAndValue, Key, Display) : _pickListDisplayFormatter.DisplayWhenSelecting(EditStyle, Key, Display);
+                return string.Equals(Key, "OTHER") ? _pickListDisplayFormatter.DisplayWhenSelecting(PickListItemDisplayStyle.ShowValueAndDescription, Key, Display) : _pickListDisplayFormatter.DisplayWhenSelecting(EditStyle, Key, Display);
             }
         }
 

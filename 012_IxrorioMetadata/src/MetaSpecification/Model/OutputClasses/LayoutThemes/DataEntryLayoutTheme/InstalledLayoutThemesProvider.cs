@@ -71,7 +71,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Da
                 Id = new Guid(x.Id),
                 FacilitySpecificOutputId = new Guid(x.ParentId),
                 Name = x.Name,
-                ThemeAccessLevel = ThemeAccessLevel.Predefined,
+                ThemeAccessLevel = ThemeAccessLevel.Public,
                 BasedOnMode = basedOn,
                 IsInstalled = true
             };

@@ -33,14 +33,14 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Su
 				otherSummId2: default,
 				sumWithinTotalFacsKey: null,
 				useOnlyLatestRecord: false,
-				latestDetailMode: LatestDetailMode.Latest,
+				latestDetailMode: LatestDetailMode.BeforeSummationFilters,
 				filters: CodeInstalledSummHelper.CreateFilterData(CodeInstalledSummHelper.CreateFilterGroup(
 						    FilterGroupOperator.And,
 						    new[]
 						    {
 							    CodeInstalledSummHelper.CreateFilter(
 								    Wkmk.Facility.FacilityROWCurrentlyActive,
-								    FilterOperator.Equal),
+								    FilterOperator.IsEqualTo),
 						    })),
 				filterRequiredOnKey: null,
 				drilldownFields: new MetaPropertyKey[]
@@ -65,17 +65,17 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Su
 				otherSummId2: default,
 				sumWithinTotalFacsKey: null,
 				useOnlyLatestRecord: false,
-				latestDetailMode: LatestDetailMode.Latest,
+				latestDetailMode: LatestDetailMode.BeforeSummationFilters,
 				filters: CodeInstalledSummHelper.CreateFilterData(CodeInstalledSummHelper.CreateFilterGroup(
 						    FilterGroupOperator.And,
 						    new[]
 						    {
 							    CodeInstalledSummHelper.CreateFilter(
 								    Wkmk.Facility.FacilityROWCurrentlyActive,
-								    FilterOperator.Equal),
+								    FilterOperator.IsEqualTo),
 							    CodeInstalledSummHelper.CreateFilter(
 								    Wkmk.FacilityInspection.Surveyed,
-								    FilterOperator.Equal),
+								    FilterOperator.IsEqualTo),
 						    })),
 				filterRequiredOnKey: null,
 				drilldownFields: new MetaPropertyKey[]
@@ -94,11 +94,11 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Su
 		public static readonly SummaryLayoutSummation PercentSurveyed = CodeInstalledSummHelper.CreateSummation(
 				Guid.Parse("2EC2D9D3-F608-4A9D-BBF0-6F89E8151D8E"),
 				"Percent Surveyed",
-				SummationOperation.Percent,
+				SummationOperation.ComparisonPercentage,
 				otherSummId1: TestPointsSurveyed.Id,
 				otherSummId2: ActiveTestPoints.Id,
 				useOnlyLatestRecord: false,
-				latestDetailMode: LatestDetailMode.Latest,
+				latestDetailMode: LatestDetailMode.BeforeSummationFilters,
 				useSpecificDecimalPlaces: true,
 				specificDecimalPlaces: 1);
 
@@ -117,17 +117,17 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Su
 				otherSummId2: default,
 				sumWithinTotalFacsKey: null,
 				useOnlyLatestRecord: true,
-				latestDetailMode: LatestDetailMode.Latest,
+				latestDetailMode: LatestDetailMode.BeforeSummationFilters,
 				filters: CodeInstalledSummHelper.CreateFilterData(CodeInstalledSummHelper.CreateFilterGroup(
 						    FilterGroupOperator.And,
 						    new[]
 						    {
 							    CodeInstalledSummHelper.CreateFilter(
 								    Wkmk.Facility.FacilityROWCurrentlyActive,
-								    FilterOperator.Equal),
+								    FilterOperator.IsEqualTo),
 							    CodeInstalledSummHelper.CreateFilter(
 								    Wkmk.TestPointInspection.StructureReadingsMeetCriteria,
-								    FilterOperator.NotEqual),
+								    FilterOperator.DoesNotEqual),
 						    })),
 				filterRequiredOnKey: null,
 				drilldownFields: new MetaPropertyKey[]
@@ -153,17 +153,17 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Su
 				otherSummId2: default,
 				sumWithinTotalFacsKey: null,
 				useOnlyLatestRecord: true,
-				latestDetailMode: LatestDetailMode.Latest,
+				latestDetailMode: LatestDetailMode.BeforeSummationFilters,
 				filters: CodeInstalledSummHelper.CreateFilterData(CodeInstalledSummHelper.CreateFilterGroup(
 						    FilterGroupOperator.And,
 						    new[]
 						    {
 							    CodeInstalledSummHelper.CreateFilter(
 								    Wkmk.Facility.FacilityROWCurrentlyActive,
-								    FilterOperator.Equal),
+								    FilterOperator.IsEqualTo),
 							    CodeInstalledSummHelper.CreateFilter(
 								    Wkmk.TestPointInspection.StructureReadingsMeetCriteria,
-								    FilterOperator.Equal),
+								    FilterOperator.IsEqualTo),
 						    })),
 				filterRequiredOnKey: null,
 				drilldownFields: new MetaPropertyKey[]
@@ -188,7 +188,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Su
 				otherSummId2: default,
 				sumWithinTotalFacsKey: null,
 				useOnlyLatestRecord: true,
-				latestDetailMode: LatestDetailMode.Latest,
+				latestDetailMode: LatestDetailMode.BeforeSummationFilters,
 				filters: CodeInstalledSummHelper.CreateFilterData(
 					CodeInstalledSummHelper.CreateFilterGroup(
 						FilterGroupOperator.And,
@@ -196,7 +196,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Su
 						{
 							CodeInstalledSummHelper.CreateFilter(
 								Wkmk.Facility.FacilityROWCurrentlyActive,
-								FilterOperator.Equal),
+								FilterOperator.IsEqualTo),
 						}),
 					CodeInstalledSummHelper.CreateFilterGroup(
 						FilterGroupOperator.Or,
@@ -204,10 +204,10 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Su
 						{
 							CodeInstalledSummHelper.CreateFilter(
 								Wkmk.TestPointInformation.ActivateStructurePs, 
-								FilterOperator.Equal),
+								FilterOperator.IsEqualTo),
 							CodeInstalledSummHelper.CreateFilter(
 								Wkmk.TestPointInformation.ActivateStructureIRF, 
-								FilterOperator.Equal),
+								FilterOperator.IsEqualTo),
 						})),
 				filterRequiredOnKey: null,
 				drilldownFields: new MetaPropertyKey[]
@@ -229,11 +229,11 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Su
 			PercentAboveCriteriaTestPoints = CodeInstalledSummHelper.CreateSummation(
 				Guid.Parse("7D86E1E0-302A-4AAD-B747-FE58F7199AE6"),
 				"Percent Above Criteria - TPs",
-				SummationOperation.Percent,
+				SummationOperation.ComparisonPercentage,
 				otherSummId1: TestPointsAboveCriteria.Id,
 				otherSummId2: TestPointsRequiringStructurePsOrStructureIrf.Id,
 				useOnlyLatestRecord: false,
-				latestDetailMode: LatestDetailMode.Latest,
+				latestDetailMode: LatestDetailMode.BeforeSummationFilters,
 				useSpecificDecimalPlaces: false,
 				specificDecimalPlaces: 0);
 
@@ -251,7 +251,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Su
 				otherSummId2: default,
 				sumWithinTotalFacsKey: Wkmk.Facility.Miles,
 				useOnlyLatestRecord: false,
-				latestDetailMode: LatestDetailMode.Latest,
+				latestDetailMode: LatestDetailMode.BeforeSummationFilters,
 				filters: null,
 				filterRequiredOnKey: null,
 				drilldownFields: new MetaPropertyKey[]
@@ -276,7 +276,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Su
 				otherSummId2: default,
 				sumWithinTotalFacsKey: null,
 				useOnlyLatestRecord: false,
-				latestDetailMode: LatestDetailMode.Latest,
+				latestDetailMode: LatestDetailMode.BeforeSummationFilters,
 				filters: null,
 				filterRequiredOnKey: Wkmk.FacilityInspection.FacilitySurveyFolderId,
 				drilldownFields: new MetaPropertyKey[]
@@ -305,7 +305,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Su
 				otherSummId2: default,
 				sumWithinTotalFacsKey: null,
 				useOnlyLatestRecord: false,
-				latestDetailMode: LatestDetailMode.Latest,
+				latestDetailMode: LatestDetailMode.BeforeSummationFilters,
 				filters: null,
 				filterRequiredOnKey: Wkmk.FacilityInspection.FacilitySurveyFolderId,
 				drilldownFields: new MetaPropertyKey[]
@@ -329,13 +329,13 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Su
 			PercentAboveCriteriaMiles = CodeInstalledSummHelper.CreateSummation(
 				Guid.Parse("EC6A27BE-AB77-4ECE-8D5E-8F7B900132E9"),
 				"Percent Above Criteria - Miles",
-				SummationOperation.Percent,
+				SummationOperation.ComparisonPercentage,
 				basicOperationKey: null,
 				otherSummId1: MilesAboveCriteria.Id,
 				otherSummId2: TotalMiles.Id,
 				sumWithinTotalFacsKey: null,
 				useOnlyLatestRecord: false,
-				latestDetailMode: LatestDetailMode.Latest,
+				latestDetailMode: LatestDetailMode.BeforeSummationFilters,
 				filters: null,
 				filterRequiredOnKey: Wkmk.FacilityInspection.FacilitySurveyFolderId,
 				drilldownFields: null,

@@ -68,7 +68,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Su
 			Guid? otherSummId2 = default,
 			MetaPropertyKey? sumWithinTotalFacsKey = null,
 			bool useOnlyLatestRecord = false,
-			LatestDetailMode latestDetailMode = LatestDetailMode.Latest,
+			LatestDetailMode latestDetailMode = LatestDetailMode.BeforeSummationFilters,
 			FilterData? filters = null,
 			MetaPropertyKey? filterRequiredOnKey = null,
 			MetaPropertyKey[]? drilldownFields = null,

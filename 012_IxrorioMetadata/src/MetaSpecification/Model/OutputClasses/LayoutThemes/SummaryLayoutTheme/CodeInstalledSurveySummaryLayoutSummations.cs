@@ -65,7 +65,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Su
 									facilityTypeKey),
 								CodeInstalledSummHelper.CreateFilter(
 									Wkmk.FacilityInspection.Surveyed,
-									FilterOperator.Equal),
+									FilterOperator.IsEqualTo),
 							})),
 				drilldownFields: new MetaPropertyKey[]
 				{

@@ -16,28 +16,28 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Su
 		{
 			switch (summation.Operation)
 			{
-				case SummationOperation.Total:
+				case SummationOperation.Sum:
 				case SummationOperation.Minimum:
 				case SummationOperation.Maximum:
 				case SummationOperation.Average:
-				case SummationOperation.Difference:
-				case SummationOperation.Percentage:
+				case SummationOperation.ComparisonDifference:
+				case SummationOperation.ComparisonPercentage:
 					// Basic operations use the property the user picked.
 					return summation.BasicOperationPropertyKey.ToMetaPropertyKey();
-				case SummationOperation.Corridors:
-				case SummationOperation.NetEffectiveCorridors:
+				case SummationOperation.CountRows:
+				case SummationOperation.TotalRows:
 					return Wkmk.RightOfWay.Id;
-				case SummationOperation.Miles:
-				case SummationOperation.Sections:
+				case SummationOperation.CountFacilities:
+				case SummationOperation.TotalFacilities:
 					return Wkmk.Facility.Id;
-				case SummationOperation.InspectionNeeds:
+				case SummationOperation.CountInspections:
 					return Wkmk.FacilityInspection.Id;
-				case SummationOperation.MaintenanceNeeds:
+				case SummationOperation.CountMaintenance:
 					return Wkmk.FacilityMaintenance.Id;
 				case SummationOperation.NumericValue:
 				case SummationOperation.Constant:
 					return null;
-				case SummationOperation.ProratedShareWithinDenominator:
+				case SummationOperation.SumWithinTotalFacilitiesOn:
 					// Prorated shares use the property summed within total facilities instead of
 					// the basic one.
 					return summation.SumWithinTotalFacilitiesPropertyKey.ToMetaPropertyKey();
@@ -55,15 +55,15 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Su
 		{
 			switch (summation.Operation)
 			{
-				case SummationOperation.Total:
+				case SummationOperation.Sum:
 				case SummationOperation.Minimum:
 				case SummationOperation.Maximum:
 				case SummationOperation.Average:
-				case SummationOperation.Difference:
-				case SummationOperation.Percentage:
+				case SummationOperation.ComparisonDifference:
+				case SummationOperation.ComparisonPercentage:
 					summation.SumWithinTotalFacilitiesPropertyKey = null;
 					break;
-				case SummationOperation.ProratedShareWithinDenominator:
+				case SummationOperation.SumWithinTotalFacilitiesOn:
 					summation.BasicOperationPropertyKey = null;
 					break;
 				default:
