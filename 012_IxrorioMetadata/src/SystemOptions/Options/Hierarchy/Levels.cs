@@ -16,7 +16,7 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Hierarchy
         /// </summary>
         public override Guid Id { get { return new Guid("E52EFD50-FE20-46DD-875A-0E516F1CD573"); } }
         /// <summary>
-        /// Unless a value has been saved, the hierarchy uses HLV2.
+        /// Unless a value has been saved, the hierarchy uses TwoLevels.
         /// </summary>
         public override HierarchyLevels DefaultValue { get { return HierarchyLevels.TwoLevels; } }
         public override string Version7Constant { get { return "LEVELS"; } }
