@@ -145,7 +145,7 @@ namespace SurveyViewer.Tests
                 Assert.Equal(("ScrollList", "ScrollList", true, true), (why.ReadStyle, why.EditStyle, why.AllowMultiSelect, why.AllowOther));
                 var aged = why.Items[0].FilterData.Groups.Single();
                 var criterion = aged.Criteria.Single();
-                Assert.Equal((FilterGroupOperator.All, FilterOperator.Same, "POOR", "POOR"), (aged.GroupOperator, criterion.FilterOperator, criterion.ArgumentValue1.LiteralValue, criterion.ArgumentValue2.LiteralValue));
+                Assert.Equal((FilterGroupOperator.And, FilterOperator.IsEqualTo, "POOR", "POOR"), (aged.GroupOperator, criterion.FilterOperator, criterion.ArgumentValue1.LiteralValue, criterion.ArgumentValue2.LiteralValue));
                 var broken = why.Items[1].FilterData.Groups.Single().Criteria.Single();
                 Assert.Equal((null, ".f.", ".t."), (broken.FilterProperty, broken.ArgumentValue1.LiteralValue, broken.ArgumentValue2.LiteralValue));
                 Assert.Equal(new[] { "One" }, Get<IDatSortItemsLoader>().Load(dat));

@@ -4,7 +4,7 @@ using Ixrorio.Metadata.SystemOptions.Framework;
 
 namespace Ixrorio.Metadata.SystemOptions.Options.Hierarchy
 {
-    [SystemOptionDefaultScope(SystemOptionScope.Global)]
+    [SystemOptionDefaultScope(SystemOptionScope.Public)]
     [SystemOptionCategory(SystemOptionCategory.Ixrorio, SystemOptionGroup.Hierarchy, 0)]
     public class Levels : GlobalSystemOption<HierarchyLevels>
     {
@@ -16,9 +16,9 @@ namespace Ixrorio.Metadata.SystemOptions.Options.Hierarchy
         /// </summary>
         public override Guid Id { get { return new Guid("E52EFD50-FE20-46DD-875A-0E516F1CD573"); } }
         /// <summary>
-        /// Unless a value has been saved, the hierarchy uses HLV2.
+        /// Unless a value has been saved, the hierarchy uses TwoLevels.
         /// </summary>
-        public override HierarchyLevels DefaultValue { get { return HierarchyLevels.HLV2; } }
+        public override HierarchyLevels DefaultValue { get { return HierarchyLevels.TwoLevels; } }
         public override string Version7Constant { get { return "LEVELS"; } }
         public override string Caption { get { return "Levels"; } }
 
