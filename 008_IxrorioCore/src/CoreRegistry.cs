@@ -1,5 +1,6 @@
 using Meldemex.Core.Container;
 using Ixrorio.Core;
+using Ixrorio.Core.Data;
 using Ixrorio.Core.DataContext;
 using Meldemex.Core.Container.Scanning;
 using Ixrorio.Core.Matrix;
@@ -23,6 +24,8 @@ namespace Ixrorio.Core
 			// Passing true to Set is specific to this container; the other registrations use the
 			// default.
 			container.Set<IMatrixRowStateValueFactory, MatrixRowStateValueFactory>(true);
+			// One meta context cache per client container, over that container.
+			container.Set<IMetaContextProvider>(new MetaContextProvider(container));
 		}
 
 		public void ConfigureImmutables(IConfigContainer c)

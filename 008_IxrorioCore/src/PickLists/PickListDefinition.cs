@@ -16,14 +16,6 @@ namespace Ixrorio.Core.PickLists
 		{
 		}
 
-		/// <summary>
-		/// The same constructor for callers that pass named arguments under these parameter names.
-		/// </summary>
-		public PickListDefinition(Type type, PickListItemDisplayStyle groupDisplayStyle, PickListItemDisplayStyle itemDisplayStyle, bool allowNull, bool allowEditOnSelectedValue, bool allowRefine, PickListSortOrder sortOrder, IEnumerable<PickListItem> items, int? collapsedGroupCount = null, bool? showAGroup = null, bool showAllGroups = true, bool splitGroupNamesWithName = false, string optionalItem = null)
-			: this(type, groupDisplayStyle, itemDisplayStyle, allowNull, allowEditOnSelectedValue, allowRefine, sortOrder, items, collapsedGroupCount, showAGroup ?? false, showAllGroups, splitGroupNamesWithName, optionalItem)
-		{
-		}
-
 		public event PropertyChangedEventHandler PropertyChanged = delegate { };
 
 		public PickListDefinition(Type keyType, PickListItemDisplayStyle readStyle, PickListItemDisplayStyle editStyle, bool allowMultiSelect, bool allowOther, bool isBuildOnFocus, PickListSortOrder sortOrder, IEnumerable<PickListItem> items, int? multiSelectOtherWidth, bool isMultiColumn, bool canIncludeDefaultItem=true, bool isDynamicPickList = false, string dynamicPickListParent = null)

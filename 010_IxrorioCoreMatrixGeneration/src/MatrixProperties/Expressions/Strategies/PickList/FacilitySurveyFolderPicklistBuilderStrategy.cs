@@ -34,12 +34,12 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.
                 .Select(record => new PickListItem(record.Id.ToString(), record.FacilitySurveySurveyName)).ToArray();
 
             return new PickListDefinition(
-                type: typeof(string),
-                groupDisplayStyle: PickListItemDisplayStyle.Name,
-                itemDisplayStyle: PickListItemDisplayStyle.Name,
-                allowNull: false,
-                allowEditOnSelectedValue: false,
-                allowRefine: false,
+                keyType: typeof(string),
+                readStyle: PickListItemDisplayStyle.Name,
+                editStyle: PickListItemDisplayStyle.Name,
+                allowMultiSelect: false,
+                allowOther: false,
+                isBuildOnFocus: false,
                 sortOrder: PickListSortOrder.Name,
                 items: pickListItems
             );

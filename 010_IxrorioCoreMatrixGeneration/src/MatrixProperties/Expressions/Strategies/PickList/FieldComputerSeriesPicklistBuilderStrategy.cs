@@ -39,19 +39,19 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.
             var matrixPicklistItems = CreatePicklistItems(scope.Create().GetSeriesForSelectedRightOfWays());
 
             return new PickListDefinition(
-                type: typeof(string),
-                groupDisplayStyle: PickListItemDisplayStyle.Name,
-                itemDisplayStyle: PickListItemDisplayStyle.Name,
-                allowNull: false,
-                allowEditOnSelectedValue: false,
-                allowRefine: true,
+                keyType: typeof(string),
+                readStyle: PickListItemDisplayStyle.Name,
+                editStyle: PickListItemDisplayStyle.Name,
+                allowMultiSelect: false,
+                allowOther: false,
+                isBuildOnFocus: true,
                 sortOrder: PickListSortOrder.Name,
                 items: matrixPicklistItems,
-                collapsedGroupCount: null,
-                showAGroup: false,
-                showAllGroups: false,
-                splitGroupNamesWithName: false,
-                optionalItem: null
+                multiSelectOtherWidth: null,
+                isMultiColumn: false,
+                canIncludeDefaultItem: false,
+                isDynamicPickList: false,
+                dynamicPickListParent: null
             );
         }
 
