@@ -12,15 +12,12 @@ namespace Aspose.Cells
     /// </summary>
     public class Cell
     {
-        private readonly string _shownText;
-
-        internal Cell(int row, int column, object value, string numberFormat, string shownText = null)
+        internal Cell(int row, int column, object value, string numberFormat)
         {
             Row = row;
             Column = column;
             Value = value;
             NumberFormat = numberFormat;
-            _shownText = shownText;
         }
 
         public int Row { get; }
@@ -32,16 +29,11 @@ namespace Aspose.Cells
         /// <summary>Excel number format code, or null for none.</summary>
         internal string NumberFormat { get; }
 
-        /// <summary>
-        /// The value as text: as the loaded sheet showed it where that was kept, else through the
-        /// cell's number format where it has one.
-        /// </summary>
+        /// <summary>The value as text, through the cell's number format where it has one.</summary>
         public string StringValue
         {
             get
             {
-                if (_shownText != null)
-                    return _shownText;
                 switch (Value)
                 {
                     case null:
@@ -65,8 +57,6 @@ namespace Aspose.Cells
                 return new NumberFormat("General").Format(Value, culture);
             }
         }
-
-        internal Cell MovedTo(int row) => new Cell(row, Column, Value, NumberFormat, _shownText);
     }
 
     /// <summary>A row of a sheet, as handed to LightCellsDataHandler.ProcessRow.</summary>

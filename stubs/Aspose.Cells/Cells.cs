@@ -29,22 +29,18 @@ namespace Aspose.Cells
 
         /// <summary>
         /// Writes rowNumber rows and columnNumber columns of the table from (firstRow, firstColumn),
-        /// after a row of column names when isFieldNameShown. insertRows moves the cells already at
-        /// and below firstRow down to make room; otherwise they are overwritten. dateFormatString is
-        /// the number format given to the values of DateTime columns.
+        /// after a row of column names when isFieldNameShown, over what is there (the callers pass
+        /// insertRows false). dateFormatString is the number format given to the values of DateTime
+        /// columns.
         /// </summary>
         public void ImportDataTable(DataTable dataTable, bool isFieldNameShown, int firstRow, int firstColumn, int rowNumber, int columnNumber,
                                     bool insertRows, string dateFormatString)
         {
-            var rowsWritten = rowNumber + (isFieldNameShown ? 1 : 0);
-            if (insertRows)
-                MoveRowsDown(firstRow, rowsWritten);
-
             var row = firstRow;
             if (isFieldNameShown)
             {
                 for (var column = 0; column < columnNumber; column++)
-                    Put(row, firstColumn + column, dataTable.Columns[column].ColumnName, null);
+                    Put(new Cell(row, firstColumn + column, dataTable.Columns[column].ColumnName, null));
                 row++;
             }
 
@@ -55,7 +51,7 @@ namespace Aspose.Cells
                 {
                     var dataColumn = dataTable.Columns[column];
                     var format = dataColumn.DataType == typeof(DateTime) ? dateFormatString : null;
-                    Put(row, firstColumn + column, ToCellValue(dataRow[column]), format);
+                    Put(new Cell(row, firstColumn + column, ToCellValue(dataRow[column]), format));
                 }
             }
         }
@@ -92,26 +88,7 @@ namespace Aspose.Cells
             return table;
         }
 
-        /// <summary>Keeps a value at a position; a null value removes what is there.</summary>
-        internal void Put(int row, int column, object value, string numberFormat, string shownText = null)
-        {
-            if (!_rows.TryGetValue(row, out var cells))
-            {
-                if (value == null) return;
-                cells = new SortedDictionary<int, Cell>();
-                _rows.Add(row, cells);
-            }
-
-            if (value == null)
-            {
-                cells.Remove(column);
-                if (cells.Count == 0) _rows.Remove(row);
-                return;
-            }
-
-            cells[column] = new Cell(row, column, value, numberFormat, shownText);
-        }
-
+        /// <summary>Keeps a cell holding a value; a blank cell is not kept.</summary>
         internal void Put(Cell cell)
         {
             if (cell.Value == null) return;
@@ -127,20 +104,6 @@ namespace Aspose.Cells
         /// <summary>The kept cells row by row, in order.</summary>
         internal IEnumerable<KeyValuePair<int, IEnumerable<Cell>>> Rows =>
             _rows.Select(row => new KeyValuePair<int, IEnumerable<Cell>>(row.Key, row.Value.Values));
-
-        private void MoveRowsDown(int fromRow, int count)
-        {
-            if (count <= 0) return;
-            foreach (var row in _rows.Keys.Where(r => r >= fromRow).Reverse().ToList())
-            {
-                var cells = _rows[row];
-                _rows.Remove(row);
-                var moved = new SortedDictionary<int, Cell>();
-                foreach (var cell in cells.Values)
-                    moved.Add(cell.Column, cell.MovedTo(row + count));
-                _rows.Add(row + count, moved);
-            }
-        }
 
         private static object ToCellValue(object value)
         {

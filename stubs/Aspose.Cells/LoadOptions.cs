@@ -27,10 +27,7 @@ namespace Aspose.Cells
         /// <summary>Which sheets get their cells loaded; null loads every sheet.</summary>
         public LoadDataOption LoadDataOptions { get; set; }
 
-        /// <summary>
-        /// False loads values only; true also keeps how each xlsx cell shows its value (its number
-        /// format applied), which StringValue then gives.
-        /// </summary>
+        /// <summary>Set by the callers; cells are loaded with their values only, whatever this is.</summary>
         public bool LoadDataAndFormatting { get; set; } = true;
     }
 

@@ -26,8 +26,6 @@ namespace Aspose.Cells
 
         public Worksheet this[int index] => _sheets[index];
 
-        internal int Count => _sheets.Count;
-
         internal IEnumerable<Worksheet> All => _sheets;
 
         internal Worksheet Add(string name)

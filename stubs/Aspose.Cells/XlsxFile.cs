@@ -14,11 +14,11 @@ namespace Aspose.Cells
         /// Each sheet by name with its rows of non-blank cells, zero-based and in order. Formula cells
         /// give the value last saved in the file. The rows are read as they are enumerated.
         /// </summary>
-        internal static IEnumerable<KeyValuePair<string, IEnumerable<KeyValuePair<int, IEnumerable<Cell>>>>> Read(Stream stream, bool keepFormatting)
+        internal static IEnumerable<KeyValuePair<string, IEnumerable<KeyValuePair<int, IEnumerable<Cell>>>>> Read(Stream stream)
         {
             using (var workbook = new XLWorkbook(stream))
                 foreach (var sheet in workbook.Worksheets.OrderBy(s => s.Position))
-                    yield return new KeyValuePair<string, IEnumerable<KeyValuePair<int, IEnumerable<Cell>>>>(sheet.Name, ReadRows(sheet, keepFormatting));
+                    yield return new KeyValuePair<string, IEnumerable<KeyValuePair<int, IEnumerable<Cell>>>>(sheet.Name, ReadRows(sheet));
         }
 
         internal static void Write(Stream stream, IEnumerable<Worksheet> sheets)
@@ -42,7 +42,7 @@ namespace Aspose.Cells
             }
         }
 
-        private static IEnumerable<KeyValuePair<int, IEnumerable<Cell>>> ReadRows(IXLWorksheet sheet, bool keepFormatting)
+        private static IEnumerable<KeyValuePair<int, IEnumerable<Cell>>> ReadRows(IXLWorksheet sheet)
         {
             // One pass over the used cells, which come row by row, is much faster than asking each
             // used row for its cells.
@@ -63,9 +63,7 @@ namespace Aspose.Cells
                     cells = new List<Cell>();
                 }
 
-                var format = keepFormatting ? xlCell.Style.NumberFormat.Format : null;
-                var shownText = keepFormatting ? xlCell.GetFormattedString() : null;
-                cells.Add(new Cell(rowIndex, address.ColumnNumber - 1, value, string.IsNullOrEmpty(format) ? null : format, shownText));
+                cells.Add(new Cell(rowIndex, address.ColumnNumber - 1, value, null));
             }
 
             if (cells != null)
