@@ -9,8 +9,14 @@ using Meldemex.Core.Bootstrap;
 using Meldemex.Core.Commands;
 using Meldemex.Core.Container;
 using Meldemex.Core.Primitives;
+using System.Security.Cryptography;
+using Meldemex.Core.Cryptography;
+using Ixrorio.Core.Bootstrapping;
+using Ixrorio.Core.Cache;
 using Ixrorio.Core.Commands;
+using Ixrorio.Core.Data;
 using Ixrorio.Core.Excel;
+using Ixrorio.Core.IO;
 using Ixrorio.Core.Matrix;
 using Ixrorio.Core.Notifications;
 using Ixrorio.Core.PickLists;
@@ -18,6 +24,7 @@ using Ixrorio.Core.Primitives;
 using Ixrorio.Core.Query;
 using Ixrorio.Core.Scope;
 using Ixrorio.Core.Services;
+using Ixrorio.Core.StringTemplate;
 using Xunit;
 
 namespace Ixrorio.Core.Tests
@@ -36,6 +43,9 @@ namespace Ixrorio.Core.Tests
         }
     }
 
+    public interface IPipeTally { }
+    public class PipeTally : IPipeTally { }
+
     public class CountPipesHandler : IUniversalQueryHandler<CountPipes, int>
     {
         public int HandleQuery(CountPipes query) { return new[] { "P-1", "P-2", "R-1" }.Count(x => x.StartsWith(query.Prefix)); }
@@ -51,6 +61,7 @@ namespace Ixrorio.Core.Tests
             container.Set<IUniversalCommandHandler<RenamePipe, UniversalCommandResult>, RenamePipeHandler>();
             container.Set<IUniversalQueryHandler<CountPipes, int>, CountPipesHandler>();
             container.Set<IDbConnection>(x => new OpenConnection());
+            container.Set<IPipeTally, PipeTally>(CacheKey.MetaFacilities);
         }
     }
 
@@ -84,6 +95,88 @@ namespace Ixrorio.Core.Tests
         {
             var executor = Root.Value.Get<IUniversalQueryExecutor>();
             Assert.Equal(2, executor.ExecuteWithNoAutomaticTransaction<CountPipes, int>(q => q.Prefix = "P-"));
+        }
+
+        [Fact]
+        public void Meta_context_cache_keeps_one_instance_per_client_until_its_key_or_one_it_depends_on_expires()
+        {
+            var client = Root.Value.CreateChildContainer();
+            var tally = client.Get<IPipeTally>();
+            Assert.Same(tally, client.Get<IPipeTally>());
+            Assert.NotSame(tally, Root.Value.CreateChildContainer().Get<IPipeTally>());
+
+            var cache = client.Get<IMetaContextProvider>();
+            cache.ExpireMetaContext(CacheKey.MetaScheduling);
+            Assert.Same(tally, client.Get<IPipeTally>());
+            cache.ExpireMetaContext(CacheKey.MetaProperties);
+            Assert.NotSame(tally, client.Get<IPipeTally>());
+        }
+
+        [Fact]
+        public void Connection_settings_file_is_written_and_read_back_with_the_protected_connection_string_decrypted()
+        {
+            var file = Path.Combine(Directory.GetCurrentDirectory(), Root.Value.Get<IIxrorioConnectionSetting>().File);
+            // The file is laid down beforehand (by the installer or the upgrade); the writer only overwrites it.
+            File.WriteAllText(file, "<DbConnections />");
+            var protectedData = Root.Value.Get<IAiProtectedData>();
+            Guid north = Guid.NewGuid(), south = Guid.NewGuid();
+            try
+            {
+                Root.Value.Get<IDbConnectionsReaderAndWriter>().Write(new DbConnections { Items = new[]
+                {
+                    new DbConnectionsItem { Name = "North", UniqueId = north.ToString(), Primary = "Data Source=north;Initial Catalog=Pipes" },
+                    new DbConnectionsItem { Name = "South", UniqueId = south.ToString(), Selected = true,
+                        Primary = protectedData.Protect("Data Source=south;Initial Catalog=Pipes", DataProtectionScope.LocalMachine) }
+                } });
+
+                var resolver = Root.Value.Get<IConnectionFromConfigResolver>();
+                var active = resolver.GetActiveConnectionFromConfigFile();
+                Assert.Equal("South", active.Name);
+                Assert.Equal("Data Source=south;Initial Catalog=Pipes", new ConnectionSettingsFromConfig(active, protectedData).ConnectionString);
+                var plain = new ConnectionSettingsFromConfig(resolver.GetConnectionsFromConfigFile()[0], protectedData);
+                Assert.Equal("Data Source=north;Initial Catalog=Pipes", plain.ConnectionString);
+                Assert.Equal("North", resolver.GetConnectionConfigUsing(plain).Name);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void Path_locator_finds_a_file_as_given_or_by_name_under_a_folder_of_the_working_directory()
+        {
+            var folder = Guid.NewGuid().ToString("N");
+            var path = Path.Combine(Directory.GetCurrentDirectory(), folder, "License.TXT");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, "terms");
+            try
+            {
+                var locator = Root.Value.Get<IPathLocator>();
+                Assert.Equal(path, locator.FindPath("license.txt", folder));
+                Assert.Equal(path, locator.FindPath(Path.Combine(folder, "License.TXT")));
+                Assert.Throws<FileNotFoundException>(() => locator.FindPath("missing-" + folder + ".txt", folder));
+            }
+            finally
+            {
+                Directory.Delete(Path.GetDirectoryName(path), true);
+            }
+        }
+
+        [Fact]
+        public void Template_loader_reads_the_group_beside_the_type_and_fills_the_named_or_default_template()
+        {
+            var loader = Root.Value.Get<IStringTemplateResourceLoader>();
+            var line = loader.LoadTemplate(typeof(CoreJobsTests));
+            line.SetAttribute("code", "TP-1");
+            line.SetAttribute("potential", "-0.85");
+            Assert.Equal("TP-1 reads -0.85 V", line.ToString());
+
+            var heading = loader.LoadTemplate(typeof(CoreJobsTests), "heading");
+            heading.SetAttribute("area", "North");
+            Assert.Equal("Readings of North", heading.ToString());
+
+            Assert.Throws<IxrorioException>(() => loader.LoadTemplate(typeof(TestRegistry)));
         }
 
         [Fact]

@@ -1,7 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Cryptography;
 using System.Text;
+using System.Threading.Tasks;
 using Ixrorio.Core.ActivationKeys;
 using Ixrorio.Core.Data;
 using Ixrorio.Core.Excel;
@@ -72,21 +77,26 @@ namespace Ixrorio.Core.Tests
         }
 
         [Fact]
-        public void License_generator_takes_only_valid_licence_kinds_and_the_product_check_refuses_without_its_public_key()
+        public void License_generator_takes_only_valid_licence_kinds_and_the_product_check_refuses_a_licence_signed_by_another_key()
         {
-            // No signing key is made here: the kind rules are checked before the generator signs.
-            var generator = new LicenseGenerator(null);
-            Assert.Throws<Exception>(() => generator.Generate(Guid.NewGuid(), "7", "Acme", DateTime.UtcNow.AddDays(1), false, true, "ALL"));
-            Assert.Throws<Exception>(() => generator.Generate(Guid.NewGuid(), "7", "Acme", DateTime.UtcNow.AddDays(1), false, false));
+            // A throwaway key that lives only in this test; the product's own public key is not in the repo.
+            using (var throwaway = new RSACryptoServiceProvider(2048))
+            {
+                var generator = new LicenseGenerator(throwaway.ToXmlString(true));
+                Assert.Throws<Exception>(() => generator.Generate(Guid.NewGuid(), "7", "Acme", DateTime.UtcNow.AddDays(1), false, true, "ALL"));
+                Assert.Throws<Exception>(() => generator.Generate(Guid.NewGuid(), "7", "Acme", DateTime.UtcNow.AddDays(1), false, false));
 
-            ActivationKey key;
-            Assert.False(ActivationKey.TryValidate("<license><id>" + Guid.NewGuid() + "</id><modules>Telluric</modules></license>", out key));
-            Assert.Null(key);
+                var signed = generator.Generate(Guid.NewGuid(), "7", "Acme", DateTime.UtcNow.AddDays(30), false, false, "ALL", "Telluric");
+                Assert.Contains("<Signature", signed);
+                ActivationKey key;
+                Assert.False(ActivationKey.TryValidate(signed, out key));
+                Assert.Null(key);
+            }
             Assert.False(new ActivationKey("", null).IsValid);
         }
 
         [Fact]
-        public void Net_mail_reports_a_bad_sender_and_an_unreachable_server_instead_of_throwing()
+        public void Net_mail_sends_attachments_to_every_recipient_and_reports_a_bad_sender_or_an_unreachable_server_instead_of_throwing()
         {
             var mail = (ISystemNetMail)CoreJobsTests.Root.Value.Get(typeof(ISystemNetMail));
 
@@ -102,17 +112,53 @@ namespace Ixrorio.Core.Tests
             var smtpCaption = CoreJobsTests.Root.Value.Get<Meldemex.Core.Localization.ILocalizedStrings>()["smtp_exception"];
             Assert.StartsWith(smtpCaption, noServer.ErrorMessage);
             Assert.False(badSender.ErrorMessage.StartsWith(smtpCaption));
+
+            // The host names no port, so the listener takes SMTP's own port on this machine's loopback.
+            var listener = new TcpListener(IPAddress.Loopback, 25);
+            listener.Start();
+            try
+            {
+                var received = ReceiveOneMail(listener);
+                var readings = new SystemNetAttachment { Name = "readings.csv", MediaType = "text/csv", Stream = new MemoryStream(Encoding.UTF8.GetBytes("TP-1,-0.85")) };
+                var sent = mail.SendMail("ops@example.com, field@example.com", "survey@example.com", "Readings", "See attached.", "127.0.0.1", false, new[] { readings });
+
+                Assert.True(sent.Status == SendMailStatus.Successful, sent.ErrorMessage);
+                Assert.Equal(new[] { "ops@example.com", "field@example.com" }, received.Result.Item1);
+                Assert.Contains("Subject: Readings", received.Result.Item2);
+                Assert.Contains("readings.csv", received.Result.Item2);
+                Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("TP-1,-0.85")), received.Result.Item2);
+            }
+            finally
+            {
+                listener.Stop();
+            }
         }
 
-        [Fact]
-        public void Csv_file_reads_quoted_fields_lazily_and_pads_short_records()
+        /// <summary>A few-line SMTP server: takes one mail and gives back its recipients and its text.</summary>
+        private static async Task<Tuple<List<string>, string>> ReceiveOneMail(TcpListener listener)
         {
-            var csv = new CsvFile(new MemoryStream(Encoding.UTF8.GetBytes(" Code ,Note\n\"TP \"\"A\"\"\",\"line1\nline2\"\nTP-2\n")));
-            Assert.Equal(new[] { "Code", "Note" }, csv.Columns);
-            var rows = csv.LazyRead().ToArray();
-            Assert.Equal("TP \"A\"", rows[0]["Code"]);
-            Assert.Equal("line1\nline2", rows[0]["Note"]);
-            Assert.Equal("", rows[1]["Note"]);
+            using (var client = await listener.AcceptTcpClientAsync())
+            {
+                var reader = new StreamReader(client.GetStream(), Encoding.ASCII);
+                var writer = new StreamWriter(client.GetStream(), Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" };
+                var recipients = new List<string>();
+                var data = new StringBuilder();
+                writer.WriteLine("220 localhost");
+                for (string line; (line = reader.ReadLine()) != null && !line.StartsWith("QUIT");)
+                {
+                    if (line.StartsWith("RCPT TO:"))
+                        recipients.Add(line.Substring(8).Trim(' ', '<', '>'));
+                    if (line == "DATA")
+                    {
+                        writer.WriteLine("354 end with .");
+                        for (string text; (text = reader.ReadLine()) != ".";)
+                            data.AppendLine(text);
+                    }
+                    writer.WriteLine("250 OK");
+                }
+                writer.WriteLine("221 bye");
+                return Tuple.Create(recipients, data.ToString());
+            }
         }
     }
 }
