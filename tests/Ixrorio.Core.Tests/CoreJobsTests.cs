@@ -4,17 +4,19 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
 using Meldemex.Core;
 using Meldemex.Core.Bootstrap;
 using Meldemex.Core.Commands;
 using Meldemex.Core.Container;
+using Meldemex.Core.Data;
 using Meldemex.Core.Primitives;
-using System.Security.Cryptography;
 using Meldemex.Core.Cryptography;
 using Ixrorio.Core.Bootstrapping;
 using Ixrorio.Core.Cache;
 using Ixrorio.Core.Commands;
 using Ixrorio.Core.Data;
+using Ixrorio.Core.DataContext;
 using Ixrorio.Core.Excel;
 using Ixrorio.Core.IO;
 using Ixrorio.Core.Matrix;
@@ -46,6 +48,12 @@ namespace Ixrorio.Core.Tests
     public interface IPipeTally { }
     public class PipeTally : IPipeTally { }
 
+    public class SurveyAreaInitializer : IMetaContextInitializer
+    {
+        public CacheKey CacheKey => CacheKey.MetaFacilities;
+        public void Initialize(IObjectContext context) { context.Set("North"); }
+    }
+
     public class CountPipesHandler : IUniversalQueryHandler<CountPipes, int>
     {
         public int HandleQuery(CountPipes query) { return new[] { "P-1", "P-2", "R-1" }.Count(x => x.StartsWith(query.Prefix)); }
@@ -62,6 +70,7 @@ namespace Ixrorio.Core.Tests
             container.Set<IUniversalQueryHandler<CountPipes, int>, CountPipesHandler>();
             container.Set<IDbConnection>(x => new OpenConnection());
             container.Set<IPipeTally, PipeTally>(CacheKey.MetaFacilities);
+            container.Set<IMetaContextInitializer, SurveyAreaInitializer>();
         }
     }
 
@@ -98,7 +107,7 @@ namespace Ixrorio.Core.Tests
         }
 
         [Fact]
-        public void Meta_context_cache_keeps_one_instance_per_client_until_its_key_or_one_it_depends_on_expires()
+        public void Meta_context_cache_keeps_one_initialized_context_per_client_and_key_until_the_key_or_one_it_depends_on_expires()
         {
             var client = Root.Value.CreateChildContainer();
             var tally = client.Get<IPipeTally>();
@@ -106,6 +115,7 @@ namespace Ixrorio.Core.Tests
             Assert.NotSame(tally, Root.Value.CreateChildContainer().Get<IPipeTally>());
 
             var cache = client.Get<IMetaContextProvider>();
+            Assert.Equal("North", cache.GetMetaContext(CacheKey.MetaFacilities).Get<string>());
             cache.ExpireMetaContext(CacheKey.MetaScheduling);
             Assert.Same(tally, client.Get<IPipeTally>());
             cache.ExpireMetaContext(CacheKey.MetaProperties);

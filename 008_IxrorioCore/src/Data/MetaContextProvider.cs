@@ -1,5 +1,5 @@
 using System;
-using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Linq;
 using Meldemex.Core.Container;
 using Meldemex.Core.Data;
@@ -15,22 +15,32 @@ namespace Ixrorio.Core.Data
     public class MetaContextProvider : IMetaContextProvider
     {
         private readonly IContainer _container;
-        private readonly ConcurrentDictionary<CacheKey, Lazy<IObjectContext>> _contexts = new ConcurrentDictionary<CacheKey, Lazy<IObjectContext>>();
+        private readonly Dictionary<CacheKey, IObjectContext> _contexts = new Dictionary<CacheKey, IObjectContext>();
 
         public MetaContextProvider(IContainer container)
         {
             _container = container;
         }
 
+        /// <summary>
+        /// A context is kept only once its initializers have run through, so a failed one is tried
+        /// again on the next request.
+        /// </summary>
         public IObjectContext GetMetaContext(CacheKey cacheKey)
         {
-            return _contexts.GetOrAdd(cacheKey, key => new Lazy<IObjectContext>(() => CreateMetaContext(key))).Value;
+            lock (_contexts)
+            {
+                if (!_contexts.TryGetValue(cacheKey, out var context))
+                    _contexts.Add(cacheKey, context = CreateMetaContext(cacheKey));
+                return context;
+            }
         }
 
         public void ExpireMetaContext(CacheKey cacheKey)
         {
-            foreach (var key in cacheKey.GetKeysThatDependsOnMe())
-                _contexts.TryRemove(key, out _);
+            lock (_contexts)
+                foreach (var key in cacheKey.GetKeysThatDependsOnMe())
+                    _contexts.Remove(key);
         }
 
         public T GetOrAdd<T>(CacheKey cacheKey, Func<IContainer, T> create)
