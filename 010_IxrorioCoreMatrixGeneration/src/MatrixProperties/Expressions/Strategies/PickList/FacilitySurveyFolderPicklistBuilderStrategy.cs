@@ -34,12 +34,12 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.
                 .Select(record => new PickListItem(record.Id.ToString(), record.FacilitySurveySurveyName)).ToArray();
 
             return new PickListDefinition(
-                type: typeof(string),
-                groupDisplayStyle: PickListItemDisplayStyle.ShowDescription,
-                itemDisplayStyle: PickListItemDisplayStyle.ShowDescription,
-                allowNull: false,
-                allowEditOnSelectedValue: false,
-                allowRefine: false,
+                keyType: typeof(string),
+                readStyle: PickListItemDisplayStyle.ShowDescription,
+                editStyle: PickListItemDisplayStyle.ShowDescription,
+                allowMultiSelect: false,
+                allowOther: false,
+                isBuildOnFocus: false,
                 sortOrder: PickListSortOrder.Description,
                 items: pickListItems
             );

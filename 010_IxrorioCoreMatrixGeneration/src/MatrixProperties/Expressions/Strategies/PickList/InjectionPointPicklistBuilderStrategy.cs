@@ -55,12 +55,12 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.
                 );
 
             return new PickListDefinition(
-                type: typeof(string),
-                groupDisplayStyle: PickListItemDisplayStyle.ShowDescription,
-                itemDisplayStyle: PickListItemDisplayStyle.ShowDescription,
-                allowNull: false,
-                allowEditOnSelectedValue: false,
-                allowRefine: false,
+                keyType: typeof(string),
+                readStyle: PickListItemDisplayStyle.ShowDescription,
+                editStyle: PickListItemDisplayStyle.ShowDescription,
+                allowMultiSelect: false,
+                allowOther: false,
+                isBuildOnFocus: false,
                 sortOrder: PickListSortOrder.Description,
                 items: facilities
             );
