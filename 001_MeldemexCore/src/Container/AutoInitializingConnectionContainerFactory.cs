@@ -25,17 +25,6 @@ namespace Meldemex.Core.Container
             return connectionContainer;
         }
 
-        protected override Task<IContainer> CreateConnectionContainerAsync(Action<IConfigExpression> config)
-        {
-            Task<IContainer> connectionContainerTask = base.CreateConnectionContainerAsync(config);
-            // Initialization is chained after creation, so the returned task completes only once
-            // the container is initialized.
-            connectionContainerTask = taskProcessor.ContinueWith(
-                connectionContainerTask,
-                InitConnectionContainer);
-            return connectionContainerTask;
-        }
-
         /// <summary>
         /// Same rule as the bootstrapper: nothing to do when none are registered, one runs inline,
         /// and several run together with a blocking wait for all of them.
@@ -58,15 +47,6 @@ namespace Meldemex.Core.Container
                 .Select(i => i.InitializeMutablesAsync())
                 .ToArray();
             taskProcessor.WaitAll(mutableTasks);
-        }
-
-        protected virtual IContainer InitConnectionContainer(Task<IContainer> containerTask)
-        {
-            // Result blocks if the task is unfinished and throws an AggregateException if creation
-            // failed.
-            IContainer connectionContainer = containerTask.Result;
-            InitializeConnectionContainer(connectionContainer);
-            return connectionContainer;
         }
     }
 }

@@ -97,6 +97,9 @@ namespace Meldemex.Core.Extensions
         {
             public static readonly NumericStringComparer Instance = new NumericStringComparer();
 
+            // Numbers without an exponent: "1e3" sorts as text, by its digit runs.
+            private const System.Globalization.NumberStyles NumberStyles = System.Globalization.NumberStyles.Float & ~System.Globalization.NumberStyles.AllowExponent;
+
             private static readonly Regex Chunks = new Regex(@"\d+|\D+", RegexOptions.Compiled);
 
             public int Compare(string x, string y)
@@ -105,8 +108,8 @@ namespace Meldemex.Core.Extensions
                     return x == null ? (y == null ? 0 : -1) : 1;
 
                 decimal dx, dy;
-                if (decimal.TryParse(x, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out dx)
-                    && decimal.TryParse(y, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out dy))
+                if (decimal.TryParse(x, NumberStyles, System.Globalization.CultureInfo.InvariantCulture, out dx)
+                    && decimal.TryParse(y, NumberStyles, System.Globalization.CultureInfo.InvariantCulture, out dy))
                     return dx.CompareTo(dy);
 
                 var cx = Chunks.Matches(x);
