@@ -1,30 +1,45 @@
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
+using System.Resources;
 using System.Runtime.Serialization;
 using Meldemex.Core.Bootstrap;
 using Meldemex.Core.Commands;
 using Meldemex.Core.Container;
 using Meldemex.Core.Container.Scanning;
+using Meldemex.Core.Data;
 using Meldemex.Core.Diff;
 using Meldemex.Core.Eventing;
+using Meldemex.Core.Extensions;
 using Meldemex.Core.Helpers;
 using Meldemex.Core.Localization;
 using Meldemex.Core.ProxyGeneration;
 using Meldemex.Core.Queries;
 using Meldemex.Core.Serialization;
+using Ixrorio.Metadata.Tests;
 using Xunit;
+using IContainer = Meldemex.Core.Container.IContainer;
 
 namespace Meldemex.Core.Tests
 {
     public class Rename { public string Name { get; set; } }
     public class CountNames { public string Prefix { get; set; } }
 
+    /// <summary>Builds the update it would send, through the command factory of the transaction it runs in.</summary>
     public class RenameHandler : ICommandHandler<Rename>
     {
-        public static string Last;
-        public CommandResult HandleCommand(Rename command) { Last = command.Name; return new CommandResult(ValidationResult.Ok); }
+        private readonly IDbCommandFactory _commands;
+        public RenameHandler(IDbCommandFactory commands) { _commands = commands; }
+
+        public CommandResult HandleCommand(Rename command)
+        {
+            var sent = _commands.CreateNew();
+            sent.CommandText = "update dbo.Facility set Name = @Name";
+            sent.Where(new { command.Name }).ExecuteNonQuery();
+            return new CommandResult(ValidationResult.Ok);
+        }
     }
 
     public class RenameValidation : IValidation<Rename>
@@ -54,8 +69,15 @@ namespace Meldemex.Core.Tests
             container.Set<IValidation<Rename>, RenameValidation>();
             container.Set<IQueryHandler<CountNames, int>, CountNamesHandler>();
             container.Set<IDbConnection>(x => new OpenConnection());
-            new Scanner().Scan(container, s => { s.Assembly(typeof(TestRegistry).Assembly); s.WithDefaultConvention(); });
+            container.Set<ILocalizedStringsResourceManagerProvider, Strings>();
+            new Scanner().Scan(container, s => { s.Assembly(typeof(TestRegistry).Assembly); s.WithDefaultConvention(); s.AddAllTypesOf<IFormat>(); });
         }
+    }
+
+    /// <summary>The texts of Strings.resx, as a program's resource manager provider hands them in.</summary>
+    public class Strings : ILocalizedStringsResourceManagerProvider
+    {
+        public ResourceManager GetResourceManager() { return new ResourceManager(typeof(Strings).FullName, typeof(Strings).Assembly); }
     }
 
     public class Person : IAutoNotifyPropertyChanged
@@ -76,39 +98,53 @@ namespace Meldemex.Core.Tests
     public class CsvFormat : IFormat { public bool CanHandle(string kind) { return kind == "csv"; } public string Name { get { return "csv"; } } }
     public class AnyFormat : IFormat, IDefaultStrategy { public bool CanHandle(string kind) { return true; } public string Name { get { return "any"; } } }
 
+    /// <summary>001's bootstrapper over 001 and the test assembly, frozen, and a child container: as the DataViewer joins it.</summary>
+    public static class CoreContainer
+    {
+        public static readonly Lazy<IContainer> Root = new Lazy<IContainer>(() =>
+            new AiCoreBootstrapper().Initialize(new[] { typeof(AiCoreRegistry).Assembly, typeof(CoreJobsTests).Assembly }, c => { }, null)
+                .FreezeInstance().CreateChildContainer());
+    }
+
     public class CoreJobsTests
     {
-        private static readonly Lazy<IFreezableConfigContainer> Root = new Lazy<IFreezableConfigContainer>(() =>
-            new AiCoreBootstrapper().Initialize(new[] { typeof(AiCoreRegistry).Assembly, typeof(CoreJobsTests).Assembly }, null, null));
+        private static readonly Lazy<IContainer> Root = CoreContainer.Root;
+
+        /// <summary>A container over its own connection, as a caller binds one.</summary>
+        private static IContainer Over(IDbConnection connection) { return Root.Value.CreateChildContainer(c => c.Set<IDbConnection>(connection)); }
 
         [Fact]
         public void Container_scans_assemblies_runs_modules_and_resolves_by_convention()
         {
             var container = Root.Value;
             Assert.Equal("Hello Ann", container.Get<IGreeter>().Greet("Ann"));
-            Assert.IsType<RenameHandler>(container.Get<ICommandHandler<Rename>>());
+            Assert.IsType<CountNamesHandler>(container.Get<IQueryHandler<CountNames, int>>());
             Assert.Same(container.Get<IAiEventAggregator>(), container.Get<IPublishEvents>());
         }
 
         [Fact]
-        public void Command_executor_runs_the_handler_and_refuses_a_command_that_fails_validation()
+        public void Command_executor_sends_the_command_in_a_committed_transaction_and_rolls_back_a_command_that_fails_validation()
         {
-            var executor = Root.Value.Get<ICommandExecutor>();
+            var db = new ScriptedDb();
+            Assert.Equal(CommandStatus.Successful, Over(db).Get<ICommandExecutor>().Execute(new Rename { Name = "Pipe 7" }).Status);
+            var sent = db.Last("update dbo.Facility");
+            Assert.Equal("Pipe 7", ((SqlParameter)sent.Parameters["Name"]).Value);
+            Assert.Equal(3600, sent.CommandTimeout);
+            Assert.Equal(1, ((OpenConnection)sent.Transaction.Connection).Commits);
 
-            var ok = executor.Execute(new Rename { Name = "Pipe 7" });
-            Assert.Equal(CommandStatus.Successful, ok.Status);
-            Assert.Equal("Pipe 7", RenameHandler.Last);
-
-            var refused = executor.ExecuteWithNoAutomaticTransaction(new Rename());
-            Assert.Equal(CommandStatus.FailedValidation, refused.Status);
-            Assert.Equal("Pipe 7", RenameHandler.Last);
+            var connection = new OpenConnection();
+            Assert.Equal(CommandStatus.FailedValidation, Over(connection).Get<ICommandExecutor>().Execute(new Rename()).Status);
+            Assert.Equal(1, connection.Rollbacks);
+            Assert.Equal(0, connection.Commits);
+            Assert.Single(db.Sent);
         }
 
         [Fact]
         public void Query_executor_hands_the_query_to_its_handler_in_a_transaction()
         {
-            Assert.Equal(2, Root.Value.Get<IQueryExecutor>().Execute<CountNames, int>(q => q.Prefix = "a"));
-            Assert.True(OpenConnection.Committed > 0);
+            var connection = new OpenConnection();
+            Assert.Equal(2, Over(connection).Get<IQueryExecutor>().Execute<CountNames, int>(q => q.Prefix = "a"));
+            Assert.Equal(1, connection.Commits);
         }
 
         [Fact]
@@ -137,22 +173,23 @@ namespace Meldemex.Core.Tests
         [Fact]
         public void Strategy_chooser_prefers_a_specific_strategy_and_falls_back_to_the_default()
         {
-            var chooser = new StrategyChooser<IFormat>(new IFormat[] { new AnyFormat(), new CsvFormat() });
+            var chooser = Root.Value.Get<IStrategyChooser<IFormat>>();
             Assert.Equal("csv", chooser.Choose(x => x.CanHandle("csv")).Name);
             Assert.Equal("any", chooser.Choose(x => x.CanHandle("xml")).Name);
         }
 
         [Fact]
-        public void Localized_strings_fall_back_to_a_readable_caption()
+        public void Localized_strings_read_the_registered_resource_and_fall_back_to_a_readable_caption()
         {
             var strings = Root.Value.Get<ILocalizedStrings>();
+            Assert.Equal("Pipe-to-soil potential (mV)", strings["caption_pipe_to_soil"]);
             Assert.Equal("Cod Tron 2", strings["caption_cod_tron2"]);
         }
 
         [Fact]
         public void Serializer_round_trips_a_data_contract()
         {
-            var serializer = new ObjectSerializer();
+            var serializer = Root.Value.Get<IObjectSerializer>();
             var copy = serializer.Deserialize<Reading>(serializer.Serialize(new Reading { Code = "CP1", Value = -0.85m }));
             Assert.Equal("CP1", copy.Code);
             Assert.Equal(-0.85m, copy.Value);

@@ -2,11 +2,13 @@ using System.Data;
 
 namespace Meldemex.Core.Tests
 {
-    /// <summary>An already open connection whose transactions count commits and rollbacks: SQL Server can't be had here.</summary>
+    /// <summary>An already open connection whose transactions count commits and rollbacks, all and its own: SQL Server can't be had here.</summary>
     public class OpenConnection : IDbConnection
     {
         public static int Committed;
         public static int RolledBack;
+        public int Commits;
+        public int Rollbacks;
 
         public string ConnectionString { get; set; }
         public int ConnectionTimeout { get { return 0; } }
@@ -22,11 +24,12 @@ namespace Meldemex.Core.Tests
 
         private class Transaction : IDbTransaction
         {
-            public Transaction(IDbConnection connection, IsolationLevel level) { Connection = connection; IsolationLevel = level; }
-            public IDbConnection Connection { get; private set; }
+            private readonly OpenConnection _connection;
+            public Transaction(OpenConnection connection, IsolationLevel level) { _connection = connection; IsolationLevel = level; }
+            public IDbConnection Connection { get { return _connection; } }
             public IsolationLevel IsolationLevel { get; private set; }
-            public void Commit() { Committed++; }
-            public void Rollback() { RolledBack++; }
+            public void Commit() { Committed++; _connection.Commits++; }
+            public void Rollback() { RolledBack++; _connection.Rollbacks++; }
             public void Dispose() { }
         }
     }
