@@ -1,8 +1,6 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using Meldemex.Core;
 using Meldemex.Core.Bootstrap;
@@ -49,28 +47,19 @@ namespace Meldemex.Ui.Core.Tests
         public AsyncTaskStatus AsyncTaskStatus { get; set; }
     }
 
-    public class BamlConvention : IResourceConvention
-    {
-        public readonly List<string> Applied = new List<string>();
-        public bool CanBeAppliedTo(string key) => key.EndsWith(".baml");
-        public void ApplyConvention(Assembly assembly, DictionaryEntry entry) => Applied.Add((string)entry.Key);
-    }
-
     /// <summary>
     /// The UI core's container: 001's registry, then 006's services set as AiUiCoreRegistry's
-    /// default convention sets them (its scan of the WPF assembly cannot run under Mono).
+    /// default convention and its scan for resource conventions set them (that scan of the WPF assembly cannot run under Mono).
     /// </summary>
     public static class UiContainer
     {
-        public static readonly BamlConvention Convention = new BamlConvention();
-
         public static readonly Lazy<IFreezableConfigContainer> Root = new Lazy<IFreezableConfigContainer>(() =>
             new AiCoreBootstrapper().Initialize(new[] { typeof(AiCoreRegistry).Assembly }, c =>
             {
                 c.Set<ILocalizedStringsResourceManagerProvider, AiCoreBootstrapper.NullLocalizedStringsResourceManagerProvider>();
                 c.Set<IResourceDictionaryLoader, ResourceDictionaryLoader>();
                 c.Set<IAssemblyResourceDictionaryLoader, AssemblyResourceDictionaryLoader>();
-                c.Set<IResourceConvention>(Convention);
+                c.Set<IResourceConvention, ResourceDictionaryConvention>();
             }, null));
     }
 
@@ -184,12 +173,20 @@ namespace Meldemex.Ui.Core.Tests
         }
 
         [Fact]
-        public void Resource_loader_hands_the_compiled_resources_to_the_conventions_that_accept_them_except_exclusions()
+        public void Resource_loader_hands_the_project_convention_the_resource_dictionaries_and_none_of_the_views()
         {
-            UiContainer.Root.Value.Get<IAssemblyResourceDictionaryLoader>()
-                .LoadResourcesFrom(new[] { typeof(AiUiCoreRegistry).Assembly, typeof(AiCoreRegistry).Assembly }, new[] { "EDITABLECOMBOBOX" });
+            var convention = Assert.Single(UiContainer.Root.Value.Get<IFactory<IResourceConvention>>().GetAll());
+            Assert.True(convention.CanBeAppliedTo("themes/aiuicorestaticresources.baml"));
+            var logger = (log4net.Repository.Hierarchy.Logger)log4net.LogManager.GetLogger(typeof(ResourceDictionaryLoader)).Logger;
+            var errors = new log4net.Appender.MemoryAppender();
+            logger.AddAppender(errors);
+            logger.Repository.Configured = true;
 
-            Assert.Equal(new[] { "src/exceptionreporting/exceptionview.baml" }, UiContainer.Convention.Applied);
+            // 006's compiled resources are views: merged as dictionaries they would fail, and the loader logs each failure.
+            UiContainer.Root.Value.Get<IAssemblyResourceDictionaryLoader>()
+                .LoadResourcesFrom(new[] { typeof(AiUiCoreRegistry).Assembly, typeof(AiCoreRegistry).Assembly }, new string[0]);
+
+            Assert.Empty(errors.GetEvents());
         }
     }
 }
