@@ -1,67 +1,49 @@
 using System;
 using System.Threading;
-using Meldemex.Core;
-using Meldemex.Core.Bootstrap;
 using Meldemex.Core.Container;
 using Meldemex.Core.Eventing;
-using Meldemex.Core.Licensing;
 using Meldemex.Core.Licensing.Contracts;
 using Meldemex.Core.Licensing.Ui;
 using Meldemex.Core.Localization;
 using Meldemex.Core.ProxyGeneration;
 using Meldemex.Ui.Core.App;
 using Meldemex.Ui.Core.AsyncTasks;
+using Meldemex.Ui.Core.ExceptionReporting.Services;
 using Xunit;
 
-namespace Meldemex.Ui.Core.Tests
+namespace Meldemex.Core.Licensing.Tests
 {
     /// <summary>
-    /// The system drive's serial number, which the device id is made from (no such drive here).
+    /// The system drive, whose serial number the device id is made from, can't be read.
     /// </summary>
-    public class SystemDrive : ISystemDriveSerialNumberProvider
+    public class UnreadableDrive : ISystemDriveSerialNumberProvider
     {
-        public bool Fail { get; set; }
         public string GetOSHardDriveSerialNumber() => GetHardDriveSerialNumber("C");
         public string GetCryptoOSHardDriveSerialNumber() => GetHardDriveSerialNumber("C");
-        public string GetHardDriveSerialNumber(string driveLetter) => Fail ? throw new InvalidOperationException("no disk serial") : "5E1A77C3";
-    }
-
-    public class NoFeatures : ApplicationFeatureProviderBase
-    {
-        protected override ApplicationFeature[] BuildApplicationFeatures() => new ApplicationFeature[0];
+        public string GetHardDriveSerialNumber(string driveLetter) => throw new InvalidOperationException("no disk serial");
     }
 
     /// <summary>
-    /// The licence screen as the program builds it: 001, 004 and 003 scanned with their
-    /// registries, 005's mapper set as LicensingUiRegistry sets it (its scan of the WPF assembly
-    /// cannot run under Mono), 004's LicenseManager over its in-memory
-    /// settings store and 003's requests to the licence client stand-in, whose server refuses;
-    /// the screen is made as the container makes view models (a proxy). The system drive's serial
-    /// number comes from the test (no such drive here).
+    /// The licence screen (005) as the program builds it: the licensing chain with no saved
+    /// settings, 005's mapper set as LicensingUiRegistry sets it (its scan of the WPF assembly
+    /// cannot run under Mono), 003's requests to the licence client stand-in, whose server
+    /// refuses; the screen is made as the container makes view models (a proxy).
     /// </summary>
     public class LicenseScreenTests
     {
-        private readonly SystemDrive _drive = new SystemDrive();
-        private readonly IFreezableConfigContainer _container;
+        private IContainer _container = Chain(null);
 
-        public LicenseScreenTests()
-        {
-            _container = new AiCoreBootstrapper().Initialize(
-                new[] { typeof(AiCoreRegistry).Assembly, typeof(LicenseManager).Assembly, typeof(LicensingRegistry).Assembly },
-                c =>
-                {
-                    c.Set<ILicenseStatusToLicenseViewMessageStateMapper, LicenseStatusToLicenseViewMessageStateMapper>();
-                    c.Set<ILocalizedStringsResourceManagerProvider, AiCoreBootstrapper.NullLocalizedStringsResourceManagerProvider>();
-                    c.Set<ISystemDriveSerialNumberProvider>(_drive);
-                    c.Set<IApplicationFeatureProvider, NoFeatures>();
-                    c.Set<ILocallyStoredSettingsRepository, InMemoryLocallyStoredSettingsRepository>(true);
-                }, null);
-        }
+        private static IContainer Chain(ISystemDriveSerialNumberProvider drive) => LicensingChain.Build(new InMemoryLocallyStoredSettingsRepository(), "5E1A77C3")
+            .CreateChildContainer(c =>
+            {
+                c.Set<ILicenseStatusToLicenseViewMessageStateMapper, LicenseStatusToLicenseViewMessageStateMapper>();
+                if (drive != null) c.Set(drive);
+            });
 
         // The nulls are the window manager, message boxes, agreement dialog, exception dialog and
         // clipboard: WPF, and not reached on these paths.
         private LicenseViewModel Screen() => _container.Get<IProxyCreator>().Create<LicenseViewModel>(
-            new DispatcherProxy(), new AsyncTaskProcessor(new EventManager()), null, null,
+            new DispatcherProxy(), new AsyncTaskProcessor(new ApplicationEventManager()), null, null,
             _container.Get<ILocalizedStrings>(), _container.Get<ILicenseManager>(), null,
             _container.Get<ILicenseStatusToLicenseViewMessageStateMapper>(),
             _container.Get<ILicensingAssemblyInformationProvider>(), null, _container.Get<IAiEventAggregator>(), null);
@@ -97,7 +79,7 @@ namespace Meldemex.Ui.Core.Tests
         [Fact]
         public void Licence_screen_shows_an_error_and_no_status_when_the_device_id_cannot_be_read()
         {
-            _drive.Fail = true;
+            _container = Chain(new UnreadableDrive());
             var screen = Screen();
 
             screen.Initialize();
