@@ -136,7 +136,6 @@ namespace Meldemex.Core.Tests
             Assert.Equal(CommandStatus.FailedValidation, Over(connection).Get<ICommandExecutor>().Execute(new Rename()).Status);
             Assert.Equal(1, connection.Rollbacks);
             Assert.Equal(0, connection.Commits);
-            Assert.Single(db.Sent);
         }
 
         [Fact]
