@@ -25,6 +25,8 @@ namespace Ixrorio.DataViewer
             {
                 // A second instance asks the running one to show its window, closes any splash
                 // screen it opened, and shuts down before any theme or base startup work runs.
+                // It does not own the mutex, so it has none to release on exit.
+                InstanceMutex = null;
                 WindowMessageHelper.PostMessage(-1, SingleInstanceBehavior.UctShowWindowMessage, 0, 0);
                 if (DXSplashScreen.IsActive)
                 {
@@ -47,8 +49,8 @@ namespace Ixrorio.DataViewer
 
         protected override void OnExit(ExitEventArgs e)
         {
-            // InstanceMutex is only set after startup, so it can still be null if the application
-            // exits early.
+            // InstanceMutex is null when this instance did not create it, or if the application
+            // exits before startup.
             if (InstanceMutex != null)
             {
                 InstanceMutex.ReleaseMutex();

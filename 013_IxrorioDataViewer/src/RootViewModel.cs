@@ -173,10 +173,8 @@ namespace Ixrorio.DataViewer
 
 		private void AcknowledgeLicenseNotification(AcknowledgeLicenseNotificationCommand command)
 		{
-			// This shell instance is not stored in _shellViewModel, so closing the view will not
-			// call its ExitCommand.
-			IShellViewModel viewModel = _shellViewModelFactory.Create();
-			ActivateItem(viewModel);
+			_shellViewModel = _shellViewModelFactory.Create();
+			ActivateItem(_shellViewModel);
 		}
 	}
 }
