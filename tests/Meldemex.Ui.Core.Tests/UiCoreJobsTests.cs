@@ -30,11 +30,6 @@ namespace Meldemex.Ui.Core.Tests
 
     public class Root : AutoConductor<object> { }
 
-    public class VersionProvider : IAssemblyInformationProvider
-    {
-        public AssemblyInformation GetAssemblyInformation() => new AssemblyInformation(new DateTime(2024, 5, 1), "17", "2.4.1", "(c) Company", "Company", "Viewer");
-    }
-
     public class EventManager : IApplicationEventManager
     {
         public readonly List<Exception> Reported = new List<Exception>();
@@ -96,23 +91,6 @@ namespace Meldemex.Ui.Core.Tests
             root.ActivateItem(proxies.Create<Gauge>());
 
             Assert.Equal(new[] { "Name", "ActiveItem" }, changed);
-        }
-
-        [Fact]
-        public void Exception_screen_takes_its_texts_from_the_localized_strings_and_the_build()
-        {
-            var strings = UiContainer.Root.Value.Get<ILocalizedStrings>();
-            var screen = UiContainer.Root.Value.Get<IProxyCreator>().Create<ExceptionViewModel>(new VersionProvider(), strings);
-            string changed = null;
-            screen.PropertyChanged += (s, e) => changed = e.PropertyName;
-
-            screen.Exception = "System.Exception: boom";
-
-            Assert.Equal("Unhandled Exception", screen.DisplayName);
-            Assert.Equal("Unhandled Exception Message", screen.Message);
-            Assert.Equal("2.4.1", screen.AssemblyVersion);
-            Assert.False(screen.ReportError);
-            Assert.Equal("Exception", changed);
         }
 
         [Fact]

@@ -97,21 +97,26 @@ namespace SurveyViewer.Tests
     /// 001, 008, 009 scanned with their registries; 013's and 006's registries; 004 and 003 scanned;
     /// 005's registry. The three WPF assemblies' registries are made the way they make them, over the
     /// types that load here (their own scan, Assembly.GetTypes, fails for want of PresentationFramework).
-    /// Set first, so they win: no message boxes (WPF), licence settings in memory and the drive serial
-    /// from the test (no user profile store or system drive here). The licence server is the refusing
-    /// stand-in.
+    /// Set first, so they win: no message boxes (WPF) and the drive serial from the test (no system
+    /// drive here). The licence settings are the program's encrypted file under local application data,
+    /// which Mono takes from XDG_DATA_HOME: for these tests a new temp folder, deleted when they end.
+    /// The licence server is the refusing stand-in.
     /// </summary>
     public static class DataViewerChain
     {
         public static readonly Lazy<IContainer> Root = new Lazy<IContainer>(() =>
         {
+            var home = Path.Combine(Path.GetTempPath(), "dataviewer-home-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", home);
+            EventHandler deleteHome = (s, e) => { try { Directory.Delete(home, true); } catch (IOException) { } };
+            AppDomain.CurrentDomain.DomainUnload += deleteHome;
+            AppDomain.CurrentDomain.ProcessExit += deleteHome;
             var root = new AiCoreBootstrapper().Initialize(
                 new[] { typeof(AiCoreRegistry).Assembly, typeof(CoreRegistry).Assembly, typeof(CoreDslRegistry).Assembly },
                 c =>
                 {
                     c.Set<IMessageBoxManager>(x => null);
                     c.Set<ISystemDriveSerialNumberProvider>(new SystemDrive());
-                    c.Set<ILocallyStoredSettingsRepository, InMemoryLocallyStoredSettingsRepository>(true);
                 }, s => s.LookForModules());
             DataViewerRegistry(root);
             UiCoreRegistry(root);

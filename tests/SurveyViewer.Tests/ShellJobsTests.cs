@@ -1,21 +1,21 @@
+using System;
+using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Meldemex.Core;
 using Meldemex.Core.Container;
 using Meldemex.Core.Eventing;
-using Meldemex.Core.Helpers;
 using Meldemex.Core.Licensing.Contracts;
 using Meldemex.Core.Licensing.Ui;
 using Meldemex.Core.Localization;
-using Meldemex.Core.ProxyGeneration;
 using Meldemex.Core.Reflection;
 using Meldemex.Ui.Core.AsyncTasks;
 using Meldemex.Ui.Core.Controls.Buttons;
-using Meldemex.Ui.Core.ExceptionReporting;
+using Meldemex.Ui.Core.ExceptionReporting.Services;
 using Ixrorio.DataViewer;
 using Ixrorio.DataViewer.AutoUpdate;
-using Ixrorio.DataViewer.Menu;
 using Ixrorio.DataViewer.Menu.Builders;
-using Ixrorio.DataViewer.Menu.Configuration;
-using Ixrorio.DataViewer.Menu.MenuActions;
 using Ixrorio.DataViewer.Screens.Help;
 using Ixrorio.DataViewer.Screens.Shell;
 using Xunit;
@@ -23,32 +23,62 @@ using static SurveyViewer.Tests.DataViewerChain;
 
 namespace SurveyViewer.Tests
 {
-    /// <summary>D15, D16, D18: the menu, the About box's licence release, the exception report's texts.</summary>
+    /// <summary>
+    /// D2, D15, D16, D18: the licence screen, the shell's menu buttons and About flyout, the About box's
+    /// licence release, the SQL error texts of the exception report.
+    /// </summary>
     public class ShellJobsTests
     {
         [Fact]
-        public void D15_menu_is_built_from_the_level_config_and_each_click_goes_to_its_handler()
+        public void D2_licence_screen_shows_the_device_the_programs_key_rule_and_the_servers_refusal_in_the_programs_texts()
         {
-            var menu = Get<IMenuBuilder>();
+            // RootViewModel.OnInitialize: the licence does not validate, so the licence screen is made (and initialized).
+            Assert.False(Get<IFactory<ILicenseManager>>().Create().TryValidateLicense(out _));
+            var screen = Get<IFactory<LicenseViewModel>>().Create();
 
-            var items = menu.GetMenuItems().ToArray();
+            Assert.EndsWith("|5E1A77C3", screen.DeviceId);
+            Assert.Equal(LicenseStates.NotActivated, screen.LicenseState);
+            Assert.Equal("Enter Product Key", screen.Header);
+            Assert.Equal("To use the application enter product key for this device.", screen.Status);
 
-            Assert.Equal(new[] { "File: Exit", "Help: About" }, items.Select(i => i.DisplayName + ": " + string.Join(", ", i.Items.Select(c => c.DisplayName))));
-            Assert.Empty(menu.GetMenuButtonItems());
-            Assert.Equal(new[] { "DatFileView", "SelectDatFileView" }, menu.GetInvisibleMenuItems().Select(i => i.NodeId.MenuNodeLevel.ToString()));
+            // The DataViewer's own validator refuses a key that names a licence server instance.
+            screen.ActivationId = "0123-4567-89AB-CDEF-0123-4567-89AB-CDEF-STAGE01";
+            screen.EnterActivationIdCommand();
+            Assert.True(SpinWait.SpinUntil(() => !screen.IsBusy, 5000));
+            Assert.Equal(LicenseStates.InvalidProductKey, screen.LicenseState);
+            Assert.Equal("Invalid product key entered. Select \"Ok\" to try another key.", screen.Status);
 
-            // ShellMenuActionCommandController.CompleteMenuNavigation: the handler chosen for the node,
-            // run with the click's child scope.
-            var shell = new Shell();
-            var handlers = Get<IFactory<IStrategyChooser<IMenuActionCommandHandlerStrategy>>>().Create(x => x.Set<IShellScreenNavigator>(shell));
-            IMenuActionCommandHandlerStrategy For(MenuNodeLevel level) => handlers.Choose(x => x.CanHandle(new MenuNodeId(level)));
-            Assert.IsType<CommandMenuActionCommandHandlerStrategy>(For(MenuNodeLevel.File_Exit));
-            Assert.IsType<NavigateMenuActionCommandHandlerStrategy>(For(MenuNodeLevel.DatFileView));
-            Assert.IsType<NullMenuActionCommandHandlerStrategy>(For(MenuNodeLevel.Help_About));
-            Assert.IsType<NullMenuActionCommandHandlerStrategy>(For(MenuNodeLevel.SelectDatFileView));
+            screen.ActivationId = " 0123-4567-89AB-CDEF-0123-4567-89AB-CDEF ";
+            screen.EnterActivationIdCommand();
+            Assert.True(SpinWait.SpinUntil(() => !screen.IsBusy, 5000));
+            Assert.Equal("0123-4567-89AB-CDEF-0123-4567-89AB-CDEF", screen.ActivationId);
+            Assert.Equal(LicenseStates.ServerUnavailable, screen.LicenseState);
+            Assert.Equal("License server currently unavailable", screen.Header);
 
-            For(MenuNodeLevel.File_Exit).Handle(new MenuNodeId(MenuNodeLevel.File_Exit), DataViewerChain.Container.CreateChildContainer(x => x.Set<IShellScreenNavigator>(shell)));
-            Assert.Equal(new[] { "exit" }, shell.Calls);
+            screen.CheckCurrentLicenseKeyCommand();
+            Assert.True(SpinWait.SpinUntil(() => !screen.IsBusy, 5000));
+            Assert.Equal(LicenseStates.NotActivated, screen.LicenseState);
+            Assert.False(Get<ILicenseManager>().GetLicenseStatusEvaluator().HasBeenActivated());
+        }
+
+        [Fact]
+        public void D15_shell_shows_the_configured_menu_buttons_and_opens_the_about_flyout()
+        {
+            // ShellViewModel itself does not load here (OnItemDropped takes WPF's DragEventArgs), nor does
+            // its home screen (DataFileRegionViewModel), and Exit ends in Application.Current.Shutdown:
+            // Initialize's menu buttons and AboutCommand's steps are run through the registered classes.
+            Assert.Empty(Get<IMenuBuilder>().GetMenuButtonItems());
+
+            var flyoutButton = new Shell();
+            var about = Get<IFactory<AboutViewModel>>().Create(x => x.Set<INotifyOfFlyoutMenuItem>(flyoutButton));
+            flyoutButton.Open();
+            about.Initialize();
+
+            Assert.Equal(new[] { "open flyout" }, flyoutButton.Calls);
+            Assert.Equal("About Survey Viewer", about.DisplayName);
+            Assert.Equal(Get<IAssemblyInformationProvider>().GetAssemblyInformation().VersionNumber, about.VersionNumber);
+            Assert.True(SpinWait.SpinUntil(() => about.DeviceId != null, 5000));
+            Assert.EndsWith("|5E1A77C3", about.DeviceId);
         }
 
         [Fact]
@@ -75,19 +105,45 @@ namespace SurveyViewer.Tests
             Assert.False(licence.TryValidateLicense(out _));
         }
 
+        /// <summary>
+        /// ExceptionManager.Report's SQL step, run through the manager the bootstrapper hands to the event
+        /// manager: Report itself does not compile here (it shows WPF's ExceptionView), so its private steps
+        /// are called in its order.
+        /// </summary>
         [Fact]
-        public void D18_exception_report_shows_the_data_viewers_texts()
+        public void D18_sql_errors_get_their_texts_and_only_connection_failures_end_the_program()
         {
-            var strings = Get<ILocalizedStrings>();
-            var report = Get<IProxyCreator>().Create<ExceptionViewModel>(Get<IAssemblyInformationProvider>(), strings);
+            var manager = Get<IFactory<IExceptionManager>>().Create();
+            string Report(int number, out bool endsProgram)
+            {
+                var failure = new InvalidOperationException("load failed", new AiException(Sql(number), "query failed"));
+                var sql = typeof(ExceptionManager).GetMethod("GetSqlException", Private).Invoke(manager, new object[] { failure });
+                var args = new[] { sql, null };
+                var text = (string)typeof(ExceptionManager).GetMethod("GetSqlExceptionText", Private).Invoke(manager, args);
+                endsProgram = (bool)args[1];
+                return text;
+            }
 
-            report.Exception = "System.IO.IOException: disk gone";
+            Assert.Equal("SQL Server error 4060, verify the initial catalog is correct." + Environment.NewLine
+                + "The database server could not be reached.", Report(4060, out var ends));
+            Assert.True(ends);
+            Assert.Equal("SQL Server error 1088, verify the user has the correct permissions." + Environment.NewLine
+                + "You do not have permission to use the database.", Report(1088, out ends));
+            Assert.False(ends);
+        }
 
-            Assert.Equal("Unhandled Exception", report.DisplayName);
-            Assert.Equal("An unexpected error occurred. Copy the details below and send them to your support contact.", report.Message);
-            Assert.Equal(Get<IAssemblyInformationProvider>().GetAssemblyInformation().VersionNumber, report.AssemblyVersion);
-            // The report window's own labels (ExceptionView is WPF and does not open here).
-            Assert.Equal(new[] { "See Exception", "Copy to Clipboard" }, new[] { strings["see_exception"], strings["copy_to_clipboard"] });
+        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        /// <summary>A SqlException with one error of the number (the class has no public constructor).</summary>
+        private static SqlException Sql(int number)
+        {
+            var error = typeof(SqlError).GetConstructors(Private).First();
+            var args = error.GetParameters().Select(p => p.ParameterType == typeof(string) ? "" : p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null).ToArray();
+            args[0] = number;
+            var errors = (SqlErrorCollection)Activator.CreateInstance(typeof(SqlErrorCollection), true);
+            typeof(SqlErrorCollection).GetMethod("Add", Private).Invoke(errors, new[] { error.Invoke(args) });
+            return (SqlException)typeof(SqlException).GetMethod("CreateException", Private, null, new[] { typeof(SqlErrorCollection), typeof(string) }, null)
+                .Invoke(null, new object[] { errors, "" });
         }
     }
 }
