@@ -35,7 +35,7 @@ namespace Meldemex.Ui.Core.ExceptionReporting
             Message = LocalizedStrings["unhandled_exception_message"];
             SeeExceptionLabel.Text = LocalizedStrings["see_exception"];
 
-            var ok = LocalizedStrings["ok"];
+            var ok = LocalizedStrings["Ok"];
             OkButton.Content = ok;
             OkButton.ToolTip = ok;
             OkButton.Click += (a, b) => Close();
