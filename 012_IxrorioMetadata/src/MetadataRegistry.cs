@@ -159,7 +159,6 @@ namespace Ixrorio.Metadata
             c.Set<IAdditionsAttributeLayoutThemeProvider, AdditionsAttributeLayoutThemeProvider>(true);
             c.Set<IOverridesAttributeLayoutThemesProvider, OverridesAttributeLayoutThemesProvider>(true);
             c.Set<IAttributeLayoutThemesProvider, AttributeLayoutThemesProvider>(true);
-            c.Set<IFacilityThemesProvider, FacilityThemesProvider>(true);
             c.Set<IAdditionsFacilitySpecificOutputInstancesProvider, AdditionsFacilitySpecificOutputInstancesProvider>(true);
             c.Set<IOverridesFacilitySpecificOutputInstancesProvider, OverridesFacilitySpecificOutputInstancesProvider>(true);
             c.Set<IFacilitySpecificOutputInstancesProvider, FacilitySpecificOutputInstancesProvider>(true);
@@ -171,16 +170,29 @@ namespace Ixrorio.Metadata
             c.Set<IFacilitySurveyFolderProvider, FacilitySurveyFolderProvider>(true);
             c.Set<ISeriesSelectionProvider, SeriesSelectionProvider>(true);
             c.Set<IMenuAccessSecurityResolver, MenuAccessSecurityResolver>(true);
-            // The merged scheduling providers cache what they merge; the mutable initializer warms them.
-            c.Set<IMetaSchedulingTypeProvider, MetaSchedulingTypeProvider>(true);
-            c.Set<IMetaTimeBetweenSurveysProvider, MetaTimeBetweenSurveysProvider>(true);
-            c.Set<IScheduleDefinitionProvider, ScheduleDefinitionProvider>(true);
-            c.Set<IHierarchyLevelScheduleSettingProvider, HierarchyLevelScheduleSettingProvider>(true);
+            // These providers read through repositories, which need an open transaction: each is
+            // built and loaded inside a transaction boundary, as their meta context initializers
+            // build them, and kept for the connection.
+            c.Set<IMetaSchedulingTypeProvider>(x => InTransaction<MetaSchedulingTypeProvider>(x, p => p.Initialize()), true);
+            c.Set<IMetaTimeBetweenSurveysProvider>(x => InTransaction<MetaTimeBetweenSurveysProvider>(x, p => p.Initialize()), true);
+            c.Set<IScheduleDefinitionProvider>(x => InTransaction<ScheduleDefinitionProvider>(x, p => p.Initialize()), true);
+            c.Set<IHierarchyLevelScheduleSettingProvider>(x => InTransaction<HierarchyLevelScheduleSettingProvider>(x, p => p.Initialize()), true);
+            c.Set<IFacilityThemesProvider>(x => InTransaction<FacilityThemesProvider>(x, p => p.GetAllFacilityTypeThemes()), true);
             // One provider under both interfaces, as SystemOptionsProviderDbContextInitializer
             // sets it into a meta context, so expiring the cache clears what the provider reads.
             c.Set<SystemOptionsProvider>(true);
             c.SetAlias<ISystemOptionsProvider, SystemOptionsProvider>();
             c.SetAlias<ISystemOptionsCache, SystemOptionsProvider>();
+        }
+
+        private static T InTransaction<T>(IScope scope, Action<T> load)
+        {
+            return scope.Get<IFactory<ITransactionBoundary>>().Create().Execute((c, args) =>
+            {
+                var provider = c.Get<INewObjectFactory<T>>().Create();
+                load(provider);
+                return provider;
+            });
         }
     }
 }

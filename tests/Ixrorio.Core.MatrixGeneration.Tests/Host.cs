@@ -49,7 +49,7 @@ namespace Ixrorio.Core.MatrixGeneration.Tests
         }
     }
 
-    /// <summary>001's bootstrapper over the registries of 001, 007, 008, 009, 012, 010 and the host; one child container a connection and its open transaction, as TransactionBoundary's child containers have them.</summary>
+    /// <summary>001's bootstrapper over the registries of 001, 007, 008, 009, 012, 010 and the host; each connection container opened through 001's connection factory, with the open transaction the matrix jobs run in, as TransactionBoundary's child containers have it.</summary>
     internal static class Host
     {
         private static readonly Lazy<IFreezableConfigContainer> Root = new Lazy<IFreezableConfigContainer>(() =>
@@ -65,7 +65,7 @@ namespace Ixrorio.Core.MatrixGeneration.Tests
 
         internal static IContainer Connect(ScriptedDb db, Action<IConfigExpression> config = null)
         {
-            return Root.Value.CreateChildContainer(c => { c.Set<IDbConnection>(x => db).Set(db.BeginTransaction()); config?.Invoke(c); });
+            return Root.Value.Get<IAutoInitializingConnectionContainerFactory>().Create(c => { c.Set<IDbConnection>(x => db).Set(db.BeginTransaction()); config?.Invoke(c); });
         }
     }
 }

@@ -58,7 +58,7 @@ namespace Ixrorio.Metadata.Tests
         public string GetDerivedValueExpression(Ixrorio.Core.Primitives.MetaPropertyKey propertyKey) { throw new NotSupportedException(); }
     }
 
-    /// <summary>001's bootstrapper over 001, 007, 008, 009, 011, 012 and this assembly; one child container a connection.</summary>
+    /// <summary>001's bootstrapper over 001, 007, 008, 009, 011, 012 and this assembly; each connection container opened through 001's connection factory, which warms the connection's metadata.</summary>
     public static class MetadataChain
     {
         public static readonly Lazy<IFreezableConfigContainer> Root = new Lazy<IFreezableConfigContainer>(() =>
@@ -75,7 +75,7 @@ namespace Ixrorio.Metadata.Tests
 
         public static IContainer Connect(ScriptedDb db, Action<IConfigExpression> config = null)
         {
-            return Root.Value.CreateChildContainer(c => { c.Set<IDbConnection>(x => db); config?.Invoke(c); });
+            return Root.Value.Get<IAutoInitializingConnectionContainerFactory>().Create(c => { c.Set<IDbConnection>(x => db); config?.Invoke(c); });
         }
     }
 }

@@ -29,8 +29,9 @@ namespace Ixrorio.Metadata.Tests
         {
             var db = new ScriptedDb();
             var ids = new[] { Guid.NewGuid(), Guid.NewGuid() };
+            var connection = MetadataChain.Connect(db);
             var committed = OpenConnection.Committed;
-            var created = MetadataChain.Connect(db).Get<ITransactionBoundary>().Execute((c, t) =>
+            var created = connection.Get<ITransactionBoundary>().Execute((c, t) =>
             {
                 var modules = c.Get<IModuleAdditionRepository>();
                 modules.Delete(ids);
@@ -64,7 +65,7 @@ namespace Ixrorio.Metadata.Tests
         public void Module_codes_are_unique_across_installed_and_added_modules()
         {
             var clash = new ScriptedDb().With("ModuleAddition", "Id,ModuleCode,Name,SortOrder", new object[] { Guid.NewGuid(), "VM", "My Valves", 1 });
-            Assert.Throws<ArgumentException>(() => MetadataChain.Connect(clash).Get<IMetaModuleProvider>().GetModuleCodes());
+            Assert.Contains(Assert.Throws<AggregateException>(() => MetadataChain.Connect(clash)).Flatten().InnerExceptions, x => x is ArgumentException);
 
             var modules = MetadataChain.Connect(new ScriptedDb()).Get<IMetaModuleProvider>();
             Assert.Contains(new ModuleCode("SYS"), modules.GetAllModuleCodes());
