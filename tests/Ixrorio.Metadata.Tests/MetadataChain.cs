@@ -11,6 +11,11 @@ using Ixrorio.Contracts.Specification.OutputSpecification.Primitives;
 using Ixrorio.Contracts.Specification.OutputSpecification.Queries;
 using Ixrorio.Contracts.Specification.OutputSpecification.Results;
 using Ixrorio.Metadata.MetaModules;
+using Ixrorio.Metadata.MetaSpecification.Model;
+using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses;
+using Ixrorio.Contracts.Specification;
+using Ixrorio.Contracts.Specification.OutputSpecification.Primitives.OutputOptions;
+using Ixrorio.Core.Primitives;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -41,11 +46,42 @@ namespace Ixrorio.Metadata.Tests
         }
     }
 
+    /// <summary>The output classes as the caller hands them in: a spreadsheet dataview of the UV facility type and the change log's selection grid.</summary>
+    public abstract class TestOutputClass : IOutputClass
+    {
+        public static readonly FacilitySpecificOutput Spreadsheet = Output(OutputMedium.Output, "UV"), ChangeLog = Output(OutputMedium.TabularSelectionGrid);
+        private readonly OutputClassType type;
+        protected TestOutputClass(OutputClassType type, params IFacilitySpecificOutput[] outputs) { this.type = type; FacilitySpecificOutputs = outputs; }
+
+        private static FacilitySpecificOutput Output(OutputMedium medium, params string[] codes)
+        {
+            return new FacilitySpecificOutput(FacilitySpecificOutputTypeMode.IsFacilitySpecific, medium, codes.Select(x => new FacilityCode(x)).ToArray())
+            {
+                Id = Guid.NewGuid(), FacilitySpecificOutputInstances = new[] { new FacilitySpecificOutputInstance("Readings") { Id = Guid.NewGuid(), IsGeneratedInstance = true } }
+            };
+        }
+
+        public Func<IFacilitySpecificOutput, bool> CanBeBasedOnExportedList { get { return x => false; } }
+        public Func<IFacilitySpecificOutput, bool> CanBeBasedOnROW { get { return x => true; } }
+        public Func<IFacilitySpecificOutput, bool> CanBeBasedOnRoute { get { return x => false; } }
+        public Func<IFacilitySpecificOutput, bool> CanBeBasedOnSchedule { get { return x => false; } }
+        public IEnumerable<IFacilitySpecificOutput> FacilitySpecificOutputs { get; set; }
+        public OutputClassType OutputClassType { get { return type; } }
+        public OutputOptionSpecification OutputOptionSpecification { get { return null; } }
+        public Func<IFacilitySpecificOutput, PropertyTemplateContext> PropertyTemplateContext { get { return x => default(PropertyTemplateContext); } }
+    }
+
+    public class SpreadsheetOutputClass : TestOutputClass { public SpreadsheetOutputClass() : base(OutputClassType.SpreadsheetDataview, Spreadsheet) { } }
+
+    public class ChangeLogOutputClass : TestOutputClass { public ChangeLogOutputClass() : base(OutputClassType.GridLayout, ChangeLog) { } }
+
     public class TestRegistry : IImmutableContainerModule
     {
         public void Configure(IConfigContainer c) { ConfigureImmutables(c); }
         public void ConfigureImmutables(IConfigContainer c)
         {
+            c.Set<IOutputClass, SpreadsheetOutputClass>();
+            c.Set<IOutputClass, ChangeLogOutputClass>();
             c.Set<IActivatedModuleLimiter, TestLimiter>();
             c.Set<IQueryHandler<GetModuleListItemsForUserQuery, ModuleListItemsResult>, ModuleListHandler>();
         }

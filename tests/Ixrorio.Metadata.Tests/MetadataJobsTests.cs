@@ -44,6 +44,7 @@ using Ixrorio.Metadata.SystemOptions.Options.Criteria;
 using Ixrorio.Metadata.SystemOptions.Options.Editing;
 using Ixrorio.Metadata.SystemOptions.Options.General;
 using Meldemex.Core.Container;
+using Meldemex.Core.Extensions;
 using Meldemex.Core.Data;
 using Meldemex.Core.Serialization;
 using Xunit;
@@ -375,6 +376,30 @@ namespace Ixrorio.Metadata.Tests
             Assert.False(security.IsAdministrator(inspector));
             Assert.True(MetadataChain.Connect(new ScriptedDb().With("UserRole", "Id,Name,UserRoleId", new object[] { admins, "Admins", InstalledUserRoleIds.SysAdmin }))
                 .Get<ISecurityResolver>().IsAdministrator(admins));
+        }
+
+        [Fact]
+        public void Menu_model_lists_the_output_instances_the_caller_hands_in_and_grants_them_by_role()
+        {
+            Guid inspector = Guid.NewGuid();
+            var spreadsheet = TestOutputClass.Spreadsheet;
+            var fsoi = spreadsheet.FacilitySpecificOutputInstances.Single().Id;
+            var db = new ScriptedDb()
+                .With("FacilityAddition", "Id,FacilityCode,Name,Module,IsDeleted", new object[] { Guid.NewGuid(), "UV", "Utility Valve", "VM", false })
+                .With("UserRole", "Id,Name,UserRoleId", new object[] { inspector, "Inspector", InstalledUserRoleIds.User })
+                .With("UserRoleMenuDenial", "Id,UserRoleId,MenuNodeLevel,DenialType,ModuleCode,FacilityCode,FacilitySpecificOutputId,FacilitySpecificOutputInstanceId",
+                    new object[] { Guid.NewGuid(), inspector, (int)MenuNodeLevel.DataEntry_EditModuleData_FsoFsoi, (int)MenuAccessLevel.Write, "VM", "UV", spreadsheet.Id, fsoi });
+            var c = MetadataChain.Connect(db);
+
+            var node = c.Get<IMenuModelBuilder>().BuildRootNodes().SelectMany(x => x.FlattenHierarchy(n => n.GetChildren()))
+                .Single(x => x.MenuNodeId.MenuNodeLevel == MenuNodeLevel.DataEntry_EditModuleData_FsoFsoi);
+            Assert.Equal(new MenuNodeId(MenuNodeLevel.DataEntry_EditModuleData_FsoFsoi, new ModuleCode("VM"), spreadsheet.Id, fsoi, new FacilityCode("UV")), node.MenuNodeId);
+            Assert.Equal(OutputClassType.SpreadsheetDataview, c.Get<IMenuModelSpecificationProvider>().GetSpecificationFor(fsoi).OutputClassType);
+
+            var security = c.Get<ISecurityResolver>();
+            Assert.False(security.CanEdit(inspector, node.MenuNodeId));
+            Assert.True(security.CanEdit(InstalledUserRoleIds.User, node.MenuNodeId));
+            Assert.True(security.CanAccess(InstalledUserRoleIds.User, node.MenuNodeId));
         }
     }
 }

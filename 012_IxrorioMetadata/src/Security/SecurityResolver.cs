@@ -41,22 +41,22 @@ namespace Ixrorio.Metadata.Security
 
         public bool CanAccess(Guid roleId, MenuNodeId menuNodeId)
         {
-            return Has(roleId, menuNodeId, MenuAccessLevel.Access);
+            return Has(roleId, menuNodeId, MenuAccessLevel.Access, MenuAccessLevel.Read);
         }
 
         public bool CanEdit(Guid roleId, MenuNodeId menuNodeId)
         {
-            return Has(roleId, menuNodeId, MenuAccessLevel.Edit);
+            return Has(roleId, menuNodeId, MenuAccessLevel.Edit, MenuAccessLevel.Write);
         }
 
         public bool CanAdd(Guid roleId, MenuNodeId menuNodeId)
         {
-            return Has(roleId, menuNodeId, MenuAccessLevel.Add);
+            return Has(roleId, menuNodeId, MenuAccessLevel.Add, MenuAccessLevel.Write);
         }
 
         public bool CanDelete(Guid roleId, MenuNodeId menuNodeId)
         {
-            return Has(roleId, menuNodeId, MenuAccessLevel.Delete);
+            return Has(roleId, menuNodeId, MenuAccessLevel.Delete, MenuAccessLevel.Write);
         }
 
         public bool IsAdministrator(Guid roleId)
@@ -69,10 +69,15 @@ namespace Ixrorio.Metadata.Security
             return roleId == InstalledUserRoleIds.SysAdmin;
         }
 
-        private bool Has(Guid roleId, MenuNodeId menuNodeId, MenuAccessLevel accessLevel)
+        /// <summary>
+        /// The level config names the four questions (access, edit, add, delete); the menu
+        /// resolver grants by the cascading levels it computes, where Read is what access needs
+        /// and Write what a change needs.
+        /// </summary>
+        private bool Has(Guid roleId, MenuNodeId menuNodeId, MenuAccessLevel accessLevel, MenuAccessLevel grantLevel)
         {
             return _menuNodeLevelConfig.IsNonSecurableAccessLevel(menuNodeId.MenuNodeLevel, accessLevel)
-                   || _menuAccessSecurityResolver.Create().HasGrant(roleId, menuNodeId, accessLevel);
+                   || _menuAccessSecurityResolver.Create().HasGrant(roleId, menuNodeId, grantLevel);
         }
     }
 }
