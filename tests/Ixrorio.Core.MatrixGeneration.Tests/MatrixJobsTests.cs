@@ -154,8 +154,8 @@ namespace Ixrorio.Core.MatrixGeneration.Tests
             Assert.Equal(false, Trait<TraitType.IsPickList>(row, Reading));
         }
 
-        [Fact]
-        public void Formatting_colours_a_pipeline_milepost_by_its_series_range_and_other_cells_by_their_state()
+        /// <summary>Pipeline facility rows (id, pipeline, series, point, milepost) hydrated through the grid's chain; the series of the pipeline runs from 0 to 1000 feet.</summary>
+        internal static IMatrixRow[] PipelineRows(params Tuple<long?, Guid?>[] points)
         {
             Guid pipeline = Guid.NewGuid(), series = Guid.NewGuid();
             Func<string, string, string, string, object[]> attribute = (t, p, a, v) => new object[] { Guid.NewGuid(), t, p, a, v };
@@ -167,13 +167,19 @@ namespace Ixrorio.Core.MatrixGeneration.Tests
                     attribute("Facility_Pipeline", "Facility_PipelineMilepost", "SqlDataType", "nvarchar"), attribute("Facility_Pipeline", "Facility_PipelineMilepost", "MilepostPointColumn", "Facility_PipelinePoint"));
             var keys = new[] { Wkmk.Facility_Pipeline.Id, Wkmk.Pipeline.Id, Wkmk.Facility_Pipeline.SeriesId, Wkmk.Facility_Pipeline.Facility_PipelinePoint, Wkmk.Facility_Pipeline.Facility_PipelineMilepost };
             var spec = Spec(keys);
-            Func<long?, Guid?, object[]> row = (point, s) => new object[] { Guid.NewGuid(), pipeline, s, point, "" };
+            var rows = points.Select(x => new object[] { Guid.NewGuid(), pipeline, x.Item2 == Guid.Empty ? series : x.Item2, x.Item1, "" }).ToArray();
             var c = Host.Connect(db, x => x
-                .Set<IQueryHandler<GetFacilityMatrixQuery, FacilityMatrixResult>>(new Server<GetFacilityMatrixQuery, FacilityMatrixResult>(q => new FacilityMatrixResult { Columns = keys, Rows = new[] { row(500, series), row(60000, series), row(500, null) } }))
+                .Set<IQueryHandler<GetFacilityMatrixQuery, FacilityMatrixResult>>(new Server<GetFacilityMatrixQuery, FacilityMatrixResult>(q => new FacilityMatrixResult { Columns = keys, Rows = rows }))
                 .Set<IQueryHandler<GetSeriesQuery, GetSeriesQueryResult>>(new Server<GetSeriesQuery, GetSeriesQueryResult>(q => new GetSeriesQueryResult(new[] { new SeriesDto(series, 0, null, pipeline, "Main", 1000, null, 0, null) })))
                 .Set<IRenderedDataContext>(spec).Set(PropertyTemplateContext.FacilityPipeline));
+            return Hydrate(c, spec).Matrix.GetRows().ToArray();
+        }
 
-            var rows = Hydrate(c, spec).Matrix.GetRows().OrderBy(r => (long)r[Wkmk.Facility_Pipeline.Facility_PipelinePoint.ToMatrixProperty()]).ThenBy(r => r[Wkmk.Facility_Pipeline.SeriesId.ToMatrixProperty()] == null).ToArray();
+        [Fact]
+        public void Formatting_colours_a_pipeline_milepost_by_its_series_range_and_other_cells_by_their_state()
+        {
+            var rows = PipelineRows(Tuple.Create((long?)500, (Guid?)Guid.Empty), Tuple.Create((long?)60000, (Guid?)Guid.Empty), Tuple.Create((long?)500, (Guid?)null))
+                .OrderBy(r => (long)r[Wkmk.Facility_Pipeline.Facility_PipelinePoint.ToMatrixProperty()]).ThenBy(r => r[Wkmk.Facility_Pipeline.SeriesId.ToMatrixProperty()] == null).ToArray();
 
             var milepost = Wkmk.Facility_Pipeline.Facility_PipelineMilepost;
             Assert.Equal(new[] { "#FFFFFF", "Red", "Red" }, rows.Select(r => Trait<TraitType.Background>(r, milepost)));
@@ -211,6 +217,24 @@ namespace Ixrorio.Core.MatrixGeneration.Tests
             Assert.Equal(pipeline, ((IDataParameter)endpoints.Parameters["@PipelineId"]).Value);
             var format = db.Last("SELECT DefaultLocationFormat");
             Assert.Equal(pipeline, ((IDataParameter)format.Parameters["@PipelineId"]).Value);
+        }
+
+        [Fact]
+        public void Editing_a_pipeline_milepost_or_its_series_notifies_the_other_on_the_row()
+        {
+            var row = PipelineRows(Tuple.Create((long?)500, (Guid?)Guid.Empty)).Single();
+            MatrixProperty milepost = Wkmk.Facility_Pipeline.Facility_PipelineMilepost.ToMatrixProperty(), series = Wkmk.Facility_Pipeline.SeriesId.ToMatrixProperty();
+            var changed = new System.Collections.Generic.List<MatrixProperty>();
+            row.MatrixPropertyChanged += (sender, e) => changed.Add(e.MatrixProperty);
+
+            row[milepost] = "0.1";
+            Assert.Contains(series, changed);
+            changed.Clear();
+            row[series] = null;
+            Assert.Contains(milepost, changed);
+            changed.Clear();
+            row[Wkmk.Facility_Pipeline.Facility_PipelinePoint.ToMatrixProperty()] = 700L;
+            Assert.DoesNotContain(series, changed);
         }
     }
 }

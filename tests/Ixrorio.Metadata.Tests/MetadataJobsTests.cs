@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.IO;
 using System.Data.SqlClient;
 using System.Linq;
 using Ixrorio.Contracts.Domain.Security.Primitives;
@@ -8,6 +10,9 @@ using Ixrorio.Contracts.Metadata.MetaModules;
 using Ixrorio.Contracts.Query.Bridging.Primitives;
 using Ixrorio.Contracts.Query.Facilities.Queries;
 using Ixrorio.Contracts.Specification;
+using Ixrorio.Contracts.Specification.Reports;
+using Ixrorio.Core;
+using Ixrorio.Core.Excel;
 using Ixrorio.Contracts.Specification.OutputSpecification.Primitives;
 using Ixrorio.Contracts.Specification.OutputSpecification.Primitives.BasedOn;
 using Ixrorio.Contracts.Specification.OutputSpecification.Primitives.Summary;
@@ -39,6 +44,7 @@ using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts;
 using Ixrorio.Metadata.Rules;
 using Ixrorio.Metadata.Rules.RepairDate;
 using Ixrorio.Metadata.Security;
+using Ixrorio.Metadata.Reports;
 using Ixrorio.Metadata.Security.Menu;
 using Ixrorio.Metadata.SystemOptions.Options.Criteria;
 using Ixrorio.Metadata.SystemOptions.Options.Editing;
@@ -400,6 +406,32 @@ namespace Ixrorio.Metadata.Tests
             Assert.False(security.CanEdit(inspector, node.MenuNodeId));
             Assert.True(security.CanEdit(InstalledUserRoleIds.User, node.MenuNodeId));
             Assert.True(security.CanAccess(InstalledUserRoleIds.User, node.MenuNodeId));
+        }
+
+        [Fact]
+        public void Report_table_is_written_as_xlsx_csv_or_xml_by_its_extension_and_another_format_is_refused()
+        {
+            var c = MetadataChain.Connect(new ScriptedDb());
+            var report = c.Get<IReportRunnerInteractionFactory>().GetReportRunnerInteraction(ReportRunnerMode.Console);
+            var table = new DataTable("Readings");
+            table.Columns.Add("Facility");
+            table.Columns.Add("Reading");
+            table.Rows.Add("TP-1", "-0.85");
+            table.Rows.Add("TP-2", "-1.10");
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            Func<string, string> path = extension => Path.Combine(folder, "report" + extension);
+
+            foreach (var format in new[] { FileFormat.Excel, FileFormat.CSV })
+            {
+                report.ExportToFile(table, path(format.FilenameExtensions.Single().TrimStart('*')));
+                var read = c.Get<IExcelFileService>().Read(path(format.FilenameExtensions.Single().TrimStart('*')), format);
+                Assert.Equal(new[] { "TP-1|-0.85", "TP-2|-1.10" }, read.Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]));
+            }
+            report.ExportToFile(table, path(".xml"));
+            Assert.Equal("-1.10", c.Get<IXmlFileService>().Read(path(".xml")).Rows[1]["Reading"].ToString());
+
+            Assert.Contains("not supported", Assert.Throws<IxrorioException>(() => report.ExportToFile(table, path(".pdf"))).Message);
+            Directory.Delete(folder, true);
         }
     }
 }
