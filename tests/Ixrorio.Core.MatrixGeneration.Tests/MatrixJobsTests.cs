@@ -154,8 +154,8 @@ namespace Ixrorio.Core.MatrixGeneration.Tests
             Assert.Equal(false, Trait<TraitType.IsPickList>(row, Reading));
         }
 
-        /// <summary>Pipeline facility rows (id, pipeline, series, point, milepost) hydrated through the grid's chain; the series of the pipeline runs from 0 to 1000 feet.</summary>
-        internal static IMatrixRow[] PipelineRows(params Tuple<long?, Guid?>[] points)
+        /// <summary>Pipeline facility rows (point, and whether the row is on the pipeline's series, which runs from 0 to 1000 feet) hydrated through the grid's chain.</summary>
+        internal static IMatrixRow[] PipelineRows(params Tuple<long, bool>[] points)
         {
             Guid pipeline = Guid.NewGuid(), series = Guid.NewGuid();
             Func<string, string, string, string, object[]> attribute = (t, p, a, v) => new object[] { Guid.NewGuid(), t, p, a, v };
@@ -167,7 +167,7 @@ namespace Ixrorio.Core.MatrixGeneration.Tests
                     attribute("Facility_Pipeline", "Facility_PipelineMilepost", "SqlDataType", "nvarchar"), attribute("Facility_Pipeline", "Facility_PipelineMilepost", "MilepostPointColumn", "Facility_PipelinePoint"));
             var keys = new[] { Wkmk.Facility_Pipeline.Id, Wkmk.Pipeline.Id, Wkmk.Facility_Pipeline.SeriesId, Wkmk.Facility_Pipeline.Facility_PipelinePoint, Wkmk.Facility_Pipeline.Facility_PipelineMilepost };
             var spec = Spec(keys);
-            var rows = points.Select(x => new object[] { Guid.NewGuid(), pipeline, x.Item2 == Guid.Empty ? series : x.Item2, x.Item1, "" }).ToArray();
+            var rows = points.Select(x => new object[] { Guid.NewGuid(), pipeline, x.Item2 ? series : (Guid?)null, x.Item1, "" }).ToArray();
             var c = Host.Connect(db, x => x
                 .Set<IQueryHandler<GetFacilityMatrixQuery, FacilityMatrixResult>>(new Server<GetFacilityMatrixQuery, FacilityMatrixResult>(q => new FacilityMatrixResult { Columns = keys, Rows = rows }))
                 .Set<IQueryHandler<GetSeriesQuery, GetSeriesQueryResult>>(new Server<GetSeriesQuery, GetSeriesQueryResult>(q => new GetSeriesQueryResult(new[] { new SeriesDto(series, 0, null, pipeline, "Main", 1000, null, 0, null) })))
@@ -178,7 +178,7 @@ namespace Ixrorio.Core.MatrixGeneration.Tests
         [Fact]
         public void Formatting_colours_a_pipeline_milepost_by_its_series_range_and_other_cells_by_their_state()
         {
-            var rows = PipelineRows(Tuple.Create((long?)500, (Guid?)Guid.Empty), Tuple.Create((long?)60000, (Guid?)Guid.Empty), Tuple.Create((long?)500, (Guid?)null))
+            var rows = PipelineRows(Tuple.Create(500L, true), Tuple.Create(60000L, true), Tuple.Create(500L, false))
                 .OrderBy(r => (long)r[Wkmk.Facility_Pipeline.Facility_PipelinePoint.ToMatrixProperty()]).ThenBy(r => r[Wkmk.Facility_Pipeline.SeriesId.ToMatrixProperty()] == null).ToArray();
 
             var milepost = Wkmk.Facility_Pipeline.Facility_PipelineMilepost;
@@ -222,7 +222,7 @@ namespace Ixrorio.Core.MatrixGeneration.Tests
         [Fact]
         public void Editing_a_pipeline_milepost_or_its_series_notifies_the_other_on_the_row()
         {
-            var row = PipelineRows(Tuple.Create((long?)500, (Guid?)Guid.Empty)).Single();
+            var row = PipelineRows(Tuple.Create(500L, true)).Single();
             MatrixProperty milepost = Wkmk.Facility_Pipeline.Facility_PipelineMilepost.ToMatrixProperty(), series = Wkmk.Facility_Pipeline.SeriesId.ToMatrixProperty();
             var changed = new System.Collections.Generic.List<MatrixProperty>();
             row.MatrixPropertyChanged += (sender, e) => changed.Add(e.MatrixProperty);
