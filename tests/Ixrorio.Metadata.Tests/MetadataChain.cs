@@ -55,7 +55,7 @@ namespace Ixrorio.Metadata.Tests
 
         private static FacilitySpecificOutput Output(OutputMedium medium, params string[] codes)
         {
-            return new FacilitySpecificOutput(FacilitySpecificOutputTypeMode.IsFacilitySpecific, medium, codes.Select(x => new FacilityCode(x)).ToArray())
+            return new FacilitySpecificOutput(FacilitySpecificOutputTypeMode.SingleFacilityType, medium, codes.Select(x => new FacilityCode(x)).ToArray())
             {
                 Id = Guid.NewGuid(), FacilitySpecificOutputInstances = new[] { new FacilitySpecificOutputInstance("Readings") { Id = Guid.NewGuid(), IsGeneratedInstance = true } }
             };
@@ -73,7 +73,7 @@ namespace Ixrorio.Metadata.Tests
 
     public class SpreadsheetOutputClass : TestOutputClass { public SpreadsheetOutputClass() : base(OutputClassType.SpreadsheetDataview, Spreadsheet) { } }
 
-    public class ChangeLogOutputClass : TestOutputClass { public ChangeLogOutputClass() : base(OutputClassType.GridLayout, ChangeLog) { } }
+    public class ChangeLogOutputClass : TestOutputClass { public ChangeLogOutputClass() : base(OutputClassType.ChangeLog, ChangeLog) { } }
 
     public class TestRegistry : IImmutableContainerModule
     {

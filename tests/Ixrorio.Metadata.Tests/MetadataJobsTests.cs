@@ -412,7 +412,7 @@ namespace Ixrorio.Metadata.Tests
         public void Report_table_is_written_as_xlsx_csv_or_xml_by_its_extension_and_another_format_is_refused()
         {
             var c = MetadataChain.Connect(new ScriptedDb());
-            var report = c.Get<IReportRunnerInteractionFactory>().GetReportRunnerInteraction(ReportRunnerMode.Console);
+            var report = c.Get<IReportRunnerInteractionFactory>().GetReportRunnerInteraction(ReportRunnerMode.Service);
             var table = new DataTable("Readings");
             table.Columns.Add("Facility");
             table.Columns.Add("Reading");
