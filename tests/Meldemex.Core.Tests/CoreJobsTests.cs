@@ -157,6 +157,8 @@ namespace Meldemex.Core.Tests
             Assert.Null(got);
             aggregator.Publish("saved");
             Assert.Equal("saved", got);
+            // The aggregator holds its subscribers weakly.
+            GC.KeepAlive(callback);
         }
 
         [Fact]
