@@ -227,7 +227,10 @@ namespace SurveyViewer.Tests
             {
                 survey.WriteAll();
                 // Condition's data type VO: its pick list allows other.
-                var dat = survey.Write("site.dat", Survey.Dat.Select(l => l.StartsWith("Condition" + Survey.Sep) ? l.Replace(Survey.Sep + "V" + Survey.Sep, Survey.Sep + "VO" + Survey.Sep) : l).ToArray());
+                // The new test point gets an On and an Off test-point detail reading (row 1).
+                var detail = new[] { "On", "Off" }.Select(c => Survey.Row((0, c), (1, "-0.900"), (3, "V"), (9, "1"), (12, "05/01/2024"), (13, "10:21:00"),
+                    (21, "TestPointDetailInspection"), (22, c + "Reading"), (23, "8"), (26, "TP"), (39, "29.7"), (40, "-95.3"), (41, c + "-1")));
+                var dat = survey.Write("site.dat", Survey.Dat.Select(l => l.StartsWith("Condition" + Survey.Sep) ? l.Replace(Survey.Sep + "V" + Survey.Sep, Survey.Sep + "VO" + Survey.Sep) : l).Concat(detail).ToArray());
                 var dva = survey.At("site.dva");
 
                 var reopened = SaveAndReopen(SaveAndReopen(SaveAndReopen(OpenDat(dat), dva), dva), dva);
@@ -237,6 +240,8 @@ namespace SurveyViewer.Tests
                 Assert.Equal(new[] { "GOOD", "POOR" }, condition.Items.Select(i => i.Key));
                 Assert.Equal(new[] { (1, 1), (1, 0) }, reopened.Frames.Select(f =>
                     (f.FrameData.Count(p => p.Caption == "Inspection Date/Time"), f.FrameData.Count(p => p.Caption == "Repair Found Date"))));
+                var derived = new[] { "On Date/Time", "Off Date/Time", "GPS Latitude", "GPS Longitude" };
+                Assert.Equal(new[] { 1, 1, 1, 1 }, derived.Select(c => reopened.Frames[1].FrameData.Count(p => p.Caption == c)));
             }
         }
     }

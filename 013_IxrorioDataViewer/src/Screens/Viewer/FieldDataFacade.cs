@@ -1112,7 +1112,9 @@ namespace Ixrorio.DataViewer.Screens.Viewer
 						.Where(f => f.Caption == "Off")
 						.ToDictionary(k => k.GetPromptIndexFromExpressionCaption(), v => v);
 
-						foreach (var key in onDateTimes.Keys)
+						// A reading whose date/time prompt the frame holds already (a reopened DVA)
+						// is not expanded again.
+						foreach (var key in onDateTimes.Keys.Where(k => !frame.FrameData.Any(fd => fd.ExpressionCaption == "On Date/Time-{0}".FormatWith(k))))
 						{
 							var onFrameData = onDateTimes[key];
 							var offFrameData = offDateTimes.ContainsKey(key) ? offDateTimes[key] : null;
@@ -1182,7 +1184,7 @@ namespace Ixrorio.DataViewer.Screens.Viewer
 							}, frame.FrameData.Count);
 						}
 
-						foreach (var key in offDateTimes.Keys)
+						foreach (var key in offDateTimes.Keys.Where(k => !frame.FrameData.Any(fd => fd.ExpressionCaption == "Off Date/Time-{0}".FormatWith(k))))
 						{
 							var offFrameData = offDateTimes[key];
 							var onFrameData = onDateTimes.ContainsKey(key) ? onDateTimes[key] : null;
