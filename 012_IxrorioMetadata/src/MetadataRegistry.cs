@@ -3,6 +3,7 @@ using System.Linq;
 using Meldemex.Core.Container;
 using Meldemex.Core.Data;
 using Meldemex.Core.Container.Scanning;
+using Ixrorio.Core.Data;
 using Ixrorio.Core.DataContext;
 using Ixrorio.Core.Dsl.ExpressionBuilding;
 using Ixrorio.Core.Metadata.MetaModules.Installed;
@@ -59,8 +60,8 @@ namespace Ixrorio.Metadata
     /// Container module of the metadata. The installed (product) metadata is loaded once for the
     /// program (immutables); the metadata merged with the customer's additions and overrides is
     /// built once per connection, in each child container (mutables). The classes marked
-    /// ExcludeFromScan are these cached providers, so they are set here as single instances
-    /// instead of being picked up by the convention scan.
+    /// ExcludeFromScan are these cached providers, so they are set here as single instances or
+    /// read from their meta context instead of being picked up by the convention scan.
     /// </summary>
     public class MetadataRegistry : IImmutableContainerModule, IMutableContainerModule
     {
@@ -155,10 +156,6 @@ namespace Ixrorio.Metadata
             c.Set<IMetaPropertyProvider, MetaPropertyProvider>(true);
             c.Set<IMetaPropertyProviderModel, MetaPropertyProviderModel>(true);
             c.Set<IDynamicPickListParentKeyProvider, DynamicPickListParentKeyProvider>(true);
-            c.Set<IUserHasTelluricProvider, UserHasTelluricProvider>(true);
-            c.Set<IAdditionsAttributeLayoutThemeProvider, AdditionsAttributeLayoutThemeProvider>(true);
-            c.Set<IOverridesAttributeLayoutThemesProvider, OverridesAttributeLayoutThemesProvider>(true);
-            c.Set<IAttributeLayoutThemesProvider, AttributeLayoutThemesProvider>(true);
             c.Set<IAdditionsFacilitySpecificOutputInstancesProvider, AdditionsFacilitySpecificOutputInstancesProvider>(true);
             c.Set<IOverridesFacilitySpecificOutputInstancesProvider, OverridesFacilitySpecificOutputInstancesProvider>(true);
             c.Set<IFacilitySpecificOutputInstancesProvider, FacilitySpecificOutputInstancesProvider>(true);
@@ -167,32 +164,27 @@ namespace Ixrorio.Metadata
             c.Set<IOverridesGraphLayoutThemesProvider, OverridesGraphLayoutThemesProvider>(true);
             c.Set<IOverrideSummaryLayoutThemesProvider, OverrideSummaryLayoutThemesProvider>(true);
             c.Set<IScenarioGuidsProvider, ScenarioGuidsProvider>(true);
-            c.Set<IFacilitySurveyFolderProvider, FacilitySurveyFolderProvider>(true);
             c.Set<ISeriesSelectionProvider, SeriesSelectionProvider>(true);
             c.Set<IMenuAccessSecurityResolver, MenuAccessSecurityResolver>(true);
-            // These providers read through repositories, which need an open transaction: each is
-            // built and loaded inside a transaction boundary, as their meta context initializers
-            // build them, and kept for the connection.
-            c.Set<IMetaSchedulingTypeProvider>(x => InTransaction<MetaSchedulingTypeProvider>(x, p => p.Initialize()), true);
-            c.Set<IMetaTimeBetweenSurveysProvider>(x => InTransaction<MetaTimeBetweenSurveysProvider>(x, p => p.Initialize()), true);
-            c.Set<IScheduleDefinitionProvider>(x => InTransaction<ScheduleDefinitionProvider>(x, p => p.Initialize()), true);
-            c.Set<IHierarchyLevelScheduleSettingProvider>(x => InTransaction<HierarchyLevelScheduleSettingProvider>(x, p => p.Initialize()), true);
-            c.Set<IFacilityThemesProvider>(x => InTransaction<FacilityThemesProvider>(x, p => p.GetAllFacilityTypeThemes()), true);
-            // One provider under both interfaces, as SystemOptionsProviderDbContextInitializer
-            // sets it into a meta context, so expiring the cache clears what the provider reads.
-            c.Set<SystemOptionsProvider>(true);
-            c.SetAlias<ISystemOptionsProvider, SystemOptionsProvider>();
-            c.SetAlias<ISystemOptionsCache, SystemOptionsProvider>();
+            // The providers the meta context initializers build, each in its own transaction, are
+            // read from their key's context, so expiring a key reaches every consumer.
+            FromContext<IUserHasTelluricProvider>(c, CacheKey.UserProfileId);
+            FromContext<IAdditionsAttributeLayoutThemeProvider>(c, CacheKey.MetaAttributes);
+            FromContext<IOverridesAttributeLayoutThemesProvider>(c, CacheKey.MetaAttributes);
+            FromContext<IAttributeLayoutThemesProvider>(c, CacheKey.MetaAttributes);
+            FromContext<IFacilitySurveyFolderProvider>(c, CacheKey.FacilitySurvey);
+            FromContext<IMetaSchedulingTypeProvider>(c, CacheKey.MetaScheduling);
+            FromContext<IMetaTimeBetweenSurveysProvider>(c, CacheKey.MetaScheduling);
+            FromContext<IHierarchyLevelScheduleSettingProvider>(c, CacheKey.MetaScheduling);
+            FromContext<IScheduleDefinitionProvider>(c, CacheKey.MetaSchedulingDefinitions);
+            FromContext<IFacilityThemesProvider>(c, CacheKey.FacilityThemes);
+            FromContext<ISystemOptionsProvider>(c, CacheKey.SystemOptions);
+            FromContext<ISystemOptionsCache>(c, CacheKey.SystemOptions);
         }
 
-        private static T InTransaction<T>(IScope scope, Action<T> load)
+        private static void FromContext<T>(IConfigContainer c, CacheKey cacheKey)
         {
-            return scope.Get<IFactory<ITransactionBoundary>>().Create().Execute((c, args) =>
-            {
-                var provider = c.Get<INewObjectFactory<T>>().Create();
-                load(provider);
-                return provider;
-            });
+            c.Set<T>(x => x.Get<IMetaContextProvider>().GetMetaContext(cacheKey).Get<T>());
         }
     }
 }

@@ -107,6 +107,8 @@ namespace Aspose.Cells
             var head = new byte[4];
             var read = stream.Read(head, 0, head.Length);
             stream.Position = 0;
+            if (read == 4 && head[0] == 0xD0 && head[1] == 0xCF && head[2] == 0x11 && head[3] == 0xE0)
+                throw new NotSupportedException("Legacy binary (.xls) and encrypted workbooks are not read; save the file as .xlsx.");
             return read == 4 && head[0] == 0x50 && head[1] == 0x4B && head[2] == 0x03 && head[3] == 0x04;
         }
     }

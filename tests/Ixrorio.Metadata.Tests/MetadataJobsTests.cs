@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Data.SqlClient;
 using System.Linq;
+using Ixrorio.Contracts.Domain.Facilities.FacilityTypeTheme;
 using Ixrorio.Contracts.Domain.Security.Primitives;
 using Ixrorio.Contracts.Domain.SystemOptions.Primatives;
 using Ixrorio.Contracts.Metadata.Dsl;
@@ -38,6 +39,7 @@ using Ixrorio.Metadata.MetaProperties.DerivedFields;
 using Ixrorio.Metadata.MetaPropertyAttributes.Installed;
 using Ixrorio.Metadata.MetaScheduling;
 using Ixrorio.Metadata.MetaScheduling.Installed;
+using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.FacilityTypeThemes;
 using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.SummaryLayoutTheme;
 using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.ScenarioGuids;
 using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts;
@@ -188,6 +190,40 @@ namespace Ixrorio.Metadata.Tests
             Assert.True(schedules.GetFor(north).IsOverride);
             Assert.Equal(new[] { annual, rectifier }, schedules.GetFor(north).ScheduleTypeSettingIdList);
             Assert.Empty(schedules.GetFor(south).ScheduleTypeSettingIdList);
+        }
+
+        [Fact]
+        public void Providers_come_from_the_meta_context_so_an_expired_key_or_a_saved_theme_shows_at_once()
+        {
+            var db = new ScriptedDb();
+            var c = MetadataChain.Connect(db);
+            Assert.Equal(26, c.Get<IMetaSchedulingTypeProvider>().GetSchedulingTypes().Count());
+            db.With("ScheduleTypeSettingAddition", "Id,SchedulingTypeName,BaseFacilityCode", new object[] { Guid.NewGuid(), "Quarterly Valve", "UV" });
+            c.Get<IMetaContextProvider>().ExpireMetaContext(CacheKey.MetaProperties);
+            Assert.Contains("Quarterly Valve", c.Get<IMetaSchedulingTypeProvider>().GetSchedulingTypes().Select(x => x.SchedulingTypeName));
+
+            Assert.Empty(c.Get<IFacilityThemesProvider>().GetAllFacilityTypeThemes());
+            var theme = new FacilityTypeThemeInfo { Id = Guid.NewGuid(), Name = "Valves", FacilityTypes = new[] { "UV" } };
+            var saved = c.Get<ITransactionBoundary>().Execute((t, a) => t.Get<IFacilityThemesUpdateProvider>().SaveOrUpdate(new[] { theme }, Guid.NewGuid()));
+            Assert.Null(saved.ErrorMessage);
+            db.With("FacilityTypeThemeAddition", "Id,Name,SerializedContent", new object[] { theme.Id, theme.Name, ((SqlParameterCollection)db.Last("MERGE FacilityTypeThemeAddition").Parameters)["@SerializedContent"].Value });
+            Assert.Equal("Valves", c.Get<IFacilityThemesProvider>().GetAllFacilityTypeThemes().Single().Name);
+        }
+
+        [Fact]
+        public void Facility_themes_merge_the_installed_resource_with_additions_and_overrides()
+        {
+            Guid valves = Guid.NewGuid(), testPoints = Guid.NewGuid();
+            var serializer = MetadataChain.Root.Value.Get<IObjectSerializer>();
+            Func<Guid, string, string[], object[]> row = (id, name, codes) => new object[] { id, name, serializer.Serialize(typeof(string[]), codes) };
+            var db = new ScriptedDb()
+                .With("FacilityTypeThemeAddition", "Id,Name,SerializedContent", row(valves, "Valves", new[] { "UV" }), row(testPoints, "Test points", new[] { "TP" }))
+                .With("FacilityTypeThemeOverride", "Id,Name,SerializedContent", row(testPoints, "Test points and rectifiers", new[] { "TP", "RE" }));
+            var themes = MetadataChain.Connect(db).Get<IFacilityThemesProvider>().GetAllFacilityTypeThemes().ToArray();
+
+            Assert.Equal(new[] { "Valves", "Test points and rectifiers" }, themes.Select(x => x.Name));
+            Assert.True(themes[1].IsOverride);
+            Assert.Equal(new[] { "TP", "RE" }, themes[1].FacilityTypes);
         }
 
         [Fact]
@@ -394,7 +430,7 @@ namespace Ixrorio.Metadata.Tests
                 .With("FacilityAddition", "Id,FacilityCode,Name,Module,IsDeleted", new object[] { Guid.NewGuid(), "UV", "Utility Valve", "VM", false })
                 .With("UserRole", "Id,Name,UserRoleId", new object[] { inspector, "Inspector", InstalledUserRoleIds.User })
                 .With("UserRoleMenuDenial", "Id,UserRoleId,MenuNodeLevel,DenialType,ModuleCode,FacilityCode,FacilitySpecificOutputId,FacilitySpecificOutputInstanceId",
-                    new object[] { Guid.NewGuid(), inspector, (int)MenuNodeLevel.DataEntry_EditModuleData_FsoFsoi, (int)MenuAccessLevel.Write, "VM", "UV", spreadsheet.Id, fsoi });
+                    new object[] { Guid.NewGuid(), inspector, (int)MenuNodeLevel.DataEntry_EditModuleData_FsoFsoi, (int)MenuAccessLevel.Edit, "VM", "UV", spreadsheet.Id, fsoi });
             var c = MetadataChain.Connect(db);
 
             var node = c.Get<IMenuModelBuilder>().BuildRootNodes().SelectMany(x => x.FlattenHierarchy(n => n.GetChildren()))
@@ -406,6 +442,24 @@ namespace Ixrorio.Metadata.Tests
             Assert.False(security.CanEdit(inspector, node.MenuNodeId));
             Assert.True(security.CanEdit(InstalledUserRoleIds.User, node.MenuNodeId));
             Assert.True(security.CanAccess(InstalledUserRoleIds.User, node.MenuNodeId));
+        }
+
+        [Fact]
+        public void Menu_restrictions_cascade_from_access_to_delete_and_count_the_parent_role()
+        {
+            Guid inspector = Guid.NewGuid(), trainee = Guid.NewGuid();
+            MenuNodeId routes = MenuNodeLevel.DataEntry_DefineRoutes.ToMenuNodeId(), schedules = MenuNodeLevel.DataEntry_DefineSchedules.ToMenuNodeId();
+            var db = new ScriptedDb()
+                .With("UserRole", "Id,Name,UserRoleId", new object[] { inspector, "Inspector", InstalledUserRoleIds.User }, new object[] { trainee, "Trainee", inspector })
+                .With("UserRoleMenuDenial", "Id,UserRoleId,MenuNodeLevel,DenialType",
+                    new object[] { Guid.NewGuid(), inspector, (int)routes.MenuNodeLevel, (int)MenuAccessLevel.Access },
+                    new object[] { Guid.NewGuid(), trainee, (int)schedules.MenuNodeLevel, (int)MenuAccessLevel.Edit });
+            var security = MetadataChain.Connect(db).Get<ISecurityResolver>();
+
+            Assert.False(security.CanAccess(inspector, routes) || security.CanEdit(inspector, routes) || security.CanAccess(trainee, routes));
+            Assert.True(security.CanAccess(trainee, schedules) && security.CanAdd(trainee, schedules));
+            Assert.False(security.CanEdit(trainee, schedules) || security.CanDelete(trainee, schedules));
+            Assert.True(security.CanEdit(trainee, MenuNodeLevel.DataEntry_EditScheduleSettings.ToMenuNodeId()));
         }
 
         [Fact]

@@ -9,8 +9,8 @@ namespace Ixrorio.Metadata.Tests
 {
     /// <summary>
     /// SQL Server can't be had here: an open connection whose commands are kept as sent; a reader
-    /// answers with the whole DataTable named like the first table the SQL reads FROM (no WHERE is
-    /// applied; an empty table if none is set).
+    /// answers with the whole DataTable named like the first table the SQL reads FROM (only a
+    /// one-id WHERE t.Column = @guid is applied; an empty table if none is set).
     /// </summary>
     public class ScriptedDb : IDbConnection
     {
@@ -68,7 +68,12 @@ namespace Ixrorio.Metadata.Tests
                 db.Sent.Add(this);
                 var from = Regex.Match(CommandText, @"\bFROM\s+(?:dbo\.)?\[?(\w+)", RegexOptions.IgnoreCase);
                 DataTable table;
-                return (from.Success && db.Tables.TryGetValue(from.Groups[1].Value, out table) ? table : new DataTable()).CreateDataReader();
+                if (!from.Success || !db.Tables.TryGetValue(from.Groups[1].Value, out table)) table = new DataTable();
+                var where = Regex.Match(CommandText, @"WHERE t\.(\w+) = @guid");
+                if (!where.Success || !table.Columns.Contains(where.Groups[1].Value)) return table.CreateDataReader();
+                var rows = table.Clone();
+                foreach (DataRow r in table.Rows) if (Equals(r[where.Groups[1].Value], inner.Parameters["@guid"].Value)) rows.ImportRow(r);
+                return rows.CreateDataReader();
             }
         }
     }

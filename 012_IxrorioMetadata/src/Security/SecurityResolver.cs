@@ -41,22 +41,22 @@ namespace Ixrorio.Metadata.Security
 
         public bool CanAccess(Guid roleId, MenuNodeId menuNodeId)
         {
-            return Has(roleId, menuNodeId, MenuAccessLevel.Access, MenuAccessLevel.Read);
+            return Has(roleId, menuNodeId, MenuAccessLevel.Access);
         }
 
         public bool CanEdit(Guid roleId, MenuNodeId menuNodeId)
         {
-            return Has(roleId, menuNodeId, MenuAccessLevel.Edit, MenuAccessLevel.Write);
+            return Has(roleId, menuNodeId, MenuAccessLevel.Edit);
         }
 
         public bool CanAdd(Guid roleId, MenuNodeId menuNodeId)
         {
-            return Has(roleId, menuNodeId, MenuAccessLevel.Add, MenuAccessLevel.Write);
+            return Has(roleId, menuNodeId, MenuAccessLevel.Add);
         }
 
         public bool CanDelete(Guid roleId, MenuNodeId menuNodeId)
         {
-            return Has(roleId, menuNodeId, MenuAccessLevel.Delete, MenuAccessLevel.Write);
+            return Has(roleId, menuNodeId, MenuAccessLevel.Delete);
         }
 
         public bool IsAdministrator(Guid roleId)
@@ -69,15 +69,10 @@ namespace Ixrorio.Metadata.Security
             return roleId == InstalledUserRoleIds.SysAdmin;
         }
 
-        /// <summary>
-        /// The level config names the four questions (access, edit, add, delete); the menu
-        /// resolver grants by the cascading levels it computes, where Read is what access needs
-        /// and Write what a change needs.
-        /// </summary>
-        private bool Has(Guid roleId, MenuNodeId menuNodeId, MenuAccessLevel accessLevel, MenuAccessLevel grantLevel)
+        private bool Has(Guid roleId, MenuNodeId menuNodeId, MenuAccessLevel accessLevel)
         {
             return _menuNodeLevelConfig.IsNonSecurableAccessLevel(menuNodeId.MenuNodeLevel, accessLevel)
-                   || _menuAccessSecurityResolver.Create().HasGrant(roleId, menuNodeId, grantLevel);
+                   || _menuAccessSecurityResolver.Create().HasGrant(roleId, menuNodeId, accessLevel);
         }
     }
 }

@@ -66,18 +66,18 @@ namespace Ixrorio.Metadata.Security.Menu
             // role does not leak into another.
             var menuModel = _menuModelBuilder.BuildRootNodes().ToArray().Select(rn => ConvertRecursive(rn, null)).ToArray();
 
-            var none = UserRoleRestrictionsForAccessLevel(menuModel, parentRole, MenuAccessLevel.None, role);
-            // Levels cascade downward: a node restricted at None is also restricted at Administer,
-            // then Write, then Read. For example, a node at None yields four restrictions, one per
-            // level.
-            var administer = UserRoleRestrictionsForAccessLevel(menuModel, parentRole, MenuAccessLevel.Administer, role)
-                .Union(none.Select(a => new UserRoleRestriction(a.MenuNodeId, MenuAccessLevel.Administer)).ToArray());
-            var write = UserRoleRestrictionsForAccessLevel(menuModel, parentRole, MenuAccessLevel.Write, role)
-                .Union(administer.Select(e => new UserRoleRestriction(e.MenuNodeId, MenuAccessLevel.Write)));
-            var read = UserRoleRestrictionsForAccessLevel(menuModel, parentRole, MenuAccessLevel.Read, role)
-                .Union(write.Select(a => new UserRoleRestriction(a.MenuNodeId, MenuAccessLevel.Read)));
+            var access = UserRoleRestrictionsForAccessLevel(menuModel, parentRole, MenuAccessLevel.Access, role);
+            // Levels cascade downward: a node restricted at Access is also restricted at Add,
+            // then Edit, then Delete. For example, a node at Access yields four restrictions, one
+            // per level.
+            var add = UserRoleRestrictionsForAccessLevel(menuModel, parentRole, MenuAccessLevel.Add, role)
+                .Union(access.Select(a => new UserRoleRestriction(a.MenuNodeId, MenuAccessLevel.Add)).ToArray());
+            var edit = UserRoleRestrictionsForAccessLevel(menuModel, parentRole, MenuAccessLevel.Edit, role)
+                .Union(add.Select(e => new UserRoleRestriction(e.MenuNodeId, MenuAccessLevel.Edit)));
+            var delete = UserRoleRestrictionsForAccessLevel(menuModel, parentRole, MenuAccessLevel.Delete, role)
+                .Union(edit.Select(a => new UserRoleRestriction(a.MenuNodeId, MenuAccessLevel.Delete)));
 
-            return none.Union(administer).Union(write).Union(read).ToArray();
+            return access.Union(add).Union(edit).Union(delete).ToArray();
         }
 
         private IEnumerable<UserRoleRestriction> UserRoleRestrictionsForAccessLevel(RoleMenuModel[] menuModel, UserRole parentRole, MenuAccessLevel accessLevel, UserRole role)

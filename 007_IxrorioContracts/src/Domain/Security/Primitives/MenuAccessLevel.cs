@@ -31,10 +31,6 @@ namespace Ixrorio.Contracts.Domain.Security.Primitives
         /// <summary>
         /// used to mark a feature as being a "field level" flag.
         /// </summary>
-        Field = 0x270f,
-        None = 4,
-        Administer = 5,
-        Write = 6,
-        Read = 7
+        Field = 0x270f
     }
 }

@@ -59,7 +59,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.FacilityTypeThe
             // access of the lazy value, not in the constructor.
             var facilityTypeThemesResourse = resourceProvider.GetResource<MetaFacilityTypeTheme>(Constants.INSTALLED_XML_RESOURCE_PREFIX);
 
-            foreach (var facilityTypeTheme in facilityTypeThemesResourse.Items)
+            foreach (var facilityTypeTheme in facilityTypeThemesResourse.Items ?? new MetaFacilityTypeThemeItem[0])
             {
                 var item = new FacilityTypeThemeInfoForQuery
                 {
