@@ -99,6 +99,20 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
+        public void D8_a_pick_list_choice_on_a_v_type_prompt_is_stored_as_its_key_and_written_back_to_its_frame()
+        {
+            var condition = Column("TestPointInspection", "Condition");
+            var row = Grid(Context()).GetRows().Last();
+
+            // What the picker hands its SelectedItemsSource binding: the row's selection trait.
+            row.Row[condition.ToTraitType<MatrixTraitType.PickListSelection>()] = new[] { _facade.GetPickList("COND").GetPickListItems().Last() };
+            row.Row.TriggerMatrixRowNotify(new MatrixRowNotifyMessage.RowEditCompleted { OnSuccess = () => { } });
+
+            Assert.Equal("POOR", row.Row[condition]);
+            Assert.Equal(new[] { null, "POOR" }, Values(Grid(Context()).GetRows(), condition));
+        }
+
+        [Fact]
         public void D9_sort_items_come_from_the_vls_and_order_the_rows_by_the_chosen_site_number_part()
         {
             var shell = new Shell();
@@ -177,6 +191,21 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
+        public void D13_a_condition_edit_clears_a_same_page_dependent_whose_key_left_the_list()
+        {
+            // Cause, on page 1 beside Condition, offers W only while Condition is GOOD; Repair, on page 2, depends on Condition too.
+            var dat = Survey.Dat.Take(6).Append(Survey.Dat[5].Replace("Condition", "Cause").Replace("COND", "CAUSE").Replace("GOOD", "W")).Concat(Survey.Dat.Skip(6));
+            _survey.Write("cause.VLS", Survey.Vls.Append("CAUSE" + Survey.Sep + "W\tWear\t[Condition] == 'GOOD'" + Survey.Sep + "F\tFlood").ToArray());
+            var facade = Facade(OpenDat(_survey.Write("cause.dat", dat.ToArray())));
+            var row = Get<IFactory<IDataViewerMatrixCoordinator>>().Create(x => x.Set(Context()).Set(facade)).GetRows().Last();
+            Assert.Equal("W", row.Row[Column("TestPointInspection", "Cause")]);
+
+            row.Row[Column("TestPointInspection", "Condition")] = "POOR";
+
+            Assert.Null(row.Row[Column("TestPointInspection", "Cause")]);
+        }
+
+        [Fact]
         public void D14_column_chooser_reorders_and_resets_the_readings_columns()
         {
             var shell = new Shell();
@@ -192,7 +221,10 @@ namespace SurveyViewer.Tests
             chooser.SetSelections(new object[] { chooser.SelectedReadingColumn });
             Assert.True(chooser.CanMoveItemUpCommand);
             Assert.False(chooser.CanMoveItemDownCommand);
+            var notified = new List<string>();
+            chooser.PropertyChanged += (s, e) => notified.Add(e.PropertyName);
             chooser.MoveItemUpCommand();
+            Assert.Contains(nameof(chooser.CanMoveItemDownCommand), notified);
             chooser.ApplyCommand();
 
             var moved = original.Take(4).Concat(new[] { original[5], original[4] });

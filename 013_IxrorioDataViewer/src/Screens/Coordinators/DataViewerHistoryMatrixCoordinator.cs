@@ -262,9 +262,9 @@ namespace Ixrorio.DataViewer.Screens.Coordinators
 
             var row = ((IExpressionScope)edit.MatrixScope).Get<IMatrix>().GetRow(edit.RowKey);
 
-            // Collects every key paired with the edited property. Each one's pick list depends on
-            // this value, so an edit can affect several columns.
-            var parentKeys = _dynamicPickListParentKeys.Where(kvp => kvp.Value == mpk).Select(kvp => kvp.Key).ToArray();
+            // Collects every key paired with the edited property whose owner this row holds. Each
+            // one's pick list depends on this value, so an edit can affect several columns.
+            var parentKeys = _dynamicPickListParentKeys.Where(kvp => kvp.Value == mpk && edit.RowKey.HasOwnerKeyWithParent(kvp.Key.ToMatrixProperty().Parent)).Select(kvp => kvp.Key).ToArray();
 
             foreach (var parentKey in parentKeys)
             {

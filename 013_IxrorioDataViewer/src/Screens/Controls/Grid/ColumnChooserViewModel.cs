@@ -103,6 +103,7 @@ namespace Ixrorio.DataViewer.Screens.Controls.Grid
             // the list.
             ReadingColumns.Move(selectedIndex, selectedIndex + 1);
             NotifyOfPropertyChange(() => CanMoveItemDownCommand);
+            NotifyOfPropertyChange(() => CanMoveItemUpCommand);
         }
         public virtual bool CanMoveItemDownCommand
         {
@@ -153,6 +154,7 @@ namespace Ixrorio.DataViewer.Screens.Controls.Grid
             var selectedIndex = IndexOfSelectedProperty();
             ReadingColumns.Move(selectedIndex, selectedIndex - 1);
             NotifyOfPropertyChange(() => CanMoveItemUpCommand);
+            NotifyOfPropertyChange(() => CanMoveItemDownCommand);
         }
         public virtual bool CanMoveItemUpCommand
         {

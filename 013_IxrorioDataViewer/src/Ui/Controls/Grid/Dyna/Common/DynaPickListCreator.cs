@@ -169,26 +169,19 @@ namespace Ixrorio.DataViewer.Ui.Controls.Grid.Dyna.Common
 
         /// <summary>
         /// Builds the single-column picker; the definition binds one-way from the row trait and the
-        /// parameter only sets the converter and the item template selector.
+        /// parameter only sets the item template selector.
         /// </summary>
         private FrameworkElementFactory SingleColumnPickList(MetaPropertyKey column, PickListDefinition definition)
         {
             var editor =
                     new FrameworkElementFactory(typeof(PickListEdit)) { Name = "PART_Editor" };
             editor.SetValue(System.Windows.FrameworkElement.MarginProperty, new System.Windows.Thickness(0));
-            var lookupKey = string.Empty;
-            var cdLookUp = column.GetColumnDescriptorLookupKey(lookupKey);
-            var cd = _cdpm.GetColumnDescriptor(cdLookUp);
             var bindingPath = column.ToMatrixPropertyTraitType<MatrixTraitType.PickListDefinition>().ToBindingPath();
             var binding = _dynaCreator.MakeOneWayTemplateBindingFor(bindingPath);
 
             editor.SetValue(PickListEdit.DefinitionProperty, binding);
-            // Data types containing "P", except "PLSO", bind selections to the row's selection
-            // trait; all others, "PLSO" included, bind the column value through
-            // PickListValueConverter.
-            editor.SetValue(PickListEdit.SelectedItemsSourceProperty, cd.DataType.Contains("P") && cd.DataType!= "PLSO" ?
-                                _dynaCreator.MakeTemplateBindingFor(column.ToMatrixPropertyTraitType<MatrixTraitType.PickListSelection>().ToBindingPath()) :
-                                _dynaCreator.MakeTemplateBindingFor(column.ToBindingPath(), new PickListValueConverter(definition)));
+            // Selections bind to the row's selection trait, which stores the chosen key as the value.
+            editor.SetValue(PickListEdit.SelectedItemsSourceProperty, _dynaCreator.MakeTemplateBindingFor(column.ToMatrixPropertyTraitType<MatrixTraitType.PickListSelection>().ToBindingPath()));
             editor.SetValue(PickListEdit.PickListMapperProperty, _pickListPropertyMapperFactory);
             editor.SetValue(PickListEdit.LocalizedStringsProperty, _localizedStrings);
             editor.SetValue(DevExpress.Xpf.Editors.ButtonEdit.IsTextEditableProperty, false);
