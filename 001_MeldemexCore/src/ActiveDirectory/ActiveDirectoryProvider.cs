@@ -29,7 +29,7 @@ namespace Meldemex.Core.ActiveDirectory
 						return new ActiveDirectoryUserInfo
 						{
 							FirstName = GetProperty(searchResult, "givenName"),
-							MiddleInitial = GetProperty(searchResult, "initial"),
+							MiddleInitial = GetProperty(searchResult, "initials"),
 							LastName = GetProperty(searchResult, "sn"),
 							UserName = GetProperty(searchResult, "samaccountname"),
 							Email = string.IsNullOrEmpty(GetProperty(searchResult, "mail"))
