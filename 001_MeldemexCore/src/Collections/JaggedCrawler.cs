@@ -71,7 +71,7 @@ namespace Meldemex.Core.Collections
             var result = CrawlInternal(list, 0, actualCriteria, x => x, children, mode);
             return new CrawlResult<T> {
                 Status = result.Status,
-                Result = result.Result.FirstOrDefault()
+                Result = result.Result == null ? default(T) : result.Result.FirstOrDefault()
             };
         }
 
@@ -85,7 +85,7 @@ namespace Meldemex.Core.Collections
             var result = CrawlInternal(list, 0, actualCriteria, selector, children, mode);
             return new CrawlResult<K> {
                 Status = result.Status,
-                Result = result.Result.FirstOrDefault()
+                Result = result.Result == null ? default(K) : result.Result.FirstOrDefault()
             };
         }
 
