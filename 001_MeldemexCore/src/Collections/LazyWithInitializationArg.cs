@@ -24,8 +24,8 @@ namespace Meldemex.Core.Collections
 
         public T GetValue(TArg arg)
         {
-            // A snapshot read before locking; a thread that read false waits in the upgradeable
-            // lock and then runs the initializer again.
+            // A snapshot read before locking; in thread-safe mode the fields are read again
+            // inside the upgradeable lock.
             var created = _created;
             var initializeFunc = _initializeFunc;
 
@@ -44,11 +44,11 @@ namespace Meldemex.Core.Collections
             _lock.EnterUpgradeableReadLock();
             try
             {
-                if (created) return _instance;
+                if (_created) return _instance;
                 _lock.EnterWriteLock();
                 try
                 {
-                    _instance = initializeFunc(arg);
+                    _instance = _initializeFunc(arg);
                     _created = true;
                     _initializeFunc = null;
                     return _instance;
