@@ -5,7 +5,7 @@ using System.ComponentModel;
 namespace Meldemex.Core.Collections
 {
     /// <summary>
-    /// Equality here holds for any two non-null rows, whatever their contents; the hash code is the
+    /// Two rows are equal when they hold the same keys with the same values; the hash code is the
     /// same for all rows to match.
     /// </summary>
     public class StringRow : Dictionary<string, string>, INotifyPropertyChanged, IEquatable<StringRow>
@@ -15,8 +15,21 @@ namespace Meldemex.Core.Collections
 
         public bool Equals(StringRow other)
         {
-            // Only null makes this false; keys and values are not compared.
-            return !ReferenceEquals(other, null);
+            if (ReferenceEquals(other, null) || Count != other.Count)
+            {
+                return false;
+            }
+
+            foreach (KeyValuePair<string, string> pair in this)
+            {
+                string otherValue;
+                if (!other.TryGetValue(pair.Key, out otherValue) || !string.Equals(pair.Value, otherValue, StringComparison.Ordinal))
+                {
+                    return false;
+                }
+            }
+
+            return true;
         }
 
         public override bool Equals(Object obj)

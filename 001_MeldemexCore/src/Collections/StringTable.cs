@@ -5,8 +5,8 @@ using System.ComponentModel;
 namespace Meldemex.Core.Collections
 {
     /// <summary>
-    /// A table of rows keyed by int, with column names kept separately. Equality holds for any two
-    /// non-null tables, whatever their rows or columns.
+    /// A table of rows keyed by int, with column names kept separately. Two tables are equal when
+    /// their rows and column names are equal.
     /// </summary>
     public class StringTable : Dictionary<int, StringRow>, INotifyPropertyChanged, IEquatable<StringTable>
     {
@@ -39,8 +39,39 @@ namespace Meldemex.Core.Collections
 
         public bool Equals(StringTable other)
         {
-            // Only null makes this false; rows and column names are not compared.
-            return !ReferenceEquals(other, null);
+            if (ReferenceEquals(other, null))
+            {
+                return false;
+            }
+
+            if (ReferenceEquals(this, other))
+            {
+                return true;
+            }
+
+            if (Count != other.Count || ColumnNames.Count != other.ColumnNames.Count)
+            {
+                return false;
+            }
+
+            for (int i = 0; i < ColumnNames.Count; i++)
+            {
+                if (!string.Equals(ColumnNames[i], other.ColumnNames[i], StringComparison.Ordinal))
+                {
+                    return false;
+                }
+            }
+
+            foreach (KeyValuePair<int, StringRow> pair in this)
+            {
+                StringRow otherRow;
+                if (!other.TryGetValue(pair.Key, out otherRow) || !Equals(pair.Value, otherRow))
+                {
+                    return false;
+                }
+            }
+
+            return true;
         }
 
         public override bool Equals(Object obj)
