@@ -64,11 +64,18 @@ namespace Meldemex.Core.Collections
 
             // This walk starts at the root, so it only reaches nodes linked to it; a cycle cut off
             // from the root is not reached by it.
-            AcceptVisitor(new CircularReferenceCheckVisitor());
+            var circularReferenceCheck = new CircularReferenceCheckVisitor();
+            AcceptVisitor(circularReferenceCheck);
 
             // Looks only for ParentIds that match no node; a group of nodes linked to each other
             // but not to the root passes this check.
             EnusreNoOrphanedNodes();
+
+            // With no orphans left, any node the walk from the root did not reach sits in a cycle.
+            if (circularReferenceCheck.ProcessedCount != _nodeById.Count)
+            {
+                throw new AiException("Circular reference detected among nodes not linked to the root.");
+            }
         }
 
         #endregion
@@ -205,6 +212,8 @@ namespace Meldemex.Core.Collections
             #region Fields
 
             private readonly HashSet<Node> _processedNodes = new HashSet<Node>();
+
+            public int ProcessedCount => _processedNodes.Count;
 
             #endregion
 
