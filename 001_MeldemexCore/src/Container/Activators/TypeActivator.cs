@@ -238,13 +238,14 @@ namespace Meldemex.Core.Container.Activators
 					.Select(CreateTypeActivatorParameterInfo)
 					.ToArray();
 				
-				ti.DelegateInfo = ftReflector.GetConstructorDelegate(
+				var delegateInfo = ftReflector.GetConstructorDelegate(
 					ti.ConstructorInfo, typeof(Func<object[], object>)
 				);
 				
-				// DelegateInfo is assigned before Delegate, so a thread passing the unlocked check
-				// in Activate may see Delegate still unset.
-				ti.Delegate = (Func<object[], object>) ti.DelegateInfo.CompiledExpression;
+				// Delegate is assigned before DelegateInfo, so a thread passing the unlocked check
+				// in Activate sees Delegate already set.
+				ti.Delegate = (Func<object[], object>) delegateInfo.CompiledExpression;
+				ti.DelegateInfo = delegateInfo;
 			}
 		}
 
