@@ -424,9 +424,9 @@ namespace Meldemex.Core.Container
 
             var mutables = this.GetMutableModules();
 
-            // Cast throws if any registered mutable module is a plain IContainerModule that is not
-            // IMutableContainerModule.
-            var bye = mutables.Cast<IMutableContainerModule>().Where(filter).ToArray();
+            // A registered mutable module that is a plain IContainerModule and not
+            // IMutableContainerModule is skipped and stays registered.
+            var bye = mutables.OfType<IMutableContainerModule>().Where(filter).ToArray();
 
             this.UnregisterMutableModule(bye);
         }
