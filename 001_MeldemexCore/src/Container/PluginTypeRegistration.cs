@@ -123,7 +123,7 @@ namespace Meldemex.Core.Container
 
 			lock (syncRoot)
 			{
-				if (singletonValue != null)
+				if (singletonValue == null)
 				{
 					singletonValue = value;
 					return true;
