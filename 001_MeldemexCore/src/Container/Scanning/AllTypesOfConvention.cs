@@ -16,10 +16,11 @@ namespace Meldemex.Core.Container.Scanning
 			if (type.IsAbstract) return;
 			if (type.IsValueType) return;
 			if (type.IsGenericTypeDefinition) return;
-			// Applies the all-interfaces registration first, then also maps T to the type, so T
-			// resolves to the last type scanned if registrations overwrite.
+			// Applies the all-interfaces registration first, then also maps T to the type when it is a T,
+			// so T resolves to the last such type scanned if registrations overwrite.
 			new AllInterfacesConvention().Register(container, type);
-			container.Set(typeof (T), type);
+			if (typeof (T).IsAssignableFrom(type))
+				container.Set(typeof (T), type);
 		}
 	}
 }
