@@ -107,11 +107,15 @@ namespace Meldemex.Core.Diff
                         // invariant-culture rules count as equivalent.
                         equivalent = leftString.Equals(rightString, StringComparison.InvariantCulture);
                     }
+                    else if (leftType.IsValueType || rightType.IsValueType || leftValue is string || rightValue is string)
+                    {
+                        // A scalar or string on only one side is compared directly.
+                        equivalent = leftValue.Equals(rightValue);
+                    }
                     else
                     {
-                        // Any other pair of non-null values recurses, including pairs that mix
-                        // value and reference types. The deep flag is passed along but never
-                        // changes the control flow here.
+                        // Any other pair of non-null reference values recurses. The deep flag is
+                        // passed along but never changes the control flow here.
                         recursive = Compare(leftValue, rightValue, deep, filter);
                         foreach (PropertyComparerResult result in recursive.PropertyComparisons)
                         {
