@@ -18,7 +18,7 @@ namespace Meldemex.Core.Eventing
 
         public override int GetHashCode()
         {
-            return EventType.GetHashCode() ^ Callback.Target.GetHashCode();
+            return EventType.GetHashCode() ^ (Callback.Target?.GetHashCode() ?? 0);
         }
     }
 }
