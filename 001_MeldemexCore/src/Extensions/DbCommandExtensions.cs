@@ -295,7 +295,7 @@ namespace Meldemex.Core.Extensions
 					continue;
 
 				accessors.Add(p.Name, mi);
-				dt.Columns.Add(p.Name, p.PropertyType);
+				dt.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType);
 			}
 
 			foreach (var o in (System.Collections.IEnumerable)obj)
