@@ -74,9 +74,9 @@ namespace Meldemex.Core.FileSystem
         {
             try
             {
-                // Directory.Exists returns false for null, so a target path with no folder part
-                // falls through to CreateDirectory.
-                if(!DirectoryExists(Path.GetDirectoryName(fileName)))
+                // A target path with no folder part is copied into the current directory,
+                // so no folder is created for it.
+                if(!string.IsNullOrEmpty(Path.GetDirectoryName(fileName)) && !DirectoryExists(Path.GetDirectoryName(fileName)))
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(fileName) ?? string.Empty);
                 }
