@@ -181,13 +181,13 @@ namespace Meldemex.Core.ProxyGeneration
                 {
                     continue;
                 }
-                // A list that itself implements the tracking interface is cleaned as a whole, so
-                // its count is not refreshed here.
+                // A list that itself implements the tracking interface is cleaned as a whole, and
+                // its count is refreshed below like any other list.
                 if (currValue is ITrackDirtyData itdd)
                 {
                     itdd.Clean();
                 }
-                else if (propInfo.IsIEnumerable)
+                if (propInfo.IsIEnumerable)
                 {
                     var objArray = ((IEnumerable)currValue).Cast<object>().ToArray();
                     var count = 0;
@@ -274,7 +274,7 @@ namespace Meldemex.Core.ProxyGeneration
         /// </summary>
         private static bool SkipProperty(PropertyInfo propertyInfo)
         {
-            if (propertyInfo.GetGetMethod().GetParameters().Length != 0)
+            if (propertyInfo.GetGetMethod() == null || propertyInfo.GetGetMethod().GetParameters().Length != 0)
             {
                 return true;
             }
