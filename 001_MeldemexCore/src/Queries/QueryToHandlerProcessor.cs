@@ -22,9 +22,9 @@ namespace Meldemex.Core.Queries
             }
             catch (Exception ex)
             {
-                // Only a cancel exception wrapped as an inner exception is caught; one thrown
-                // directly by the handler is rethrown.
-                var queryCanceledEx = ex.InnerException as AiQueryCanceledException;
+                // A cancel exception is caught whether thrown directly by the handler or wrapped
+                // as an inner exception.
+                var queryCanceledEx = ex as AiQueryCanceledException ?? ex.InnerException as AiQueryCanceledException;
                 if (queryCanceledEx != null)
                 {
                     // Rolls back explicitly and returns the handler's partial result instead of
