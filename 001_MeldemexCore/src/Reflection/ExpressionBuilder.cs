@@ -136,7 +136,7 @@ namespace Meldemex.Core.Reflection
             body = Expression.Property(body, property);
 
             // check to see if the return type on the property matches what the delegate expects
-            if (!property.PropertyType.IsAssignableFrom(finalDestinationType))
+            if (property.PropertyType != finalDestinationType)
             {
                 // Example: an int property read through Func<Foo, object> is boxed here.
                 body = Expression.Convert(body, finalDestinationType);
