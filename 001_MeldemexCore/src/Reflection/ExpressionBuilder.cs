@@ -84,10 +84,15 @@ namespace Meldemex.Core.Reflection
             // per constructor parameter, each convertible to that parameter's type, or the call
             // throws.
             Expression[] argsExressions = CreateArgsIndexerExpressions(constructorInfo.GetParameters(), argsParameter);
-            NewExpression construction = Expression.New(constructorInfo, argsExressions);
+            Expression construction = Expression.New(constructorInfo, argsExressions);
             // DelegateType must take a single object[] and return the constructed type or a
-            // reference type it is assignable to, such as Func<object[], Foo> or Func<object[],
-            // object>.
+            // type it is assignable to, such as Func<object[], Foo> or Func<object[], object>; a
+            // value type returned as object is boxed here.
+            Type returnType = delegateInfo.Key.DelegateType.GetMethod("Invoke").ReturnType;
+            if (returnType != construction.Type)
+            {
+                construction = Expression.Convert(construction, returnType);
+            }
             LambdaExpression lambda = Expression.Lambda(delegateInfo.Key.DelegateType, construction, argsParameter);
 
             delegateInfo.Lambda = lambda;

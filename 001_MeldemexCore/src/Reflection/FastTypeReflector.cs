@@ -67,7 +67,7 @@ namespace Meldemex.Core.Reflection
 
         public object Activate<T>(params object[] args)
         {
-            return this.Activate(typeof(T), args, typeof(Func<object[], T>));
+            return this.Activate(typeof(T), args, typeof(Func<object[], object>));
         }
 
         /// <summary>
@@ -99,8 +99,7 @@ namespace Meldemex.Core.Reflection
             var info = this.GetConstructorDelegate(type, argTypes, delegateType);
 
             // The cast requires the built delegate to be a Func<object[], object>. Activate<T>
-            // asks for Func<object[], T>, which succeeds for reference types T through delegate
-            // variance.
+            // asks for Func<object[], object>, so value types T are returned boxed.
             return ((Func<object[], object>) (info.CompiledExpression)).Invoke(args);
         }
 
