@@ -111,16 +111,16 @@ namespace Meldemex.Core.Reflection
         }
 
         /// <summary>
-        /// A null left operand throws, because Equals is called on it.
+        /// A null left operand is equal only to a null right operand.
         /// </summary>
         public static bool operator ==(FtrKey left, FtrKey right)
         {
-            return left.Equals(right);
+            return ReferenceEquals(left, null) ? ReferenceEquals(right, null) : left.Equals(right);
         }
 
         public static bool operator !=(FtrKey left, FtrKey right)
         {
-            return !left.Equals(right);
+            return !(left == right);
         }
 
         public override string ToString()
