@@ -105,6 +105,7 @@ namespace Meldemex.Core.Text
 
         private void CreateHeaderRow()
         {
+            if (rowformatter == null) return;
             headerrow = String.Format(rowformatter, GetHeaderList().Cast<object>().ToArray());
         }
 
@@ -150,7 +151,7 @@ namespace Meldemex.Core.Text
                 // The width is the longest rendered value or the property name, whichever is
                 // longer, so the header always fits. Example: values "7" and "12" under "Id" give
                 // width 2.
-                var columnWidth = rows.Max(r => GetDataLength(r[i], order[i]));
+                var columnWidth = rows.Select(r => GetDataLength(r[i], order[i])).DefaultIfEmpty(order[i].Name.Length).Max();
                 columnWidths.Add(order[i], columnWidth);
             }
         }
