@@ -54,14 +54,19 @@ namespace Meldemex.Core.Threading
 
         private void Process(T item)
         {
-            _processItemAction.Invoke(item);
-
-            lock (_syncRoot)
+            try
             {
-                // Dropping the count to zero makes Dequeue a no-op, ending the chain until the
-                // next Enqueue.
-                _refCount--;
-                Dequeue();
+                _processItemAction.Invoke(item);
+            }
+            finally
+            {
+                lock (_syncRoot)
+                {
+                    // Dropping the count to zero makes Dequeue a no-op, ending the chain until the
+                    // next Enqueue.
+                    _refCount--;
+                    Dequeue();
+                }
             }
         }
     }
