@@ -90,8 +90,11 @@ namespace Meldemex.Core.Threading
             if (disposed)
                 return;
 
-            // Config is assigned only by the worker, so this relies on at least one Touch having
-            // started processing.
+            // Config is normally assigned by the worker; if no Touch has started processing yet it
+            // is created here.
+            if (Config == null)
+                Config = configFactory.Create();
+
             ReleaseInner(Config.MaximumReleaseWaitTimeMilliseconds);
         }
 
@@ -248,6 +251,9 @@ namespace Meldemex.Core.Threading
             if (released || !enabled)
                 return;
 
+            if (Config == null)
+                Config = configFactory.Create();
+
 
             // Disabling first stops Touch and the worker loop while the release callback runs.
             enabled = false;
@@ -261,7 +267,13 @@ namespace Meldemex.Core.Threading
                 while (!disposed && !task.IsCanceled && !task.IsCompleted && !task.IsFaulted
                        && waited < releaseWaitTime)
                 {
-                    taskFactoryAdapter.Wait(task, Config.CallbackWaitIntervalMilliseconds);
+                    try
+                    {
+                        taskFactoryAdapter.Wait(task, Config.CallbackWaitIntervalMilliseconds);
+                    }
+                    catch (Exception) when (task.IsFaulted || task.IsCanceled)
+                    {
+                    }
                     waited += Config.CallbackWaitIntervalMilliseconds;
                 }
 
