@@ -128,8 +128,8 @@ namespace VelriVia
                 return;
             }
 
-            using (NetworkStream stream = bgCommInfo.tcpClient.GetStream())
-                InnerProcessRequestAndResponse(bgCommInfo, stream, requestBytes);
+            NetworkStream stream = bgCommInfo.tcpClient.GetStream();
+            InnerProcessRequestAndResponse(bgCommInfo, stream, requestBytes);
         }
 
         private void InnerProcessRequestAndResponse(BackgroundCommInfo bgCommInfo, Stream httpStream, byte[] requestBuffer)
