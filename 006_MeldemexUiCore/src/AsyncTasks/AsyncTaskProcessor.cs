@@ -54,9 +54,9 @@ namespace Meldemex.Ui.Core.AsyncTasks
             List<IRoutine<object>> routines = new List<IRoutine<object>>();
             routines.AddRange(asyncTasks);
             // Runs after every task routine, so the screen's busy state and the callback are
-            // handled once, after the last task, or through OnError if that step fails.
+            // handled once, after the last task; if that step fails the error is reported.
             routines.Add(new AdHocRoutine<object>((s) => OnTasksComplete(doAsyncTasks1, referenceCounter, callback),
-                (ex) => OnError(ex, doAsyncTasks1, referenceCounter)));
+                (ex) => _applicationEventManager.ReportException(ex)));
             // Captured on the calling thread and applied on the pool thread, so work queued there
             // sees the caller's UI culture rather than the pool thread's.
             var currentUiCulture = CultureInfo.CurrentUICulture;
@@ -70,11 +70,11 @@ namespace Meldemex.Ui.Core.AsyncTasks
             string content)
         {
             callback = callback ?? NullAction.DoNothing;
-            // With no tasks the callback runs here, and again later through the completion action
-            // of the parallel executor.
+            // With no tasks the callback runs here and nothing is started.
             if (tasks.Length == 0)
             {
                 callback();
+                return new AsyncTaskStatus(tasks, content);
             }
             var doAsyncTasks1 = doAsyncTasks ?? _nullDoAsyncTasks;
             var referenceCounter = SetupDoAsync(doAsyncTasks1, content);
