@@ -76,10 +76,11 @@ namespace Meldemex.Ui.Core.Bootstrap.Resources
                         }
                         catch (Exception exception)
                         {
-                            // A failing convention breaks into the debugger and is logged with
+                            // A failing convention breaks into an attached debugger and is logged with
                             // only the key and assembly name. Remaining conventions and entries
                             // still run.
-                            Debugger.Break();
+                            if (Debugger.IsAttached)
+                                Debugger.Break();
                             LoggingMixinListener.LogError(this, "Could not load resource {0} from {1}".FormatWith(entry.Key, assembly.FullName));
                         }
                     }
