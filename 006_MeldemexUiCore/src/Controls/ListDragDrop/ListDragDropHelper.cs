@@ -487,7 +487,8 @@ namespace Meldemex.Ui.Core.Controls.ListDragDrop
                 // A drop is accepted only back into the list the drag came from, and only with an
                 // item type the bound collection can hold.
                 var proposedDropTarget = IsDropDataTypeAllowed(obj) &&
-                                         _targetItemsControl.Equals(_sourceItemsControl);
+                                         _targetItemsControl.Equals(_sourceItemsControl) &&
+                                         ReferenceEquals(obj, _draggedData);
 
                 if (proposedDropTarget)
                 {
