@@ -33,7 +33,7 @@ namespace Ixrorio.Contracts.Domain.Bridging.Bullhorn
             {
                 var value = field.GetValue(this);
                 if (value != null)
-                    hash = (hash*59) + value.GetHashCode();
+                    hash = (hash*59) + (value is DateTime ? ((DateTime)value).ToLongDateString().GetHashCode() : value.GetHashCode());
             }
             return hash;
         }
@@ -62,6 +62,8 @@ namespace Ixrorio.Contracts.Domain.Bridging.Bullhorn
                 else if (typeof(DateTime).IsAssignableFrom(field.FieldType) || typeof(DateTime?).IsAssignableFrom(field.FieldType))
                 {
                     // Compare as strings to disregard time in the equality comparison
+                    if (thisFieldvalue == null)
+                        return false;
                     var lhs = ((DateTime)otherFieldvalue).ToLongDateString();
                     // Only the date part takes part, so two DateTime values on the same day but at
                     // different times compare equal.
