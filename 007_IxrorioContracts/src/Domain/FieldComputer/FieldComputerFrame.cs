@@ -15,6 +15,7 @@ namespace Ixrorio.Contracts.Domain.FieldComputer
         /// The ID is fixed for the life of the frame. The prompt list starts empty so that Add and
         /// Insert never meet null.
         /// </summary>
+        [JsonConstructor]
         public FieldComputerFrame(Guid id)
         {
             _id = id;
@@ -30,7 +31,7 @@ namespace Ixrorio.Contracts.Domain.FieldComputer
 
         /// <summary>
         /// A getter-only property, so Json.NET serializes it but cannot set it on read. A
-        /// deserialized frame gets a new ID from the parameterless constructor.
+        /// deserialized frame keeps its ID, which is passed to the ID constructor.
         /// </summary>
         public Guid Id
         {
