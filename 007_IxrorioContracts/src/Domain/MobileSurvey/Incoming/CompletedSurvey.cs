@@ -46,11 +46,11 @@ namespace Ixrorio.Contracts.Domain.MobileSurvey.Incoming
     public string[] ImageFileList { get; set; }
 
     /// <summary>
-    /// Counts only inspection readings of new facilities; information readings do not make this
+    /// Counts information readings and inspection readings of new facilities; either makes this
     /// true.
     /// </summary>
     [JsonIgnore]
-    public bool HasNewFacilityInformation => NewFacilities.Any(facility => facility.Inspections.Length > 0);
+    public bool HasNewFacilityInformation => NewFacilities.Any(facility => facility.InformationReadings.Length > 0 || facility.Inspections.Length > 0);
 
     [JsonIgnore]
     public bool HasExistingFacilityInspections => ExistingFacilities.Any(facility => facility.Inspections.Length > 0);
