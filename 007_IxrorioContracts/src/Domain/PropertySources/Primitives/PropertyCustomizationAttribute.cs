@@ -66,7 +66,7 @@ namespace Ixrorio.Contracts.Domain.PropertySources.Primitives
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Name != null ? Name.GetHashCode() : 0;
         }
     }
 }
