@@ -71,12 +71,11 @@ namespace Ixrorio.Contracts.Query.Filters.Primitives
         }
 
         /// <summary>
-        /// Hashes the array reference, not its contents, so filters that are equal by content can
-        /// still hash differently.
+        /// Hashes the array contents in order, so filters that are equal by content hash alike.
         /// </summary>
         public override int GetHashCode()
         {
-            return Groups?.GetHashCode() ?? 0;
+            return Groups?.Aggregate(17, (hash, group) => unchecked(hash * 31 + (group?.GetHashCode() ?? 0))) ?? 0;
         }
     }
 }
