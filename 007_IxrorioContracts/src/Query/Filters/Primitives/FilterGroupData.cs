@@ -74,9 +74,9 @@ namespace Ixrorio.Contracts.Query.Filters.Primitives
         {
             unchecked
             {
-                // Hashes the Criteria array reference, not its elements, so groups equal by
-                // content can hash differently.
-                var hashCode = (Criteria?.GetHashCode() ?? 0);
+                // Hashes the Criteria elements in order, matching the order-sensitive
+                // comparison in Equals.
+                var hashCode = (Criteria?.Aggregate(17, (h, c) => (h * 397) ^ (c?.GetHashCode() ?? 0)) ?? 0);
                 hashCode = (hashCode * 397) ^ (int)GroupOperator;
                 hashCode = (hashCode * 397) ^ (Header?.GetHashCode() ?? 0);
                 return hashCode;
