@@ -20,14 +20,14 @@ namespace Ixrorio.Core.Bootstrapping
         {
             Guid guid = connectionFromConfig.ConnectionConfigGuid;
             DbConnectionsItem[] connectionsFromConfigFile = GetConnectionsFromConfigFile();
-            return connectionsFromConfigFile.FirstOrDefault(x => Guid.Parse(x.UniqueId) == guid);
+            return connectionsFromConfigFile?.FirstOrDefault(x => Guid.Parse(x.UniqueId) == guid);
         }
 
         public DbConnectionsItem GetActiveConnectionFromConfigFile()
         {
             DbConnectionsItem[] connectionsFromConfigFile = GetConnectionsFromConfigFile();
             // Returns the first entry marked Selected, or null when none is.
-            return connectionsFromConfigFile.FirstOrDefault(x => x.Selected);
+            return connectionsFromConfigFile?.FirstOrDefault(x => x.Selected);
         }
 
         /// <summary>
