@@ -134,9 +134,14 @@ namespace Ixrorio.Core.Collections
 
         public override int GetHashCode()
         {
-            // The hash ignores the testers, so custom testers that loosen equality can break
-            // hash-based collections.
-            return Node.GetHashCode() ^ Descendant.GetHashCode() ^ Reference.GetHashCode();
+            // Fields compared by a custom tester are left out of the hash, since their own
+            // hash codes need not agree with the tester.
+            int hash = 0;
+            if (NodeEqualityTester == null)
+                hash = Node.GetHashCode() ^ Descendant.GetHashCode();
+            if (RelatedByEqualityTester == null)
+                hash ^= Reference.GetHashCode();
+            return hash;
         }
         #endregion
     }
