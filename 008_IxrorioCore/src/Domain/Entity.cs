@@ -19,6 +19,8 @@ namespace Ixrorio.Core.Domain
 
             if (ReferenceEquals(this, other)) return true; // eq to Equals(object)
 
+            if (Equals(other.Id, Guid.Empty) && Equals(Id, Guid.Empty)) return false;
+
             return Equals(other.Id, Id);
         }
 
