@@ -59,8 +59,12 @@ namespace Ixrorio.Core.Excel
             if (format.IsInList(FileFormat.CSV, FileFormat.TXT))
                 return ReadCsvFile(CreateWorkbook(stream), columnNames);
 
-            columnNames = columnNames
-                          ?? ReadColumnStructure(stream, format).Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray();
+            if (columnNames == null)
+            {
+                var startPosition = stream.Position;
+                columnNames = ReadColumnStructure(stream, format).Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToArray();
+                stream.Position = startPosition;
+            }
 
             var excelData = ReadExcelData(stream, false, columnNames);
 
