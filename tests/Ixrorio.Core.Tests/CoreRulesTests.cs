@@ -52,7 +52,7 @@ namespace Ixrorio.Core.Tests
         public void File_formats_resolve_from_names_and_build_the_dialog_filter()
         {
             Assert.Same(FileFormat.Excel, FileFormat.FromFileName(@"C:\data\Survey.XLSX"));
-            Assert.Same(FileFormat.FieldComputerSurveyFile, FileFormat.FromFileName("a.svy"));
+            Assert.Same(FileFormat.CiSurveyFileFormat, FileFormat.FromFileName("a.svy"));
             Assert.Null(FileFormat.FromFileName(""));
             Assert.Throws<IxrorioException>(() => FileFormat.FromFileName("a.pdf"));
             Assert.Null(new FileFormatService().GetFileFormat("a.pdf"));

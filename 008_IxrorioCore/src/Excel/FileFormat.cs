@@ -134,7 +134,7 @@ namespace Ixrorio.Core.Excel
                 // This maps by the switch, not by the FilenameExtensions lists, so the two lookups
                 // can give different formats.
                 case "svy":
-                    format = FieldComputerSurveyFile;
+                    format = CiSurveyFileFormat;
                     break;
                 case "thm":
                     format = ThemeFileFormat;
