@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text.RegularExpressions;
 
 namespace Ixrorio.Core.Images
@@ -18,15 +19,15 @@ namespace Ixrorio.Core.Images
 
 			str = str.Replace(" ", "");
 			// Each unescaped '.' matches any character. decimal.TryParse then rejects odd
-			// separators, parsing with the current culture.
+			// separators, parsing with the invariant culture.
 			var regex = new Regex(@"^\{G(-?\d*.?\d*),(-?\d*.?\d*)\}\.*");
 			var match = regex.Match(str);
 			if(!match.Success) return null;
 			if (match.Groups.Count != 3) return null;
 			decimal latitude;
 			decimal longitude;
-			if (!decimal.TryParse(match.Groups[1].Value, out latitude)) return null;
-			if (!decimal.TryParse(match.Groups[2].Value, out longitude)) return null;
+			if (!decimal.TryParse(match.Groups[1].Value, NumberStyles.Number, CultureInfo.InvariantCulture, out latitude)) return null;
+			if (!decimal.TryParse(match.Groups[2].Value, NumberStyles.Number, CultureInfo.InvariantCulture, out longitude)) return null;
 			return new GpsCoordinate(latitude, longitude);
 		}
 	}
