@@ -34,21 +34,27 @@ namespace Ixrorio.Core.Notifications
 
 
         /// <summary>
-        /// Removes at most one entry: the first that matches the token's delegate or the first that
-        /// is dead. A dead entry earlier in the list is removed instead of the match.
+        /// Removes the first entry that matches the token's delegate, along with any dead entries
+        /// found before it.
         /// </summary>
         public void UnregisterStatusCallback([NotNull] IStatusWriterRegistration token)
         {
             lock (syncRoot)
             {
-                for (var index = 0; index < callbacks.Count; index++)
+                for (var index = 0; index < callbacks.Count; )
                 {
                     var callback = callbacks[index];
-                    if (callback.StatusCallback.Target == token.Callback || !callback.IsAlive)
+                    if (!callback.IsAlive)
+                    {
+                        callbacks.RemoveAt(index);
+                        continue;
+                    }
+                    if (callback.StatusCallback.Target == token.Callback)
                     {
                         callbacks.RemoveAt(index);
                         return;
                     }
+                    index++;
                 }
             }
         }
