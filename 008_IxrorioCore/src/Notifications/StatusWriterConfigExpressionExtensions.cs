@@ -63,6 +63,7 @@ namespace Ixrorio.Core.Notifications
         {
             config.Set<IStatusWriter, T>();
             config.Set<IProgressStatusWriter, T>();
+            config.Set<IConfigurableStatusWriter, T>();
             config.Set<IConfigurableProgressStatusWriter, T>();
             config.Set<T, T>();
 
