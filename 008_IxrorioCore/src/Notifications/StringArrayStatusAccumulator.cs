@@ -27,8 +27,9 @@ namespace Ixrorio.Core.Notifications
             if (disposed)
                 throw new ObjectDisposedException("ProgressStatusAccumulator");
 
-            // Starting again clears the log and keeps the old tokens, so it is not unregistered by
-            // this call.
+            // Starting again clears the log and unregisters the old tokens before registering new
+            // ones.
+            StopAccumulating();
             Clear();
             // Callbacks are held weakly by the writer; keeping them here in tokens is what tells
             // them apart on unregister.
