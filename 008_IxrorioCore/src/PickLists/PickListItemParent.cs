@@ -44,9 +44,9 @@ namespace Ixrorio.Core.PickLists
 
 		public override int GetHashCode()
 		{
-			// Any null Key, ParentName or PropertyName throws here, unlike Equals, which tolerates
-			// a null Key.
-			return Key.GetHashCode()*397 ^
+			// A null ParentName or PropertyName throws here; a null Key hashes to 0, matching Equals,
+			// which tolerates a null Key.
+			return (Key != null ? Key.GetHashCode() : 0)*397 ^
 			       ParentName.GetHashCode()*397 ^
 			       PropertyName.GetHashCode();
 		}
