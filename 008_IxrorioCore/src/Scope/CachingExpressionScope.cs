@@ -17,6 +17,7 @@ namespace Ixrorio.Core.Scope
         private readonly IScope _scope;
         private readonly HashSet<Type> _cachableTypes;
         private readonly Cache<Type, object> _cache = new Cache<Type, object>();
+        private readonly Cache<Type, object> _allCache = new Cache<Type, object>();
 
         public CachingExpressionScope(IScope scope, IEnumerable<FacilityCode> facilityCodes, IEnumerable<Type> cachableTypes)
         {
@@ -97,9 +98,9 @@ namespace Ixrorio.Core.Scope
         {
             var isCachable = _cachableTypes.Contains(type);
 
-            if (isCachable && _cache.IsFresh(type))
+            if (isCachable && _allCache.IsFresh(type))
             {
-                var item = (object[]) _cache.Get(type);
+                var item = (object[]) _allCache.Get(type);
                 return item;
             }
 
@@ -107,7 +108,7 @@ namespace Ixrorio.Core.Scope
 
             if (isCachable)
             {
-                _cache.Update(type, items);
+                _allCache.Update(type, items);
             }
 
             return items;
@@ -137,12 +138,12 @@ namespace Ixrorio.Core.Scope
 
         public bool TryGetAll(Type pluginType, out object[] instances)
         {
-            // Shares keys with Get and GetAll, so a value cached by one call is returned by the
-            // others for the same type.
+            // Shares keys with GetAll(Type), so a value cached by one call is returned by the
+            // other for the same type.
             var isCachable = _cachableTypes.Contains(pluginType);
-            if (isCachable && _cache.IsFresh(pluginType))
+            if (isCachable && _allCache.IsFresh(pluginType))
             {
-                instances = (object[])_cache.Get(pluginType);
+                instances = (object[])_allCache.Get(pluginType);
                 return true;
             }
 
@@ -152,7 +153,7 @@ namespace Ixrorio.Core.Scope
 
             if (isCachable)
             {
-                _cache.Update(pluginType, instances);
+                _allCache.Update(pluginType, instances);
             }
 
             return success;
