@@ -81,9 +81,9 @@ namespace Ixrorio.Core.Services
             // AggregateException.
             var response = client.SendEmailAsync(msg, CancellationToken.None).Result;
 
-            // Only a 417 status is returned as an error result; every other status returns
-            // Successful.
-            if(response.StatusCode == HttpStatusCode.ExpectationFailed)
+            // Any status outside the 2xx range is returned as an error result; a 2xx status
+            // returns Successful.
+            if((int)response.StatusCode < 200 || (int)response.StatusCode >= 300)
             {
                 return new SendMailResult(response.Body.ToString());
 
