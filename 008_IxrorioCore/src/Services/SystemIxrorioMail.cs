@@ -61,7 +61,7 @@ namespace Ixrorio.Core.Services
             client.Credentials = new NetworkCredential("<SMTP_USER>", "<SMTP_PASSWORD>", "<SMTP_DOMAIN>");
 
             client.EnableSsl = enableSsl;
-            client.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
+            client.DeliveryMethod = SmtpDeliveryMethod.Network;
             
             // Sends synchronously; exceptions from Send reach the caller and skip the attachment
             // disposal below.
