@@ -41,9 +41,9 @@ namespace Ixrorio.Core.Services
                 var fromEmail = new MailAddress(from);
 
                 smtpClient.Host = smtpHost;
+                smtpClient.EnableSsl = enableSsl;
 
-                // With no username the process identity is used, and enableSsl is then never
-                // applied, so the client keeps its default SSL setting.
+                // With no username the process identity is used; enableSsl applies either way.
                 if (string.IsNullOrEmpty(_username))
                 {
                     smtpClient.UseDefaultCredentials = true;
