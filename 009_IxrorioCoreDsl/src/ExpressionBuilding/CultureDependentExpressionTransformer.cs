@@ -346,7 +346,7 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
 
         private string Build(StringNode node)
         {
-            return string.Format("'{0}'", node.Value);
+            return string.Format("'{0}'", node.Value == null ? null : node.Value.ToString().Replace("'", "''"));
         }
 
         private string Build(GuidNode node)

@@ -79,7 +79,7 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
 
 		private static string Build(StringNode node)
 		{
-			return $"'{node.Value}'";
+			return $"'{node.Value?.ToString().Replace("'", "''")}'";
 		}
 
 		private static string Build(NumberNode node)
