@@ -139,6 +139,7 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
 			{
 				case Not:
 					string arg = InnerBuild(node.Argument);
+					if (arg == null) return null;
 
 					// A tuple argument is already wrapped as "( x )", so it is written as "not( x
 					// )" without a second pair of parentheses.
