@@ -832,7 +832,7 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
             if ((boolExp != null && literalBool == null) || (valueResultBinaryExp != null && !IsBinaryValueResultOp(valueResultBinaryExp)))
             {
                 if (notEquals) { sb.AppendFormat("NOT ("); }
-                sb.AppendFormat(builtOperand);
+                sb.Append(builtOperand);
                 if (notEquals) { sb.AppendFormat(")"); }
                 return;
             }
@@ -875,9 +875,9 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
             var literalBool = operand as BooleanNode;
             var valueResultBinaryExp = operand as BinaryExpressionNode;
 
-            // The CASE tests the predicate, so non-negated output is 1 only when it is false. For
-            // the negated form it is 1 when the predicate holds.
-            var casePart = notEquals ? "THEN 1 ELSE 0" : "THEN 0 ELSE 1";
+            // The CASE tests the predicate, so non-negated output is 1 only when it holds. For
+            // the negated form it is 1 when the predicate is false.
+            var casePart = notEquals ? "THEN 0 ELSE 1" : "THEN 1 ELSE 0";
 
             if ((boolExp != null && literalBool == null) || (valueResultBinaryExp != null && !IsBinaryValueResultOp(valueResultBinaryExp)))
             {
