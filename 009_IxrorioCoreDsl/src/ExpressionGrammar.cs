@@ -265,7 +265,7 @@ namespace Ixrorio.Core.Dsl
             RegisterOperators(9, Associativity.Left, "+", "-");
             // "!<" and "!>" get a precedence here, but binaryOp has no such terms, so they never
             // reach a binary expression through this rule.
-            RegisterOperators(8, Associativity.Left, "=", ">", "<", ">=", "<=", "<>", "!=", "!<", "!>");
+            RegisterOperators(8, Associativity.Left, "=", ">", "<", ">=", "<=", "<>", "!=", "!<", "!>", "LIKE", "NOT LIKE");
             // "^", "&", "|" and "IN" are also given precedence without appearing in binaryOp, so
             // input that uses them fails to parse.
             RegisterOperators(7, Associativity.Left, "^", "&", "|");
@@ -274,9 +274,9 @@ namespace Ixrorio.Core.Dsl
             // that operand stops.
             RegisterOperators(6, Associativity.Left, "NOT");
             RegisterOperators(5, Associativity.Left, "AND");
-            // LIKE and NOT LIKE share the lowest level with OR, so "a OR b LIKE c" groups left to
-            // right as (a OR b) LIKE c, not as a OR (b LIKE c).
-            RegisterOperators(4, Associativity.Left, "OR", "LIKE", "IN", "NOT LIKE");
+            // LIKE and NOT LIKE share the comparison level, so "a OR b LIKE c" groups as
+            // a OR (b LIKE c).
+            RegisterOperators(4, Associativity.Left, "OR", "IN");
             // Add keywords
 
             AddTermsReportGroup("expression", "IIF", "ISNULL", "BETWEEN", "ICASE", "ABS", "CEILING", "FLOOR", "POWER", "ROUND", "MIN", "MAX", "SUBSTRING", "CONCAT", "LEFT", "RIGHT", "CONTAINS", "LEN", "TRIM", "TRIMSTART", "TRIMEND", "REPLACE", "NVL", "STR", "YEAR", "ShuntRatingToFactor",
