@@ -136,9 +136,9 @@ namespace Ixrorio.Core.MatrixGeneration
 			{
 				var ds = dep.DependsOn.ToMatrixProperty();
 
-				// Without restriction dxs stays empty, so invalidation sources are added only when
-				// restricting to facility codes; the recursion still runs either way.
-				var dxs = new MatrixProperty[0];
+				// Without restriction dxs holds the source itself; when restricting, only sources
+				// the restricter keeps for the facility codes are added; the recursion still runs either way.
+				var dxs = new[] { ds };
 				if(restrictWithinFacilityCodes)
 				{
 					dxs = _propertyKeyToFacilityCodesRestricter.Restrict(ds.WrapInEnumerable(), facilityCodes).ToArray();
