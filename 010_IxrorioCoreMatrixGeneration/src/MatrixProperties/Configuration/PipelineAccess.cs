@@ -37,8 +37,8 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration
 			}
 
 			result = BuildPipelineAccessDefinition(scope, pipelineId);
-			// The per-pipeline cache is keyed only by pipeline id, not by user, so it lives as
-			// long as the matrix it is stored on.
+			// The per-pipeline cache is held per user profile and lives as long as the matrix
+			// it is stored on.
 			cache.TryAdd(pipelineId, result);
 
 			return result;
@@ -46,9 +46,12 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Configuration
 
 		private static PipelineAccessCache GetPipelineAccessCache(IExpressionScope s)
 		{
+			var userProfileId = s.Get<UserProfileModel>()
+				.Id;
 			return s.Get<IMatrix>()
-				.GetOrAddCacheValue(typeof(PipelineAccessCache),
-					o => new PipelineAccessCache());
+				.GetOrAddCacheValue(typeof(ConcurrentDictionary<Guid, PipelineAccessCache>),
+					o => new ConcurrentDictionary<Guid, PipelineAccessCache>())
+				.GetOrAdd(userProfileId, id => new PipelineAccessCache());
 		}
 
 		private static PipelineAccessDefinition BuildPipelineAccessDefinition(IExpressionScope scope,
