@@ -1,4 +1,3 @@
-using System.Collections.Concurrent;
 using System.Linq;
 using Meldemex.Core;
 using Meldemex.Core.Container;
@@ -29,11 +28,6 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
 		private readonly IFactory<IPicklistBuilderScope> _picklistBuilderScopeFactory;
 		private readonly IObjectSerializer _objectSerializer;
 		private readonly IMetaPropertyProviderModel _metaPropertyProviderModel;
-		/// <summary>
-		/// Holds one default item per property key, kept for the provider's lifetime and never
-		/// refreshed.
-		/// </summary>
-		private readonly ConcurrentDictionary<MetaPropertyKey, PickListItem> _blankItemCache; 
 
 		public PickListDefinitionProvider(
 			IStrategyChooser<IPickListBuilderStrategy> builderStrategies,
@@ -47,7 +41,6 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
 			_picklistBuilderScopeFactory = picklistBuilderScopeFactory;
 			_objectSerializer = objectSerializer;
 			_metaPropertyProviderModel = metaPropertyProviderModel;
-			_blankItemCache = new ConcurrentDictionary<MetaPropertyKey, PickListItem>();
 		}
 
 		public PickListDefinition GetVlsPickListDefinition(MetaPropertyKey metaPropertyKey)
@@ -105,10 +98,9 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
 
 		private PickListItem GetDefaultPickListItem(MetaPropertyKey metaPropertyKey, IPickListBuilderStrategy builder, IGridRowExpressionScope expressionScope)
 		{
-			// GetDefaultItem is evaluated before the cache lookup on every call, but only the
-			// first stored result is kept, including null. So the first row seen fixes the default
-			// for every later row.
-			return _blankItemCache.GetOrAdd(metaPropertyKey, GetDefaultItem(metaPropertyKey, builder, expressionScope));
+			// GetDefaultItem is evaluated on every call, so each row gets the default for its own
+			// inherited value.
+			return GetDefaultItem(metaPropertyKey, builder, expressionScope);
 		}
 
 		private PickListItem GetDefaultItem(MetaPropertyKey key, IPickListBuilderStrategy builder, IGridRowExpressionScope expressionScope)
