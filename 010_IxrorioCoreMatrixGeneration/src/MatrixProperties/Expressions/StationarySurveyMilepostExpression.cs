@@ -17,8 +17,10 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
             var pointKey = StationarySurvey.Point;
             var alphaKey = StationarySurvey.Alpha;
             var pipelineIdKey = Pipeline.Id;
-            // The unchecked Guid cast throws when the row has no pipeline id, unlike
-            // SetMilepostInput, which tolerates it.
+            // A row with no pipeline id gives an empty output, as SetMilepostInput
+            // tolerates it too.
+            if (!((Guid?)cx.GetRowValue(pipelineIdKey)).HasValue)
+                return string.Empty;
             return MilepostExpressions.GetFormattedMilepost(
                 cx,
                 (long?)cx.GetRowValue(pointKey),
@@ -54,6 +56,8 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
             var alphaKey = StationarySurvey.Alpha;
             var pipelineIdKey = Pipeline.Id;
 
+            if (!((Guid?)cx.GetRowValue(pipelineIdKey)).HasValue)
+                return string.Empty;
             return MilepostExpressions.GetFormattedMilepost(
                 cx,
                 (long?)cx.GetRowValue(pointKey),
