@@ -139,9 +139,8 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
         
         private static System.IO.MemoryStream GetXmlStream(string xml)
         {
-            // Encodes as ASCII, so any non-ASCII character in the stored XML becomes '?' before
-            // parsing.
-            return new System.IO.MemoryStream(System.Text.Encoding.ASCII.GetBytes(xml));
+            // Encodes as UTF-8, so non-ASCII characters in the stored XML survive parsing.
+            return new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(xml));
         }
         /// <summary>
         /// Renders the sub-table as fixed-width text, one line per row.
