@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Meldemex.Core.Container;
 using Meldemex.Core.Extensions;
 using Ixrorio.Core.Matrix;
@@ -102,7 +103,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.TraitTypeVa
                 var leftOfDecimal = new String('9', (int)(pipelineFieldKeyModel.Size.GetValueOrDefault() - pipelineFieldKeyModel.Decimals.GetValueOrDefault()));
                 
                 var rightOfDecimal = new String('9', (int)pipelineFieldKeyModel.Decimals.GetValueOrDefault());
-                var maxAllowedDecimal = Convert.ToDecimal("{0}.{1}".FormatWith(leftOfDecimal, rightOfDecimal));
+                var maxAllowedDecimal = Convert.ToDecimal("{0}.{1}".FormatWith(leftOfDecimal, rightOfDecimal), CultureInfo.InvariantCulture);
                 return valueAsDecimal > maxAllowedDecimal;
             }
 
@@ -134,7 +135,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.TraitTypeVa
                 var value = s.GetRowValue(key.MetaPropertyKey.ToMatrixPropertyTraitType<TraitType.Value>());
                 var leftOfDecimal = new String('9', (int)(pipelineFieldKeyModel.Size.GetValueOrDefault() - pipelineFieldKeyModel.Decimals.GetValueOrDefault()));
                 var rightOfDecimal = new String('9', (int)pipelineFieldKeyModel.Decimals.GetValueOrDefault());
-                var maxAllowedDecimal = Convert.ToDecimal("{0}.{1}".FormatWith(leftOfDecimal, rightOfDecimal));
+                var maxAllowedDecimal = Convert.ToDecimal("{0}.{1}".FormatWith(leftOfDecimal, rightOfDecimal), CultureInfo.InvariantCulture);
                 return "{0} exceeds maximum value of {1}".FormatWith(value, maxAllowedDecimal);
 
             }
