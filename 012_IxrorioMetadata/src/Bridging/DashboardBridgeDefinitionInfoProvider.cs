@@ -210,6 +210,7 @@ namespace Ixrorio.Metadata.Bridging
 			"LocationDescription",
 			"EffectiveDate",
 			"FacilityROWCurrentlyActive",
+			"Id",
 			"FacilityId"
 		};
 
