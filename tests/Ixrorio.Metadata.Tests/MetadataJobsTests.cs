@@ -317,7 +317,7 @@ namespace Ixrorio.Metadata.Tests
                 if (strategy is IDslVariableSqlParameterStrategy && strategy.ContainsDslVariables("$BasedOnMode.Route AND $FacilityName.UV = 'Utility Valve'", out found))
                     ((IDslVariableSqlParameterStrategy)strategy).AddSqlParameters(command, query, found);
             }
-            Assert.Equal("Utility Valve", command.Parameters["@facilityName"].Value);
+            Assert.Equal("Utility Valve", command.Parameters["@facilityName_UV"].Value);
             Assert.Equal("Schedule", command.Parameters["@basedOnMode"].Value);
         }
 

@@ -80,18 +80,24 @@ namespace Ixrorio.Metadata.Dsl.DslVariableStrategies
         public void AddSqlParameters(IDbCommand command, GetFacilityMatrixQuery query, IEnumerable<string> dslVariablesFound)
         {
             var baseName = $"${OBJECT_NAME}.";
-            var propertyName =
+            var propertyNames =
                     dslVariablesFound
                         .Where(x => x.StartsWith(baseName))
-                        .Select(x => x.Replace(baseName, "")).FirstOrDefault();
+                        .Select(x => x.Replace(baseName, "")).Distinct();
 
-            if (propertyName == null) return;
-
-            var facilityName = _metaFacilityProvider.GetFacilityAttribute(new FacilityCode(propertyName), "Name");
-            command.AddParameter(VariableName, facilityName);
+            foreach (var propertyName in propertyNames)
+            {
+                var facilityName = _metaFacilityProvider.GetFacilityAttribute(new FacilityCode(propertyName), "Name");
+                command.AddParameter(GetParameterName(propertyName), facilityName);
+            }
         }
 
         public string VariableName => "@facilityName";
+
+        private string GetParameterName(string facilityCode)
+        {
+            return $"{VariableName}_{facilityCode}";
+        }
 
         public bool CanBuild(string objectName)
         {
@@ -99,12 +105,12 @@ namespace Ixrorio.Metadata.Dsl.DslVariableStrategies
         }
 
         /// <summary>
-        /// Every FacilityName variable builds to the same parameter name, which is consistent with
-        /// the single parameter added above.
+        /// Each FacilityName variable builds to a parameter name per facility code, which is consistent with
+        /// the parameters added above.
         /// </summary>
         public string Build(string objectName, string variableName)
         {
-            return VariableName;
+            return GetParameterName(variableName);
         }
     }
 }
