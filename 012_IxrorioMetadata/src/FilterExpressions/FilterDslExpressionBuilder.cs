@@ -48,15 +48,28 @@ namespace Ixrorio.Metadata.FilterExpressions
 				}
 				else
 				{
+					int groupStart = sb.Length;
 					for (int j = 0; j < group.Criteria.Length; j++)
 					{
-						if (j > 0)
+						FilterCriterionData criterion = group.Criteria[j];
+						var criterionSb = new StringBuilder();
+						GenerateCriterion(criterion, criterionSb);
+						if (criterionSb.Length == 0)
+						{
+							continue;
+						}
+
+						if (sb.Length > groupStart)
 						{
 							sb.AppendFormat(" {0} ", GetGroupOperator(group.GroupOperator));
 						}
 
-						FilterCriterionData criterion = group.Criteria[j];
-						GenerateCriterion(criterion, sb);
+						sb.Append(criterionSb);
+					}
+
+					if (sb.Length == groupStart)
+					{
+						sb.Append("true");
 					}
 				}
 
@@ -101,7 +114,7 @@ namespace Ixrorio.Metadata.FilterExpressions
 			}
 
 			string newExpression = template
-				.Replace("^TPK", "${{{" + propertyNameKey + "}}}")
+				.Replace("^TPK", "${{{0}}}".FormatWith(propertyNameKey))
 				.Replace("^R", "${{{0}}}".FormatWith(relatedPropertyKey))
 				.Replace("^F", "${{{0}}}".FormatWith(propertyKey));
 
