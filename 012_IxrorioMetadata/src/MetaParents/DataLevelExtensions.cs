@@ -63,7 +63,7 @@ namespace Ixrorio.Metadata.MetaParents
         public static DataLevel? GetParent(this DataLevel dataLevel)
         {
             // Null marks a root level. An unlisted level throws, so each new enum member must be
-            // added here or GetImmediateChildren will throw.
+            // added here or GetImmediateChildren will not list it as a child.
             switch (dataLevel)
             {
                 case DataLevel.catalog:
@@ -300,9 +300,20 @@ namespace Ixrorio.Metadata.MetaParents
 
         public static IEnumerable<DataLevel> GetImmediateChildren(this DataLevel dataLevel)
         {
-            // Calls GetParent on every enum member, so this throws if any member is unlisted
-            // there.
-            return Enum.GetValues(typeof(DataLevel)).Cast<DataLevel>().Where(x => x.GetParent() == dataLevel).ToArray();
+            // Calls GetParent on every enum member. A member unlisted there is never a child.
+            return Enum.GetValues(typeof(DataLevel)).Cast<DataLevel>().Where(x => GetParentOrNull(x) == dataLevel).ToArray();
+        }
+
+        private static DataLevel? GetParentOrNull(DataLevel dataLevel)
+        {
+            try
+            {
+                return dataLevel.GetParent();
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return null;
+            }
         }
     }
 }
