@@ -11,11 +11,11 @@ namespace Ixrorio.Metadata.MetaProperties.DerivedFields
 
         public virtual IEnumerable<IDerivedFieldDependency> GetInvalidationDependencies()
         {
-            // Invalidation is scoped to the maintenance record rather than the facility.
-            var maintenanceMetaParentKey = Wkmk.FacilityMaintenance.AsMetaParentKey();
+            // Invalidation is scoped to the facility that owns the maintenance record.
+            var facilityMetaParentKey = Wkmk.Facility.AsMetaParentKey();
             return new IDerivedFieldDependency[]
             {
-                new DerivedFieldDependency(Wkmk.FacilityMaintenance.FacilityMaintenanceRepairFoundDateTime, maintenanceMetaParentKey),
+                new DerivedFieldDependency(Wkmk.FacilityMaintenance.FacilityMaintenanceRepairFoundDateTime, facilityMetaParentKey),
             };
         }
     }
