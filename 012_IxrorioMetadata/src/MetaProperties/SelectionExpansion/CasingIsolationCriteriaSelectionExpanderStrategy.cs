@@ -8,7 +8,8 @@ namespace Ixrorio.Metadata.MetaProperties.SelectionExpansion {
   /// </summary>
   public class CasingIsolationCriteriaSelectionExpanderStrategy : IPropertyKeySelectionExpanderStrategy {
     /// <summary>
-    /// For a requested structure or casing PS key, loads both activate flags and both PS values.
+    /// For a requested structure or casing PS key, loads both activate flags, both PS values
+    /// and the structure PS target.
     /// </summary>
     public IEnumerable<MetaPropertyKey> GetExpandedKeys(IRenderedDataContext renderedDataContext, MetaPropertyKey key, bool isRequestedKey, ISet<MetaPropertyKey> limited) {
       if (key != Wkmk.TestPointInspection.TestPointInspectionStructurePs &&
@@ -21,6 +22,7 @@ namespace Ixrorio.Metadata.MetaProperties.SelectionExpansion {
         Wkmk.TestPointInformation.ActivateStructurePs,
         Wkmk.TestPointInformation.ActivateCasingPs,
         Wkmk.TestPointInspection.TargetStructurePS,
+        Wkmk.TestPointInspection.TestPointInspectionStructurePs,
         Wkmk.TestPointInspection.CasingPs
       };
     }
