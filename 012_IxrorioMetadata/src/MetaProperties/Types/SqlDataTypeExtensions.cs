@@ -225,7 +225,7 @@ namespace Ixrorio.Metadata.MetaProperties.Types {
         case SqlDataType.sql_variant: return DbType.Object;
         case SqlDataType.xml: return DbType.Xml;
         case SqlDataType.@decimal: return DbType.Decimal;
-        case SqlDataType.numeric: return DbType.VarNumeric;
+        case SqlDataType.numeric: return DbType.Decimal;
         case SqlDataType.varchar:
         case SqlDataType.varcharmax: return DbType.AnsiString;
         case SqlDataType.nvarchar:
