@@ -91,13 +91,23 @@ namespace Ixrorio.Metadata
         /// <summary>
         /// Recursive check: a property points straight at the parent, or at another parent that
         /// itself descends from it. A later match overwrites relatedBy, so only the last path found
-        /// is returned. There is no visited set, so a foreign-key cycle not passing through the
-        /// parent would recurse without end.
+        /// is returned. Parents already on the current path are skipped, so a foreign-key cycle
+        /// not passing through the parent ends the search along that path.
         /// </summary>
         private bool IsDescendantOf(IParentModel descendant, AncestralTree<IParentModel, IPropertyModel> parent, out AncestralTree<IParentModel, IPropertyModel> relatedBy)
         {
+            return IsDescendantOf(descendant, parent, new HashSet<string>(StringComparer.OrdinalIgnoreCase), out relatedBy);
+        }
+
+        private bool IsDescendantOf(IParentModel descendant, AncestralTree<IParentModel, IPropertyModel> parent, HashSet<string> visited, out AncestralTree<IParentModel, IPropertyModel> relatedBy)
+        {
             var properties = GetPotentialForeignKeys(descendant);
             relatedBy = null;
+            var visitedKey = descendant.MetaParentKey.ParentName;
+            if (!visited.Add(visitedKey))
+            {
+                return false;
+            }
 
             foreach (var property in properties)
             {
@@ -115,12 +125,13 @@ namespace Ixrorio.Metadata
                 // GetParent never returns null, so the null check never stops recursion here.
                 var foreignProperty = GetParent(new MetaParentKey(foreignTarget));
                 AncestralTree<IParentModel, IPropertyModel> subDescendant;
-                if (foreignProperty != null && IsDescendantOf(foreignProperty, parent, out subDescendant))
+                if (foreignProperty != null && IsDescendantOf(foreignProperty, parent, visited, out subDescendant))
                 {
                     relatedBy = subDescendant.AddDescendant(descendant, property, (x, y) => x.MetaParentKey.Equals(y.MetaParentKey), (x, y) => x.MetaPropertyKey.Equals(y.MetaPropertyKey));
                 }
             }
 
+            visited.Remove(visitedKey);
             return relatedBy != null;
         }
 
