@@ -548,7 +548,7 @@ SchedulingTypeId="279E0ABB-38D1-41A0-988E-A258AA0FB82D", SchedulingTypeName="Pat
 			                       ""AlwaysOn"":false,
 			                       ""ArgumentValue1"":{
 			                          ""KeyValue"":null,
-			                          ""LiteralValue"":""0"",
+			                          ""LiteralValue"":""1"",
 			                          ""Property"":null
 			                       },
 			                       ""ArgumentValue2"":null,
