@@ -55,8 +55,8 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.FsoiProviders
 
             foreach (var over in overrides)
             {
-                // Add throws if two overrides target the same variant id.
-                index.ByFsoiId.Add(over.FsoInstanceId, over);
+                // A later override for the same variant id replaces an earlier one.
+                index.ByFsoiId[over.FsoInstanceId] = over;
             }
 
             return index;
