@@ -59,7 +59,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Su
 			TestPointsSurveyed = CodeInstalledSummHelper.CreateSummation(
 				Guid.Parse("15F13723-3A32-48E5-B29F-FC8EAD621FBB"),
 				"TPs Surveyed",
-				SummationOperation.CountCharacters, 
+				SummationOperation.Count, 
 				basicOperationKey: null,
 				otherSummId1: default,
 				otherSummId2: default,

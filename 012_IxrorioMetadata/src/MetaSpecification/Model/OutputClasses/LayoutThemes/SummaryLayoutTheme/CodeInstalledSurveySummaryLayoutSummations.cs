@@ -53,7 +53,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.Su
 			return CodeInstalledSummHelper.CreateSummation(
 				id,
 				caption,
-				SummationOperation.CountCharacters,
+				SummationOperation.Count,
 				filters: CodeInstalledSummHelper.CreateFilterData(CodeInstalledSummHelper.CreateFilterGroup(
 							FilterGroupOperator.And,
 							new[]
