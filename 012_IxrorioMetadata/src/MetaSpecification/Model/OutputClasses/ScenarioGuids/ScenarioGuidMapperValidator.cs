@@ -110,13 +110,13 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.ScenarioGuids
         }
 
         /// <summary>
-        /// A defined entry counts as fulfilled when any generated scenario finds a match in the
-        /// list. The test does not look at d itself, so either every entry passes or, when nothing
-        /// matches, every entry is reported.
+        /// A defined entry counts as fulfilled when some generated scenario is matched to that
+        /// entry in the list.
         /// </summary>
         private void ValidateSuperfluousScenarios(IEnumerable<ScenarioWithGuid> definedScenarios, IEnumerable<ScenarioWithGuid> generatedScenarios)
         {
-            var fulfilled = definedScenarios.Where(d => generatedScenarios.Any(g => GetMatch(g) != null)).ToArray();
+            var matched = generatedScenarios.Select(GetMatch).Where(m => m != null).ToArray();
+            var fulfilled = definedScenarios.Where(d => matched.Contains(d)).ToArray();
 
             var superfluous = definedScenarios.Except(fulfilled).ToArray();
 
