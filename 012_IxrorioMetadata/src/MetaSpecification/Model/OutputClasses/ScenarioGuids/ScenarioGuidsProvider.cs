@@ -40,8 +40,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.ScenarioGuids
 
         /// <summary>
         /// Finds the one scenario in every index bucket for the given keys. Returns null when zero
-        /// or more than one remain, since SingleOrDefault over a HashSet throws on duplicates only
-        /// through its own rule and here yields default on none. A null parent key is looked up
+        /// or more than one remain. A null parent key is looked up
         /// under the same sentinel used at build time.
         /// </summary>
         public ScenarioWithGuid GetMatch(OutputClassType outputClassType, OutputMedium outputMedium, FacilitySpecificOutputTypeMode facilitySpecificOutputTypeMode, MetaParentKey miniGridMetaParentKey, IEnumerable<FacilityCode> facilityCodes)
@@ -61,7 +60,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.ScenarioGuids
                     index.IntersectWith(_index.Value.ByFacilityCode[facilityCode.Token]);
                 }
             }
-            return index.SingleOrDefault();
+            return index.Count == 1 ? index.Single() : default(ScenarioWithGuid);
         }
 
         /// <summary>
