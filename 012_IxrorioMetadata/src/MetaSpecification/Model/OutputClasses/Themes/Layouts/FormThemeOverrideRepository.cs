@@ -233,10 +233,11 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts
                 // Each record becomes one top-level FormThemeOverride element, so the fragment has
                 // many roots; the SQL reads them with nodes('FormThemeOverride'). Only Name passes
                 // through the sanitizer. SerializedContent goes inside CDATA, so markup in it is
-                // kept as text rather than parsed. A null Name or UserProfileId formats as an
-                // empty element, and value() on a missing text() node gives NULL. Enums are
-                // written as their integer values so the INT casts in the SQL succeed.
-                sb.AppendFormat("<FormThemeOverride><BasedOnMode>{0}</BasedOnMode><FacilitySpecificOutputId>{1}</FacilitySpecificOutputId><Id>{2}</Id><Name>{3}</Name><SerializedContent><![CDATA[{4}]]></SerializedContent><ThemeAccessLevel>{5}</ThemeAccessLevel><ThemeType>{6}</ThemeType><UserProfileId>{7}</UserProfileId></FormThemeOverride>", Convert.ToInt32(entity.BasedOnMode), entity.FacilitySpecificOutputId, entity.Id, _xmlSanitizer.Sanitize(entity.Name), entity.SerializedContent, Convert.ToInt32(entity.ThemeAccessLevel), Convert.ToInt32(entity.ThemeType), entity.UserProfileId);
+                // kept as text rather than parsed, and a CDATA end in it is split across two
+                // sections. A null Name or UserProfileId formats as an empty element, and value()
+                // on a missing text() node gives NULL. Enums are written as their integer values
+                // so the INT casts in the SQL succeed.
+                sb.AppendFormat("<FormThemeOverride><BasedOnMode>{0}</BasedOnMode><FacilitySpecificOutputId>{1}</FacilitySpecificOutputId><Id>{2}</Id><Name>{3}</Name><SerializedContent><![CDATA[{4}]]></SerializedContent><ThemeAccessLevel>{5}</ThemeAccessLevel><ThemeType>{6}</ThemeType><UserProfileId>{7}</UserProfileId></FormThemeOverride>", Convert.ToInt32(entity.BasedOnMode), entity.FacilitySpecificOutputId, entity.Id, _xmlSanitizer.Sanitize(entity.Name), entity.SerializedContent == null ? null : entity.SerializedContent.Replace("]]>", "]]]]><![CDATA[>"), Convert.ToInt32(entity.ThemeAccessLevel), Convert.ToInt32(entity.ThemeType), entity.UserProfileId);
             }
             var entitiesXml = sb.ToString();
             using (var command = _commandFactory.CreateNew())
