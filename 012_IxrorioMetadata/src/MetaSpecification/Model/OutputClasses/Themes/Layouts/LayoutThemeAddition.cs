@@ -41,10 +41,11 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts
             {
                 return _columns.ToArray();
             }
-            // Appends rather than replaces: assigning two arrays of 3 columns leaves 6 columns. A
+            // Replaces rather than appends: assigning two arrays of 3 columns leaves 3 columns. A
             // null value throws.
             set
             {
+                _columns.Clear();
                 _columns.AddRange(value);
             }
         }
@@ -55,7 +56,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts
         }
 
         /// <summary>
-        /// Appends in order after any existing columns, the same as the Content setter.
+        /// Appends in order after any existing columns.
         /// </summary>
         public virtual void AddProperties(LayoutContent[] content)
         {

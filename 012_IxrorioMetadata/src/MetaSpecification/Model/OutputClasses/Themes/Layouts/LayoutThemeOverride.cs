@@ -43,7 +43,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts
             {
                 return _columns.ToArray();
             }
-            // Clears first, so assigning replaces the column list, unlike LayoutThemeAddition.
+            // Clears first, so assigning replaces the column list, as in LayoutThemeAddition.
             set
             {
                 _columns.Clear();
