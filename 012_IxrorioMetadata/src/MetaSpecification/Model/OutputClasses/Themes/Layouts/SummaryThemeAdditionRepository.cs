@@ -316,7 +316,9 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts
                 sb.AppendFormat(
                     "<SummaryThemeAddition><BasedOnMode>{0}</BasedOnMode><FacilitySpecificOutputId>{1}</FacilitySpecificOutputId><Id>{2}</Id><Name>{3}</Name><SerializedContent><![CDATA[{4}]]></SerializedContent><ThemeAccessLevel>{5}</ThemeAccessLevel><ThemeType>{6}</ThemeType><UserProfileId>{7}</UserProfileId></SummaryThemeAddition>", 
                     Convert.ToInt32(entity.BasedOnMode), entity.FacilitySpecificOutputId, entity.Id, 
-                    this._xmlSanitizer.Sanitize(entity.Name), entity.SerializedContent, Convert.ToInt32(entity.ThemeAccessLevel), 
+                    this._xmlSanitizer.Sanitize(entity.Name),
+                    entity.SerializedContent == null ? null : entity.SerializedContent.Replace("]]>", "]]]]><![CDATA[>"),
+                    Convert.ToInt32(entity.ThemeAccessLevel), 
                     Convert.ToInt32(entity.ThemeType), entity.UserProfileId);
             }
             string query = sb.ToString();
