@@ -298,8 +298,8 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts
             foreach (var entity in entities)
             {
                 // Only Name is passed through the sanitizer. SerializedContent is wrapped in CDATA
-                // instead, so its content must not itself contain the sequence that closes a CDATA
-                // section.
+                // instead, with any sequence that closes a CDATA section split across two adjacent
+                // sections.
                 sb.AppendFormat("<SummaryThemeOverride>" +
                                 "<BasedOnMode>{0}</BasedOnMode>" +
                                 "<FacilitySpecificOutputId>{1}</FacilitySpecificOutputId>" +
@@ -314,7 +314,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts
                     entity.FacilitySpecificOutputId,
                     entity.Id,
                     _xmlSanitizer.Sanitize(entity.Name),
-                    entity.SerializedContent,
+                    entity.SerializedContent == null ? null : entity.SerializedContent.Replace("]]>", "]]]]><![CDATA[>"),
                     Convert.ToInt32(entity.ThemeAccessLevel),
                     Convert.ToInt32(entity.ThemeType),
                     entity.UserProfileId);
