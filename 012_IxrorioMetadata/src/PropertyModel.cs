@@ -71,16 +71,16 @@ namespace Ixrorio.Metadata
             // give the same value.
             var detailInspectionOnOffPair = (string)_metaPropertyProvider.GetAttributeValue(MetaPropertyKey, "DetailInspectionOnOffPair");
             // Here the value is cast to bool? and not coalesced, so that unset and false are told
-            // apart. Both still select index 1 below.
+            // apart. Both still select index 0 below.
             var isDetailInspectionOnColumn = (bool?)_metaPropertyProvider.GetAttributeValue(MetaPropertyKey, "IsDetailInspectionOnColumn");
-            // DetailInspectionOnOffPair is split on '|' into two names. Index 0 is taken when
-            // IsDetailInspectionOnColumn is true and index 1 when it is false or unset, so the key
+            // DetailInspectionOnOffPair is split on '|' into two names. Index 1 is taken when
+            // IsDetailInspectionOnColumn is true and index 0 when it is false or unset, so the key
             // picks the other member of the pair. For example, "ReadOn|ReadOff" on the On column
-            // yields ReadOn. A pair with no '|' throws IndexOutOfRangeException when index 1 is
+            // yields ReadOff. A pair with no '|' throws IndexOutOfRangeException when index 1 is
             // needed.
             var onOffPropertyKey = detailInspectionOnOffPair == null
                                 ? null
-                                : new MetaPropertyKey(MetaPropertyKey.ParentKey, detailInspectionOnOffPair.Split('|')[isDetailInspectionOnColumn.HasValue && isDetailInspectionOnColumn.Value ? 0 : 1]);
+                                : new MetaPropertyKey(MetaPropertyKey.ParentKey, detailInspectionOnOffPair.Split('|')[isDetailInspectionOnColumn.HasValue && isDetailInspectionOnColumn.Value ? 1 : 0]);
             // This uses activateField.ParentKey and not this field's ParentKey. When a pair is
             // configured, activateField must be non-null here and on the two _Activate keys below,
             // or a NullReferenceException follows.
