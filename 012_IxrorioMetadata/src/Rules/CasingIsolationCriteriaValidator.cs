@@ -46,9 +46,9 @@ namespace Ixrorio.Metadata.Rules
         {
             decimal editedValue;
                    
-            // Unparseable input returns a result with no violation. A null valueToCheck throws
-            // here.
-            if (!decimal.TryParse(valueToCheck.ToString(), out editedValue))
+            // Unparseable input returns a result with no violation. A null valueToCheck is
+            // treated as unparseable.
+            if (valueToCheck == null || !decimal.TryParse(valueToCheck.ToString(), out editedValue))
             {
                 return new CasingCriteriaResult();
             }

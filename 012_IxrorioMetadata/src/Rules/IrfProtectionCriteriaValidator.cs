@@ -43,8 +43,8 @@ namespace Ixrorio.Metadata.Rules
             decimal editedValue;
 
             // Input that cannot be parsed as a decimal is not reported as a violation. The result
-            // is then empty. A null valueToCheck throws here.
-            if (!decimal.TryParse(valueToCheck.ToString(), out editedValue))
+            // is then empty. A null valueToCheck is treated the same way.
+            if (valueToCheck == null || !decimal.TryParse(valueToCheck.ToString(), out editedValue))
             {
                 return criteriaViolationResult;
             }

@@ -38,8 +38,8 @@ namespace Ixrorio.Metadata.Rules
         {
             var violations = new List<CriteriaViolationResult>();
             decimal valueAsDecimal;
-            // Non-numeric input is not flagged here. A null valueToCheck throws on ToString.
-            if (!decimal.TryParse(valueToCheck.ToString(), out valueAsDecimal))
+            // Non-numeric input is not flagged here. A null valueToCheck is treated as non-numeric.
+            if (valueToCheck == null || !decimal.TryParse(valueToCheck.ToString(), out valueAsDecimal))
             {
                 return violations;
             }
