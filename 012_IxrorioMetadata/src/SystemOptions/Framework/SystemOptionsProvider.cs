@@ -34,17 +34,18 @@ namespace Ixrorio.Metadata.SystemOptions.Framework
 			var userProfileId = nullableUserProfileId.GetValueOrDefault();
 
 			var userProfileKey = new OptionalGuidKey(userProfileId);
+			var systemOptionsByUser = _systemOptionsByUser;
 
 			// The check and the load are separate steps, so simultaneous first calls for one user
 			// may each load, and the last write is kept.
-			if (!_systemOptionsByUser.ContainsKey(userProfileKey))
+			if (!systemOptionsByUser.ContainsKey(userProfileKey))
 			{
 				_transactionBoundaryFactory.Create()
 				                           .Execute(
 				                           	(c, a) =>
 				                           		{
 				                           			var loader = c.Get<ISystemOptionsLoader>();
-				                           			_systemOptionsByUser[userProfileKey] = loader.LoadSystemOptions(userProfileKey.Id).ToArray();
+				                           			systemOptionsByUser[userProfileKey] = loader.LoadSystemOptions(userProfileKey.Id).ToArray();
 				                           			return false;
 				                           		});
 			}
@@ -52,7 +53,7 @@ namespace Ixrorio.Metadata.SystemOptions.Framework
 			// Matches on the simple class name, so two option classes with the same name in
 			// different namespaces would make SingleOrDefault throw.
 			var option =
-				_systemOptionsByUser[userProfileKey].SingleOrDefault(x => x.GetType().Name == optionTypeName);
+				systemOptionsByUser[userProfileKey].SingleOrDefault(x => x.GetType().Name == optionTypeName);
 
 			if (option == null)
 				throw new IxrorioException("Could not find option '{0}'.", optionTypeName);
