@@ -47,8 +47,6 @@ namespace Ixrorio.DataViewer.Behaviors
 
 		void AssociatedObject_Unloaded(object sender, RoutedEventArgs e)
 		{
-			AssociatedObject.Loaded -= AssociatedObject_Loaded;
-			AssociatedObject.Unloaded -= AssociatedObject_Unloaded;
 			AssociatedObject.SizeChanged -= AssociatedObject_SizeChanged;
 			AssociatedObject.SourceUpdated -= AssociatedObject_SourceUpdated;
 			AssociatedObject.TargetUpdated -= AssociatedObject_TargetUpdated;
@@ -103,6 +101,16 @@ namespace Ixrorio.DataViewer.Behaviors
 			// Sizing waits for Loaded because ActualWidth and ActualHeight stay zero until the
 			// first layout pass.
 			_isLoaded = true;
+			AssociatedObject.SizeChanged -= AssociatedObject_SizeChanged;
+			AssociatedObject.SizeChanged += AssociatedObject_SizeChanged;
+			AssociatedObject.SourceUpdated -= AssociatedObject_SourceUpdated;
+			AssociatedObject.SourceUpdated += AssociatedObject_SourceUpdated;
+			AssociatedObject.TargetUpdated -= AssociatedObject_TargetUpdated;
+			AssociatedObject.TargetUpdated += AssociatedObject_TargetUpdated;
+			AssociatedObject.LayoutUpdated -= AssociatedObject_LayoutUpdated;
+			AssociatedObject.LayoutUpdated += AssociatedObject_LayoutUpdated;
+			AssociatedObject.MaximizedElementChanged -= AssociatedObject_MaximizedElementChanged;
+			AssociatedObject.MaximizedElementChanged += AssociatedObject_MaximizedElementChanged;
 			AutoFitChildrenElements();
 		}
 
