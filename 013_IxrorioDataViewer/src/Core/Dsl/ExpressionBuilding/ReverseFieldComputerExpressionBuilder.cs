@@ -104,7 +104,7 @@ namespace Ixrorio.DataViewer.Core.Dsl.ExpressionBuilding
 
 		private static string Build(StringNode node)
 		{
-			return "'{0}'".FormatWith(node.Value);
+			return "'{0}'".FormatWith(Convert.ToString(node.Value).Replace("'", "''"));
 		}
 
 		private static string Build(NumberNode node)
@@ -174,8 +174,11 @@ namespace Ixrorio.DataViewer.Core.Dsl.ExpressionBuilding
 				case Not:
 					var not = InnerBuild(node.Argument);
 					// An already bracketed argument is joined with no space, e.g. "NOT( x )";
-					// otherwise a space separates it, e.g. "NOT x". A null argument throws here
-					// rather than returning null.
+					// otherwise a space separates it, e.g. "NOT x". A null argument builds to null.
+					if (not == null)
+					{
+						return null;
+					}
 					return not.StartsWith("(") && not.EndsWith(")") ? "NOT{0}".FormatWith(not) : "NOT {0}".FormatWith(not);
 				case "-":
 					// A null argument is not checked, so "-x" with an unbuildable x becomes just
