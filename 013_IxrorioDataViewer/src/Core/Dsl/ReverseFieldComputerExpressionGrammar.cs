@@ -156,10 +156,11 @@ namespace Ixrorio.DataViewer.Core.Dsl
 
             // Higher numbers bind tighter: multiplication before addition, comparison, then AND,
             // then OR/IN. For example, a + b == c AND d groups as ((a + b) == c) AND d.
+            this.RegisterOperators(11, "^");
             this.RegisterOperators(10, "*", "/", "%");
             this.RegisterOperators(9, "+", "-");
             this.RegisterOperators(8, "==", ">", "<", ">=", "<=", "<>", "!=", "!<", "!>");
-            this.RegisterOperators(7, "^", "&", "|");
+            this.RegisterOperators(7, "&", "|");
             this.RegisterOperators(6, "NOT");
             this.RegisterOperators(5, "AND", "&&");
             this.RegisterOperators(4, "OR", "||", "IN");
