@@ -91,7 +91,7 @@ namespace Ixrorio.DataViewer.Domain.Tracking
             // since this collection acts as a list and not as a ternary node, we simply will refresh
             // the entire list
             NotifyCollectionChangedEventArgs changed =
-                new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset, e.PropertyName);
+                new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset);
             OnCollectionChanged(changed);
         }
 
