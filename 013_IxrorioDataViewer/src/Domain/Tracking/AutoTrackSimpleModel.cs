@@ -18,11 +18,11 @@ namespace Ixrorio.DataViewer.Domain.Tracking
     public abstract class AutoTrackSimpleModel : PropertyChangedBase, IAutoNotifyPropertyChanged, IActivatorInterceptable, IAutoTrackDirtyData, IAutoDataErrorInfo
     {
         /// <summary>
-        /// The flag is static, so suppressing on one model also suppresses TriggerPropertyChanged
-        /// on every other AutoTrackSimpleModel until the returned handle is disposed.
+        /// The flag is per instance, so suppressing on one model suppresses TriggerPropertyChanged
+        /// only on that model until the returned handle is disposed.
         /// </summary>
         [NonSerialized]
-        private static bool _suppressTriggerPropertyChanged;
+        private bool _suppressTriggerPropertyChanged;
 
         /// <summary>
         ///     Gets the original values based on properties of the derived class.
@@ -191,7 +191,7 @@ namespace Ixrorio.DataViewer.Domain.Tracking
         public IDisposable SuppressTriggerPropertyChanged()
         {
             _suppressTriggerPropertyChanged = true;
-            // Disposing resets the shared flag to false, not to its earlier value, so nested
+            // Disposing resets the flag to false, not to its earlier value, so nested
             // suppressions end as soon as the inner one is disposed.
             return new DisposableActionInvoker(() => { _suppressTriggerPropertyChanged = false; });
         }
