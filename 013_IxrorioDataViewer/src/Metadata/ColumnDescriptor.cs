@@ -70,7 +70,7 @@ namespace Ixrorio.DataViewer.Metadata
         {
             // A null or non-boolean result from the expression counts as false, which disables
             // editing.
-            return ((bool?)CompiledExpressionForUserEnabledExpression(scope)).GetValueOrDefault();
+            return (CompiledExpressionForUserEnabledExpression(scope) as bool?).GetValueOrDefault();
         }
 
         /// <summary>
