@@ -21,7 +21,7 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties.DataExtractors
             
             // Only DataType values starting with "P" are rewritten; a reading matched only by its
             // pick-list name passes through as is.
-            if ((!string.IsNullOrEmpty(trimmedValue)) && (reading.DataType.StartsWith("P")))
+            if ((!string.IsNullOrEmpty(trimmedValue)) && (!string.IsNullOrEmpty(reading.DataType)) && (reading.DataType.StartsWith("P")))
             {
                 var doubleSpecialChar = "{0}{0}".FormatWith(Constants.PICKLIST_MULTI_SEPARATOR);
                 var specialChar = "{0}".FormatWith(Constants.PICKLIST_MULTI_SEPARATOR);
