@@ -434,7 +434,7 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties {
                     }
 
                     // if maintenance readings were modified, put "frame.Date", else leave the date empty
-                    string frameDate = frame.ContainsModifiedMaintenanceReadings() ? frame.Date : null;
+                    string frameDate = frame.ContainsModifiedMaintenanceReadings(pageNumber) ? frame.Date : null;
                     var repairDateYRecord = GetFacilityMaintenanceRepairFoundDatePromptData(version, pageNumber, frame.FacilityCode, frameDate);
 
                     // The entry goes before the page's first maintenance prompt, pushing that
