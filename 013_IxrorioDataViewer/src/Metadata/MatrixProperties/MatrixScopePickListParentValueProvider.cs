@@ -18,8 +18,8 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties
 
         public string GetPickListParentValue(MetaPropertyKey parent)
         {
-            // A direct cast, so a non-string value in the scope throws InvalidCastException.
-            return (string)_scope.GetValue(parent.ToMatrixProperty());
+            // Converts the scope value to its string form, so non-string keys are supported.
+            return _scope.GetValue(parent.ToMatrixProperty())?.ToString();
         }
     }
 }
