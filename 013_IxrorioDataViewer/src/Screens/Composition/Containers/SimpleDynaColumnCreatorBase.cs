@@ -164,8 +164,8 @@ namespace Ixrorio.DataViewer.Screens.Composition.Containers
         /// <returns></returns>
         protected virtual Style MakePrintCellStyle(MatrixProperty column)
         {
-            // The print cell binds Text directly to the column path without the display converter,
-            // so printed exception values are not masked. The mask is used as the display format.
+            // The print cell binds Text to the row-prefixed column path through the display converter,
+            // so printed exception values are masked. The mask is used as the display format.
             var printStyle = new Style(typeof (TextEdit))
             {
                 TargetType = typeof (TextEdit),
@@ -175,7 +175,7 @@ namespace Ixrorio.DataViewer.Screens.Composition.Containers
                     new Setter
                     {
                         Property = TextEditBase.TextProperty, // same as TextEdit.TextProperty
-                        Value = new Binding(column.ToString())
+                        Value = MakeOneWayTemplateBindingFor(column.ToString())
                     },
                 }
             };
