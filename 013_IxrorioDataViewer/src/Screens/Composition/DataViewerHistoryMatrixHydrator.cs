@@ -51,7 +51,7 @@ namespace Ixrorio.DataViewer.Screens.Composition {
                         var mp = mpk.ToMatrixProperty();
                         // SingleOrDefault throws if two cells in one row carry the same column
                         // key; a column with no cell becomes an empty, not-applicable value.
-                        var matrixRowOwner = matrixRowOwners.SingleOrDefault(x => (MetaPropertyKey)((object[])x)[2] == mpk) as object[]; // extra safeguard
+                        var matrixRowOwner = matrixRowOwners.SingleOrDefault(x => x != null && (MetaPropertyKey)((object[])x)[2] == mpk) as object[]; // extra safeguard
                         matrixRow[mp] = matrixRowOwner == null ? "" : matrixRowOwner[3];
                         matrixRow[mp.ToTraitType<MatrixTraitType.ValueNotApplicable>()] = matrixRowOwner == null;
                         matrixRow[mp.ToTraitType<MatrixTraitType.IsMultipleValue>()] = false;
@@ -143,6 +143,8 @@ namespace Ixrorio.DataViewer.Screens.Composition {
             var fdk = new FrameDataKey();
 
             foreach (var column in row) {
+                if (column == null)
+                    continue;
                 var cell = (MetaPropertyKey)((object[])column)[2];
                 // Cells without a column key are skipped. Element 0 of the row, the frame record,
                 // is also cast through this loop, so a frame record whose element 2 is not a
