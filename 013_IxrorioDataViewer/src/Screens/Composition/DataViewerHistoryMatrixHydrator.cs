@@ -152,7 +152,7 @@ namespace Ixrorio.DataViewer.Screens.Composition {
                 if (cell == null)
                     continue;
 
-                fdk.SetKey(cell.ParentKey.ParentName, cell.PropertyName, (Guid)((object[])column)[1]);
+                fdk.SetKey(cell.ParentKey.ParentName, cell.PropertyName, Guid.Parse(((object[])column)[1].ToString()));
             }
             matrixRow.SetRowState(fdk);
         }
@@ -165,10 +165,10 @@ namespace Ixrorio.DataViewer.Screens.Composition {
             // of these letters becomes empty, and decimal.Parse then throws.
             expresion = expresion.Replace("Y", string.Empty).Replace("N", string.Empty).Replace("y", string.Empty).Replace("n", string.Empty);
 
-            // Exponent form is parsed only when "e+" is present. AllowExponent alone rejects a
-            // sign or decimal point in the mantissa, so "1.5e+3" throws.
+            // Exponent form is parsed only when "e+" is present. Float allows a sign and decimal
+            // point in the mantissa, so "1.5e+3" parses to 1500.
             if (expresion.ToLower().Contains("e+"))
-                return decimal.Parse(expresion, System.Globalization.NumberStyles.AllowExponent);
+                return decimal.Parse(expresion, System.Globalization.NumberStyles.Float);
             return decimal.Parse(expresion);
         }
     }

@@ -172,9 +172,9 @@ namespace Ixrorio.DataViewer.Screens.Composition {
 
             foreach (var item in row) {
                 // Cells whose index 2 is not a MetaPropertyKey are skipped; for the others, index
-                // 1 must hold a boxed Guid or the cast throws.
+                // 1 must hold a Guid or Guid text or the parse throws.
                 if (!(((object[])item)[2] is MetaPropertyKey mpk)) continue;
-                frameKey.SetKey(mpk.ParentKey.ParentName, mpk.PropertyName, (Guid)((object[])item)[1]);
+                frameKey.SetKey(mpk.ParentKey.ParentName, mpk.PropertyName, Guid.Parse(((object[])item)[1].ToString()));
             }
 
             matrixRow.SetRowState(frameKey);
@@ -191,10 +191,10 @@ namespace Ixrorio.DataViewer.Screens.Composition {
                 return null;
             }
             expresion = expresion.Replace("Y", string.Empty).Replace("N", string.Empty).Replace("y", string.Empty).Replace("n", string.Empty);
-            // Exponent notation such as "1.5e+3" parses to 1500. AllowExponent alone allows no
-            // sign or thousands separator, and parsing uses the current culture.
+            // Exponent notation such as "1.5e+3" parses to 1500. Float allows a sign and decimal
+            // point but no thousands separator, and parsing uses the current culture.
             return expresion.ToLower().Contains("e+") ?
-                decimal.Parse(expresion, System.Globalization.NumberStyles.AllowExponent) :
+                decimal.Parse(expresion, System.Globalization.NumberStyles.Float) :
                 decimal.Parse(expresion);
         }
     }
