@@ -127,7 +127,7 @@ namespace Ixrorio.DataViewer.Screens.Composition.Definitions
                 results.Add(new MatrixPropertyDefinition(matrixErrorMessage, typeof(string)));
 
                 var matrixHasErrorKey = p.ToTraitType<MatrixTraitType.MatrixHasError>();
-                DependencyResolver.Add(hasWarningKey, matrixErrorMessage);
+                DependencyResolver.Add(matrixHasErrorKey, matrixErrorMessage);
                 results.Add(new MatrixPropertyDefinition(matrixHasErrorKey, typeof(bool), GetHasErrorExpression(matrixErrorMessage)));
 
                 var toolTipKey = p.ToTraitType<MatrixTraitType.ToolTip>();
