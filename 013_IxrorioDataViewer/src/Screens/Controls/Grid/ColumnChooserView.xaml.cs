@@ -9,10 +9,11 @@ namespace Ixrorio.DataViewer.Screens.Controls.Grid
 	public partial class ColumnChooserView : UserControl
 	{
 		/// <summary>
-		/// The constructor calls no InitializeComponent, so nothing from the XAML markup is loaded
+		/// The constructor calls InitializeComponent, so the XAML markup is loaded
 		/// here.
 		/// </summary>
 		public ColumnChooserView() {
+			InitializeComponent();
 		}
 
 		/// <summary>
