@@ -507,6 +507,11 @@ namespace Ixrorio.DataViewer.Screens.Controls.Grid
             }
 
             // Handler names become dictionary keys, and Add throws on a duplicate name.
+            foreach (var key in _menuItems.Keys)
+            {
+                Bar.Items.Remove(Bar.Items[key]);
+            }
+            _menuItems.Clear();
             CellMenuProvider.GetMenuItems().ForEach(t => _menuItems.Add(t.Name, t));
 
             _menuItems.ForEach((key, mi) =>
@@ -570,10 +575,7 @@ namespace Ixrorio.DataViewer.Screens.Controls.Grid
 
         protected void DataViewerDynaGridBaseUnloaded(object sender, RoutedEventArgs e)
         {
-            // Every handler attached in OnInitialized and Loaded is detached here.
-            Loaded -= DataViewerDynaGridBaseLoaded;
-            Unloaded -= DataViewerDynaGridBaseUnloaded;
-            IsEnabledChanged -= DataViewerDynaGridBase_IsEnabledChanged;
+            // Every handler attached in Loaded is detached here.
             ((DataViewerDynaGrid)this).searchButton.Click -= searchButton_Click;
 
             Grid.View.MouseDoubleClick -= ViewOnMouseDoubleClick;
