@@ -147,7 +147,9 @@ namespace Ixrorio.DataViewer.Screens.Coordinators
                              ? _dataFacade.GetHistoryReadingsForColumns(metaKeys, _dataFileContext)
                              : _dataFacade.GetMaintenanceForColumns(metaKeys, _dataFileContext);
 
-            var properties = _dataFacade.GetPropertyTypes(_dataFileContext);
+            var properties = _dataFileContext.ViewRecordType == ViewRecordType.Readings
+                                 ? _dataFacade.GetPropertyTypes(_dataFileContext)
+                                 : _dataFacade.GetPagePropertyTypes(_dataFileContext);
             DataViewerMatrix matrixDef = new DataViewerMatrix(_cdpm);
             var configuration = new BasicMatrixPropertyConfiguration(matrixDef.GetAllPropertyDefintions(properties));
 
