@@ -70,10 +70,10 @@ namespace Ixrorio.DataViewer.Screens.Shell
             }
             else
             {
-                // The warning appears only when some form refuses to close. A null Items
-                // collection, or forms that can all close, go straight to navigation.
+                // The warning appears whenever forms are open. A null Items
+                // collection, or no open forms, go straight to navigation.
                 if (shellScreenNavigator.Items != null &&
-                    shellScreenNavigator.Items.Any(item => item != null && !item.CanClose))
+                    shellScreenNavigator.Items.Any(item => item != null))
                 {
                     if (!_messageBoxManager.ShowWarning($"All forms will be closed.  Do you want to continue?",
                         MessageBoxButton.YesNo))
