@@ -10,6 +10,7 @@ namespace Ixrorio.DataViewer.Screens.Shell
     {
         public ShellView()
         {
+            InitializeComponent();
         }
     }
 }
