@@ -27,9 +27,9 @@ namespace Ixrorio.DataViewer.Screens.Strategies
 
         public bool CanHandle(string fileExtension)
         {
-            // The comparison ignores case, so both the raw constant and the upper-cased dotted
+            // The comparison ignores case and a leading dot, so both the raw constant and the upper-cased dotted
             // extension can be matched.
-            return fileExtension.ToLowerInvariant() == DataViewerConstants.PickListFileExt.ToLowerInvariant();
+            return fileExtension.TrimStart('.').ToLowerInvariant() == DataViewerConstants.PickListFileExt.ToLowerInvariant();
         }
 
         private Func<string, MetaPropertyKeyToken> ResolveFilterProperty { get; set; }
@@ -89,8 +89,8 @@ namespace Ixrorio.DataViewer.Screens.Strategies
 
         private PickListItemData BuildPickListItem(string[] valueDisplayExpr)
         {
-            // Every item needs at least key and display fields; an item with only one field causes
-            // an index exception.
+            // Every item has key and display fields; an item with only one field shows its key
+            // as the display.
             if (valueDisplayExpr.Length > 2 && !string.IsNullOrWhiteSpace(valueDisplayExpr[2]))
             {
                 var groups = DynamicPickListFilterParser.Parse(valueDisplayExpr[2]);
@@ -123,7 +123,7 @@ namespace Ixrorio.DataViewer.Screens.Strategies
                 return new PickListItemData() { Key = valueDisplayExpr[0], Display = valueDisplayExpr[1], FilterData = filterData };
             }
 
-            return new PickListItemData() { Key = valueDisplayExpr[0], Display = valueDisplayExpr[1] }; 
+            return new PickListItemData() { Key = valueDisplayExpr[0], Display = valueDisplayExpr.Length > 1 ? valueDisplayExpr[1] : valueDisplayExpr[0] }; 
         }
     }
 }
