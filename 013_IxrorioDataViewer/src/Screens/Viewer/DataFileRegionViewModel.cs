@@ -392,7 +392,7 @@ namespace Ixrorio.DataViewer.Screens.Viewer
           this, 
           () =>
           {
-            SetContent(DataFileContext);
+            Execute.OnUIThread(() => SetContent(DataFileContext));
           }, 
           () =>
           {
@@ -435,7 +435,7 @@ namespace Ixrorio.DataViewer.Screens.Viewer
          this,
          () =>
          {
-           SetContent(DataFileContext);
+           Execute.OnUIThread(() => SetContent(DataFileContext));
          },
          () =>
          {
