@@ -332,7 +332,7 @@ namespace Ixrorio.DataViewer.Screens.Viewer
         public virtual bool CanEditCommand
         {
             // Editing is allowed only when the selected row is not flagged read-only.
-            get { return !(bool) SelectedMatrixRow?.Row.GetRowState<MatrixRowState.IsReadOnly>(); }
+            get { return SelectedMatrixRow != null && !(bool) SelectedMatrixRow.Row.GetRowState<MatrixRowState.IsReadOnly>(); }
         }
 
         public virtual bool SearchEnabled { get; set; }
