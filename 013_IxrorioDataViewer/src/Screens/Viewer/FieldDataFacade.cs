@@ -330,6 +330,7 @@ namespace Ixrorio.DataViewer.Screens.Viewer
 				data.Time = _currentDateTime.Now().ToString("HH:mm:ss");
 				frame.Date = data.Date;
 				frame.Time = data.Time;
+				IsDirty = true;
 			}
 			// Rebuilt so the grouped frames and page dictionaries reflect the new values.
 			_readingFrames = new ReadingFrames(_allFrames, _dataExtractorChooser);
