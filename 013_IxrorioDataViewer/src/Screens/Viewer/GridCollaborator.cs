@@ -211,7 +211,9 @@ namespace Ixrorio.DataViewer.Screens.Viewer
             // The reloaded row takes the old row's position in both collections, so sorting and
             // filtering stay as they were.
             UnfilteredMatrixRows[UnfilteredMatrixRows.IndexOf(existingRow)] = resetRow;
-            MatrixRows[MatrixRows.IndexOf(existingRow)] = resetRow;
+            var displayedIndex = MatrixRows.IndexOf(existingRow);
+            if (displayedIndex >= 0)
+                MatrixRows[displayedIndex] = resetRow;
             // Both collections signal a reset, so bound grids pick up the replaced item.
             MatrixRows.BumpCollectionReset();
             UnfilteredMatrixRows.BumpCollectionReset();
