@@ -28,8 +28,6 @@ namespace Ixrorio.DataViewer.Ui.Controls.Common {
 
         private void TouchGridSplitterUnloaded(object sender, RoutedEventArgs e) {
             Grid = null;
-            Loaded -= TouchGridSplitterLoaded;
-            Unloaded -= TouchGridSplitterUnloaded;
         }
 
         private bool InDrag { get; set; }
