@@ -263,9 +263,8 @@ namespace Ixrorio.DataViewer.Ui.Controls.Grid.Dyna.Common
             style.Setters.Add(new Setter(BaseEdit.DisplayFormatStringProperty, inputDescriptor.Mask));
             style.Setters.Add(new Setter(TextEdit.MaskProperty, inputDescriptor.Mask));
             style.Setters.Add(new Setter(TextEdit.MaskTypeProperty, inputDescriptor.MaskType));
-            // The path is already prefixed here, and MakeBindingFor applies the prefix again. The
-            // result depends on the prefix pattern tolerating double wrapping.
-            style.Setters.Add(new Setter(TextEdit.TextProperty, MakeBindingFor(BaseBindingPrefixToken.Value.FormatWith(column.ToBindingPath()), converter)));
+            // The raw column path is passed here, and MakeBindingFor applies the prefix once.
+            style.Setters.Add(new Setter(TextEdit.TextProperty, MakeBindingFor(column.ToBindingPath(), converter)));
             return style;
         }
 
