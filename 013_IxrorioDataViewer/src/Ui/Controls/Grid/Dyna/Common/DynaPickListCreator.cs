@@ -259,9 +259,9 @@ namespace Ixrorio.DataViewer.Ui.Controls.Grid.Dyna.Common
             }
             else
             {
-                // Outside a form the definition binds one-time to the column's own path, not to
-                // the definition trait used by the other pickers.
-                editor.SetValue(ListBoxPickListEdit.DefinitionProperty, _dynaCreator.MakeOneTimeTemplateBindingFor(column.ToBindingPath()));
+                // Outside a form the definition binds one-time to the definition trait, as in
+                // the other pickers.
+                editor.SetValue(ListBoxPickListEdit.DefinitionProperty, _dynaCreator.MakeOneTimeTemplateBindingFor(column.ToMatrixPropertyTraitType<MatrixTraitType.PickListDefinition>().ToBindingPath()));
             }
             editor.SetValue(TextEditBase.AcceptsTabProperty, false);
             editor.SetValue(TextEditBase.AcceptsReturnProperty, false);
