@@ -119,10 +119,10 @@ namespace Ixrorio.DataViewer.Ui.Controls.Grid.Dyna.Common {
 
                 editSettings.SetValue( TextEdit.CharacterCasingProperty, CharacterCasing.Normal );
 
-                // The display format gets the same binding as the edit value, with the GPS
-                // converter applied to GPS fields, so both paths show the same converted text.
+                // The display format is left empty, so the displayed text is the edit value, with
+                // the GPS converter applied to GPS fields.
                 editSettings.SetValue( BaseEdit.DisplayFormatStringProperty,
-                                           _dynaCreator.MakeBindingFor( column.ToBindingPath(), _dynaCreator.IsGpsField( column ) ? new GpsFieldValueConverter() : null ) );
+                                           null );
 
                 editSettings.SetValue( BaseEdit.EditValueProperty,
                                            _dynaCreator.MakeBindingFor( column.ToBindingPath(), _dynaCreator.IsGpsField( column ) ? new GpsFieldValueConverter() : null ) );
