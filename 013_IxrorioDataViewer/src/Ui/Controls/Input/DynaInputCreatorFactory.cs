@@ -413,7 +413,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.Input
                         <DataTrigger Binding=""{Binding Path=" + "BindingRow.RowState.RelinkingRequired.{0}".FormatWith(column.ParentKey) + @", RelativeSource={RelativeSource Mode=FindAncestor, AncestorType={x:Type Input:IHaveBindingRow}}}"" Value=""True"">
                             <Setter TargetName=""warningControl"" Property=""Visibility"" Value=""Visible""></Setter>
                         </DataTrigger>
-                        <DataTrigger Binding=""{Binding Path = " + "BindingRow.{0}".FormatWith(propertyBinding.ToTraitType<MatrixTraitType.ValueNotApplicable>()) + @", RelativeSource={RelativeSource Mode=FindAncestor, AncestorType={x:Type Input:IHaveBindingRow}}}""  Value=""True"">
+                        <DataTrigger Binding=""{Binding Path = " + "BindingRow.{0}".FormatWith(propertyBinding.ToTraitType<MatrixTraitType.ValueNotApplicable>().ToBindingPath()) + @", RelativeSource={RelativeSource Mode=FindAncestor, AncestorType={x:Type Input:IHaveBindingRow}}}""  Value=""True"">
                             <Setter Property=""ContentTemplate"" Value=""{DynamicResource naTemplate}"" TargetName=""PART_InputEditor""/>
                         </DataTrigger>  
                     </ControlTemplate.Triggers>
