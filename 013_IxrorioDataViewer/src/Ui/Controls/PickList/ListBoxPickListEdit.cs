@@ -205,7 +205,15 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList
             {
                 // Writing SelectedItemsSource fires its change callback, which runs Resolve and
                 // rebuilds the list from the new selection.
-                SelectedItemsSource = SelectedItems.Select(i => PickListMapper.Map<MultiPickListListBoxItemViewModel, PickListItem>(i.As<MultiPickListListBoxItemViewModel>())).ToArray();
+                try
+                {
+                    _doNotFireSelectedChangedEvent = true;
+                    SelectedItemsSource = SelectedItems.Select(i => PickListMapper.Map<MultiPickListListBoxItemViewModel, PickListItem>(i.As<MultiPickListListBoxItemViewModel>())).ToArray();
+                }
+                finally
+                {
+                    _doNotFireSelectedChangedEvent = false;
+                }
             }
             else
             {
@@ -214,7 +222,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList
         }
 
         /// <summary>
-        /// Set only while ManuallyUpdateDefinition assigns SelectedItemsSource, so selection events
+        /// Set only while ManuallyUpdateDefinition or the multi-select handler assigns SelectedItemsSource, so selection events
         /// raised by the resulting Resolve are not written back again.
         /// </summary>
         private bool _doNotFireSelectedChangedEvent;
