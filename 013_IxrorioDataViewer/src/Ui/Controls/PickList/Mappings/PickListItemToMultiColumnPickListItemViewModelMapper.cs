@@ -2,13 +2,14 @@ using System;
 using Meldemex.Core.Container;
 using Meldemex.Core.Mapper;
 using Ixrorio.Core.PickLists;
+using Ixrorio.DataViewer.Domain.Tracking;
 using Ixrorio.DataViewer.Ui.Controls.PickList.Primitives;
 
 namespace Ixrorio.DataViewer.Ui.Controls.PickList.Mappings
 {
     /// <summary>
-    /// Builds multi-column items. ValuesWhenSelecting is not copied and stays null; the reverse
-    /// mapper turns that into an empty array.
+    /// Builds multi-column items. ValuesWhenSelecting is copied from the source; the reverse
+    /// mapper turns a null value into an empty array.
     /// </summary>
     public class PickListItemToMultiColumnPickListItemViewModelMapper : IPropertyMapper<PickListItem, MultiColumnPickListItemViewModel>, IPickListItemToMultiColumnPickListItemViewModelMapper
     {
@@ -29,6 +30,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList.Mappings
 
             destination.Key = source.Key;
             destination.Display = source.Display;
+            destination.ValuesWhenSelecting = source.ValuesWhenSelecting != null ? new SafeBindableCollection<string>(source.ValuesWhenSelecting, false) : null;
 
             return destination;
         }
