@@ -186,8 +186,17 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList
 
             // New style settings and a null EditValue are set before the items are rebuilt, so no
             // old selection is matched against the new item list.
-            StyleSettings = new MultiColumnPickListStyleSettings();
-            EditValue = null;
+            var wasSuppressed = _doNotFireSelectedChangedEvent;
+            _doNotFireSelectedChangedEvent = true;
+            try
+            {
+                StyleSettings = new MultiColumnPickListStyleSettings();
+                EditValue = null;
+            }
+            finally
+            {
+                _doNotFireSelectedChangedEvent = wasSuppressed;
+            }
 
             using (new WaitCursor())
             {
