@@ -397,6 +397,9 @@ namespace DevExpress.Xpf.Editors
 
     public class ComboBoxStyleSettings : PopupBaseEditStyleSettings
     {
+        protected virtual SelectionMode SelectionMode => SelectionMode.Single;
+
+        protected virtual bool CloseOnMouseUp => true;
     }
 
     public class ListBoxEditStyleSettings : BaseEditStyleSettings

@@ -160,10 +160,9 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList
         /// <summary>
         ///  The selection mode should be set to Multiple.
         /// </summary>
-        protected System.Windows.Controls.SelectionMode SelectionMode
+        protected override System.Windows.Controls.SelectionMode SelectionMode
         {
-            // Declared as a new protected property, not an override, so the base class reads its
-            // own value rather than this one.
+            // Overrides the base property so the base class reads this value.
             get
             {
                 return System.Windows.Controls.SelectionMode.Multiple;
@@ -174,9 +173,9 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList
         ///  Closing on mouse up behavior needs to be changed to false
         ///  for multiple selection.
         /// </summary>
-        protected bool CloseOnMouseUp
+        protected override bool CloseOnMouseUp
         {
-            // Also not an override, so the base class does not see this false value.
+            // Also an override, so the base class sees this false value.
             get
             {
                 return false;
@@ -247,9 +246,9 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList
             {
                 // Only a normal close, as from OK, commits; cancelled closes leave the definition
                 // as it was.
-                if (args.CloseMode == PopupCloseMode.Normal)
+                if (args.CloseMode == PopupCloseMode.Normal && args.EditValue != null)
                 {
-                    // Throws if EditValue is null or holds items that are not
+                    // Throws if EditValue holds items that are not
                     // PickListItemViewModel.
                     var list = ((System.Collections.IEnumerable)args.EditValue)
                         .Cast<PickListItemViewModel>()
