@@ -241,7 +241,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList
         }
 
         /// <summary>
-        /// OTHER joins SelectedItems only when it has text and an OTHER entry is already there.
+        /// OTHER joins SelectedItems only when it has text and no OTHER entry is already there.
         /// With an empty text it is removed. A null Display would throw on Length.
         /// </summary>
         public void OtherTextChanged(PickListItemViewModel item)
@@ -254,8 +254,8 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList
             // If there is text then ...
             if (item.Display.Length > 0)
             {
-                // And The OTHER Single column is already selected
-                if (SelectedItems.Any(i => i.Key.Equals("OTHER")))
+                // And The OTHER Single column is not yet selected
+                if (!SelectedItems.Any(i => i.Key.Equals("OTHER")))
                 {
                     // clear SelectedItems and then added the item
                     if (!Definition.AllowMultiSelect)
