@@ -116,71 +116,80 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList
             if (PickListMapper.IsNull() || SelectedItemsSource.IsNull() || Definition.IsNull() || LocalizedStrings.IsNull())
                 return;
 
-            StyleSettings = new ListBoxPickListStyleSettings();
-            // Cleared before the new item list is assigned so the old value is not matched against
-            // the new items.
-            EditValue = null;
-
-            var items = Definition.GetActiveItems(false).ToArray();
-            if (Nullable && Definition.CanIncludeDefaultItem)
+            var wasSuppressed = _doNotFireSelectedChangedEvent;
+            _doNotFireSelectedChangedEvent = true;
+            try
             {
-                // The default item is only prepended when no active item already has an empty key,
-                // avoiding two empty choices; multi-select lists never get it.
-                if (items.All(x => x.Key != string.Empty))
-                {
-                    if (!Definition.AllowMultiSelect)
-                        items = items.Prepend(Definition.DefaultValueItem).ToArray();
-                }
-            }
-            if (Definition.AllowMultiSelect)
-            {
-                // Source and selected items are mapped separately, so selected entries are
-                // distinct objects from the list entries.
-                var sourceItems = items.Select(PickListMapper.Map<PickListItem, MultiPickListListBoxItemViewModel>).Select(SetReadAndEditStyle).ToList();
-                var selectedItems = SelectedItemsSource.Select(PickListMapper.Map<PickListItem, MultiPickListListBoxItemViewModel>).Select(SetReadAndEditStyle).ToList();
+                StyleSettings = new ListBoxPickListStyleSettings();
+                // Cleared before the new item list is assigned so the old value is not matched against
+                // the new items.
+                EditValue = null;
 
-                // An "OTHER" answer carries custom text; copying its Display onto the list's
-                // "OTHER" entry makes the list show what the user typed instead of the generic
-                // label.
-                var otherItem = selectedItems.Find(i => string.Equals("OTHER", i.Key));
-                if (null != otherItem)
+                var items = Definition.GetActiveItems(false).ToArray();
+                if (Nullable && Definition.CanIncludeDefaultItem)
                 {
-                    var displayItem = sourceItems.Find(i => string.Equals("OTHER", i.Key));
-                    if (null != displayItem)
+                    // The default item is only prepended when no active item already has an empty key,
+                    // avoiding two empty choices; multi-select lists never get it.
+                    if (items.All(x => x.Key != string.Empty))
                     {
-                        displayItem.Display = otherItem.Display;
+                        if (!Definition.AllowMultiSelect)
+                            items = items.Prepend(Definition.DefaultValueItem).ToArray();
                     }
                 }
-
-                ItemsSource = sourceItems;
-                // EditValue and SelectedItems are both set so the editor value and the visual
-                // selection agree.
-                EditValue = selectedItems;
-                SelectedItems.Clear();
-                foreach (var selectedItem in selectedItems)
+                if (Definition.AllowMultiSelect)
                 {
-                    SelectedItems.Add(selectedItem);
-                }
-            }
-            else
-            {
-                var sourceItems = items.Select(PickListMapper.Map<PickListItem, SinglePickListItemViewModel>).Select(SetReadAndEditStyle).ToList();
-                var selectedItem = SelectedItemsSource.Select(PickListMapper.Map<PickListItem, SinglePickListItemViewModel>).Select(SetReadAndEditStyle).FirstOrDefault();
+                    // Source and selected items are mapped separately, so selected entries are
+                    // distinct objects from the list entries.
+                    var sourceItems = items.Select(PickListMapper.Map<PickListItem, MultiPickListListBoxItemViewModel>).Select(SetReadAndEditStyle).ToList();
+                    var selectedItems = SelectedItemsSource.Select(PickListMapper.Map<PickListItem, MultiPickListListBoxItemViewModel>).Select(SetReadAndEditStyle).ToList();
 
-                // In single-select only the first stored answer is used; any further ones are
-                // ignored.
-                if (null != selectedItem && string.Equals("OTHER", selectedItem.Key))
-                {
-                    var displayItem = sourceItems.Find(i => string.Equals("OTHER", i.Key));
-                    if (null != displayItem)
+                    // An "OTHER" answer carries custom text; copying its Display onto the list's
+                    // "OTHER" entry makes the list show what the user typed instead of the generic
+                    // label.
+                    var otherItem = selectedItems.Find(i => string.Equals("OTHER", i.Key));
+                    if (null != otherItem)
                     {
-                        displayItem.Display = selectedItem.Display;
+                        var displayItem = sourceItems.Find(i => string.Equals("OTHER", i.Key));
+                        if (null != displayItem)
+                        {
+                            displayItem.Display = otherItem.Display;
+                        }
+                    }
+
+                    ItemsSource = sourceItems;
+                    // EditValue and SelectedItems are both set so the editor value and the visual
+                    // selection agree.
+                    EditValue = selectedItems;
+                    SelectedItems.Clear();
+                    foreach (var selectedItem in selectedItems)
+                    {
+                        SelectedItems.Add(selectedItem);
                     }
                 }
+                else
+                {
+                    var sourceItems = items.Select(PickListMapper.Map<PickListItem, SinglePickListItemViewModel>).Select(SetReadAndEditStyle).ToList();
+                    var selectedItem = SelectedItemsSource.Select(PickListMapper.Map<PickListItem, SinglePickListItemViewModel>).Select(SetReadAndEditStyle).FirstOrDefault();
 
-                ItemsSource = sourceItems;
+                    // In single-select only the first stored answer is used; any further ones are
+                    // ignored.
+                    if (null != selectedItem && string.Equals("OTHER", selectedItem.Key))
+                    {
+                        var displayItem = sourceItems.Find(i => string.Equals("OTHER", i.Key));
+                        if (null != displayItem)
+                        {
+                            displayItem.Display = selectedItem.Display;
+                        }
+                    }
 
-                SelectedItem = selectedItem;
+                    ItemsSource = sourceItems;
+
+                    SelectedItem = selectedItem;
+                }
+            }
+            finally
+            {
+                _doNotFireSelectedChangedEvent = wasSuppressed;
             }
 
             SetDisplayWhenSelectedItems();

@@ -234,83 +234,92 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList
                 StyleSettings = new SinglePickListStyleSettings();
             }
 
-            // Cleared before ItemsSource is replaced so the old value is not matched against the
-            // new item list.
-            EditValue = null;
-            var items = Definition.GetActiveItems(false)
-                .ToArray();
-
-            if (Nullable && Definition.CanIncludeDefaultItem)
+            var previousDoNotFire = _doNotFireSelectedChangedEvent;
+            _doNotFireSelectedChangedEvent = true;
+            try
             {
-                // The blank default item is added only for single selection and only when no
-                // active item already has an empty key, so at most one blank entry appears.
-                if (items.All(x => x.Key != string.Empty) && !(Definition.AllowMultiSelect))
+                // Cleared before ItemsSource is replaced so the old value is not matched against the
+                // new item list.
+                EditValue = null;
+                var items = Definition.GetActiveItems(false)
+                    .ToArray();
+
+                if (Nullable && Definition.CanIncludeDefaultItem)
                 {
-                    items = items.Prepend(Definition.DefaultValueItem)
-                        .ToArray();
-                }
-            }
-
-            // Workaround for DEV bug Q795390.
-            // Example: '(' and ')' are never included and it's not customizable
-            IncrementalSearch = !Definition.AllowOther;
-
-            if (Definition.AllowMultiSelect)
-            {
-                var items2 = items.Select(PickListMapper.Map<PickListItem, MultiPickListItemViewModel>)
-                    .Select(SetReadAndEditStyle)
-                    .ToList();
-
-                var items3 = SelectedItemsSource.Select(PickListMapper.Map<PickListItem, MultiPickListItemViewModel>)
-                    .Select(SetReadAndEditStyle)
-                    .ToList();
-
-                // The stored "OTHER" item carries the free-text answer as its Display; copying it
-                // onto the list entry makes the drop-down show what was typed rather than the
-                // generic label.
-                var otherItem = items3.Find(i => string.Equals("OTHER", i.Key));
-                if (otherItem != null)
-                {
-                    var item = items2.Find(i => string.Equals("OTHER", i.Key));
-                    if (item != null)
+                    // The blank default item is added only for single selection and only when no
+                    // active item already has an empty key, so at most one blank entry appears.
+                    if (items.All(x => x.Key != string.Empty) && !(Definition.AllowMultiSelect))
                     {
-                        item.Display = otherItem.Display;
+                        items = items.Prepend(Definition.DefaultValueItem)
+                            .ToArray();
                     }
                 }
 
-                ItemsSource = items2;
-                // Multi selection needs both EditValue and SelectedItems set to the mapped stored
-                // items; SelectedItems is cleared first so earlier choices do not remain.
-                EditValue = items3;
-                SelectedItems.Clear();
-                foreach (var item in items3)
-                {
-                    SelectedItems.Add(item);
-                }
-            }
-            else
-            {
-                var items2 = items.Select(PickListMapper.Map<PickListItem, SinglePickListItemViewModel>)
-                    .Select(SetReadAndEditStyle)
-                    .ToList();
+                // Workaround for DEV bug Q795390.
+                // Example: '(' and ')' are never included and it's not customizable
+                IncrementalSearch = !Definition.AllowOther;
 
-                // Single selection shows only the first stored item; any further stored items are
-                // ignored, and an empty source leaves SelectedItem null.
-                var items3 = SelectedItemsSource.Select(PickListMapper.Map<PickListItem, SinglePickListItemViewModel>)
-                    .Select(SetReadAndEditStyle)
-                    .FirstOrDefault();
-
-                if (items3 != null && string.Equals("OTHER", items3.Key))
+                if (Definition.AllowMultiSelect)
                 {
-                    var item = items2.Find(i => string.Equals("OTHER", i.Key));
-                    if (item != null)
+                    var items2 = items.Select(PickListMapper.Map<PickListItem, MultiPickListItemViewModel>)
+                        .Select(SetReadAndEditStyle)
+                        .ToList();
+
+                    var items3 = SelectedItemsSource.Select(PickListMapper.Map<PickListItem, MultiPickListItemViewModel>)
+                        .Select(SetReadAndEditStyle)
+                        .ToList();
+
+                    // The stored "OTHER" item carries the free-text answer as its Display; copying it
+                    // onto the list entry makes the drop-down show what was typed rather than the
+                    // generic label.
+                    var otherItem = items3.Find(i => string.Equals("OTHER", i.Key));
+                    if (otherItem != null)
                     {
-                        item.Display = items3.Display;
+                        var item = items2.Find(i => string.Equals("OTHER", i.Key));
+                        if (item != null)
+                        {
+                            item.Display = otherItem.Display;
+                        }
+                    }
+
+                    ItemsSource = items2;
+                    // Multi selection needs both EditValue and SelectedItems set to the mapped stored
+                    // items; SelectedItems is cleared first so earlier choices do not remain.
+                    EditValue = items3;
+                    SelectedItems.Clear();
+                    foreach (var item in items3)
+                    {
+                        SelectedItems.Add(item);
                     }
                 }
+                else
+                {
+                    var items2 = items.Select(PickListMapper.Map<PickListItem, SinglePickListItemViewModel>)
+                        .Select(SetReadAndEditStyle)
+                        .ToList();
 
-                ItemsSource = items2;
-                SelectedItem = items3;
+                    // Single selection shows only the first stored item; any further stored items are
+                    // ignored, and an empty source leaves SelectedItem null.
+                    var items3 = SelectedItemsSource.Select(PickListMapper.Map<PickListItem, SinglePickListItemViewModel>)
+                        .Select(SetReadAndEditStyle)
+                        .FirstOrDefault();
+
+                    if (items3 != null && string.Equals("OTHER", items3.Key))
+                    {
+                        var item = items2.Find(i => string.Equals("OTHER", i.Key));
+                        if (item != null)
+                        {
+                            item.Display = items3.Display;
+                        }
+                    }
+
+                    ItemsSource = items2;
+                    SelectedItem = items3;
+                }
+            }
+            finally
+            {
+                _doNotFireSelectedChangedEvent = previousDoNotFire;
             }
 
             SetDisplayWhenSelectedItems();
