@@ -58,6 +58,11 @@ namespace Ixrorio.DataViewer.Ui.Core.Controls
                     return MaskType.DateTime;
                 }
 
+                if (_type == typeof(decimal))
+                {
+                    return MaskType.Numeric;
+                }
+
                 return MaskType.None;
             }
         }
