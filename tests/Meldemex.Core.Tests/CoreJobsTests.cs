@@ -55,6 +55,14 @@ namespace Meldemex.Core.Tests
         public int HandleQuery(CountNames query) { return new[] { "ab", "ac", "b" }.Count(x => x.StartsWith(query.Prefix)); }
     }
 
+    public class StopCounting { }
+
+    /// <summary>Stops on purpose, handing back what it counted so far.</summary>
+    public class StopCountingHandler : IQueryHandler<StopCounting, int>
+    {
+        public int HandleQuery(StopCounting query) { throw new AiQueryCanceledException { Result = 1 }; }
+    }
+
     public interface IGreeter { string Greet(string name); }
     public class Greeter : IGreeter { public string Greet(string name) { return "Hello " + name; } }
 
@@ -68,6 +76,7 @@ namespace Meldemex.Core.Tests
             container.Set<ICommandHandler<Rename>, RenameHandler>();
             container.Set<IValidation<Rename>, RenameValidation>();
             container.Set<IQueryHandler<CountNames, int>, CountNamesHandler>();
+            container.Set<IQueryHandler<StopCounting, int>, StopCountingHandler>();
             container.Set<IDbConnection>(x => new OpenConnection());
             container.Set<ILocalizedStringsResourceManagerProvider, Strings>();
             new Scanner().Scan(container, s => { s.Assembly(typeof(TestRegistry).Assembly); s.WithDefaultConvention(); s.AddAllTypesOf<IFormat>(); });
@@ -86,6 +95,8 @@ namespace Meldemex.Core.Tests
         public virtual string Name { get; set; }
         public void TriggerPropertyChanged(string propertyName) { PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName)); }
     }
+
+    public class Probe { public object Reading { get; set; } }
 
     [DataContract]
     public class Reading
@@ -147,6 +158,14 @@ namespace Meldemex.Core.Tests
         }
 
         [Fact]
+        public void Query_executor_rolls_back_a_query_its_handler_cancels_and_returns_the_cancel_result()
+        {
+            var connection = new OpenConnection();
+            Assert.Equal(1, Over(connection).Get<IQueryExecutor>().Execute<StopCounting, int>(q => { }));
+            Assert.Equal(1, connection.Rollbacks);
+        }
+
+        [Fact]
         public void Event_aggregator_delivers_to_subscribers_of_the_type()
         {
             var aggregator = Root.Value.Get<IAiEventAggregator>();
@@ -202,6 +221,13 @@ namespace Meldemex.Core.Tests
             var result = new ObjectComparer(Root.Value.Get<Meldemex.Core.Reflection.IFastTypeReflector>()).Compare(new Reading { Code = "CP1", Value = 1 }, new Reading { Code = "CP1", Value = 2 });
             Assert.False(result.AreEquivalent);
             Assert.Equal(new[] { "Value" }, result.PropertyComparisons.Where(x => !x.AreEquivalent).Select(x => x.Path).ToArray());
+        }
+
+        [Fact]
+        public void Object_comparer_tells_a_number_from_text_in_an_object_property()
+        {
+            var result = new ObjectComparer(Root.Value.Get<Meldemex.Core.Reflection.IFastTypeReflector>()).Compare(new Probe { Reading = 5 }, new Probe { Reading = "5" });
+            Assert.False(result.AreEquivalent);
         }
     }
 }

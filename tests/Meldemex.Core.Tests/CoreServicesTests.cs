@@ -8,6 +8,7 @@ using Meldemex.Core.Collections;
 using Meldemex.Core.Container;
 using Meldemex.Core.Logging;
 using Meldemex.Core.ProxyGeneration;
+using Meldemex.Core.Reflection;
 using Xunit;
 
 namespace Meldemex.Core.Tests.Imports
@@ -78,6 +79,19 @@ namespace Meldemex.Core.Tests
         }
 
         [Fact]
+        public void String_tables_are_equal_only_with_the_same_columns_and_cells()
+        {
+            var table = new StringTable { { 0, new StringRow { { "Code", "CP1" } } } };
+            table.ColumnNames.Add("Code");
+            var same = new StringTable { { 0, new StringRow { { "Code", "CP1" } } } };
+            same.ColumnNames.Add("Code");
+            var other = new StringTable { { 0, new StringRow { { "Code", "CP2" } } } };
+            other.ColumnNames.Add("Code");
+            Assert.True(table == same);
+            Assert.False(table == other);
+        }
+
+        [Fact]
         public void Well_known_types_are_found_by_name_in_the_bootstrapped_assemblies_only_when_the_name_is_single()
         {
             var types = CoreContainer.Root.Value.Get<IWellKnownTypeResolver>();
@@ -86,6 +100,12 @@ namespace Meldemex.Core.Tests
             Assert.False(types.MatchesSingleTypeByName("Reading"));
             Assert.Throws<AiException>(() => types.GetTypeByName("Reading"));
             Assert.Throws<AiException>(() => types.GetTypeByName("Nothing"));
+        }
+
+        [Fact]
+        public void Fast_type_reflector_activates_a_value_type()
+        {
+            Assert.Equal(7m, CoreContainer.Root.Value.Get<IFastTypeReflector>().Activate<decimal>(7));
         }
 
         [Fact]

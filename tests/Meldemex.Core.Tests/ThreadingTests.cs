@@ -56,6 +56,17 @@ namespace Meldemex.Core.Tests
         }
 
         [Fact]
+        public void Worker_queue_goes_on_to_the_next_item_after_one_fails()
+        {
+            var done = new List<int>();
+            var queue = new AsyncWorkerQueue<int>(i => { if (i == 1) throw new InvalidOperationException(); done.Add(i); }, a => Task.Run(a));
+            queue.Enqueue(1);
+            queue.Enqueue(2);
+            Assert.True(SpinWait.SpinUntil(() => !queue.IsBusy, 5000));
+            Assert.Equal(new[] { 2 }, done);
+        }
+
+        [Fact]
         public void Safe_timer_ticks_until_disposed_and_the_throttled_observer_calls_back_once_with_the_last_state()
         {
             var ticks = 0;
@@ -88,6 +99,18 @@ namespace Meldemex.Core.Tests
                 Assert.Equal(new[] { "release" }, adapter.Calls.ToArray());
                 Assert.False(service.Touch());
                 Assert.True(service.IsReleased);
+            }
+        }
+
+        [Fact]
+        public void Keep_alive_service_released_before_any_touch_calls_back()
+        {
+            var adapter = new KeepAliveCalls();
+            var host = CoreContainer.Root.Value.CreateChildContainer(c => { c.Set<IKeepAliveServiceAdapter>(adapter); c.Set<IKeepAliveService, ThrottledKeepAliveService>(); });
+            using (var service = host.Get<IKeepAliveService>())
+            {
+                service.Release();
+                Assert.Equal(new[] { "release" }, adapter.Calls.ToArray());
             }
         }
 
