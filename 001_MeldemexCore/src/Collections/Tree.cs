@@ -69,7 +69,7 @@ namespace Meldemex.Core.Collections
 
             // Looks only for ParentIds that match no node; a group of nodes linked to each other
             // but not to the root passes this check.
-            EnusreNoOrphanedNodes();
+            EnsureNoOrphanedNodes();
 
             // With no orphans left, any node the walk from the root did not reach sits in a cycle.
             if (circularReferenceCheck.ProcessedCount != _nodeById.Count)
@@ -127,7 +127,7 @@ namespace Meldemex.Core.Collections
             }
         }
 
-        private void EnusreNoOrphanedNodes()
+        private void EnsureNoOrphanedNodes()
         {
             var keys = _nodeById.Keys.ToArray();
 

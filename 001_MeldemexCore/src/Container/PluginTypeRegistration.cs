@@ -37,7 +37,7 @@ namespace Meldemex.Core.Container
 		public Type[] GenericArguments { get; set; }
 
 		public bool IsSingleton { get { return Lifecycle == Lifecycle.Singleton; } }
-		public bool IsSigntonResolved
+		public bool IsSingletonResolved
 		{
 			get
 			{
