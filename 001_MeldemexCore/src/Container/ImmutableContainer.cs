@@ -373,9 +373,9 @@ namespace Meldemex.Core.Container
                 return;
             }
 
-            var imutableModule = containerModule as IImmutableContainerModule;
+            var immutableModule = containerModule as IImmutableContainerModule;
 
-            if (imutableModule != null)
+            if (immutableModule != null)
             {
                 // An immutable module type already loaded is neither configured again nor
                 // registered as mutable a second time.
@@ -384,12 +384,12 @@ namespace Meldemex.Core.Container
                     return;
                 }
 
-                imutableModule.ConfigureImmutables(this);
+                immutableModule.ConfigureImmutables(this);
             }
 
             // A module that is both kinds is also kept for children, and a module that is neither
             // is treated as mutable.
-            if (containerModule is IMutableContainerModule || imutableModule == null)
+            if (containerModule is IMutableContainerModule || immutableModule == null)
             {
                 this.RegisterMutableModule(containerModule);
             }
@@ -426,9 +426,9 @@ namespace Meldemex.Core.Container
 
             // A registered mutable module that is a plain IContainerModule and not
             // IMutableContainerModule is skipped and stays registered.
-            var bye = mutables.OfType<IMutableContainerModule>().Where(filter).ToArray();
+            var modulesToRemove = mutables.OfType<IMutableContainerModule>().Where(filter).ToArray();
 
-            this.UnregisterMutableModule(bye);
+            this.UnregisterMutableModule(modulesToRemove);
         }
 
         #endregion

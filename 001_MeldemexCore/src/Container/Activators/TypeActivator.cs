@@ -75,21 +75,21 @@ namespace Meldemex.Core.Container.Activators
 		{
 			// For an open generic, each requested closed type gets its own cached type info with
 			// its own constructor delegate.
-			var typeInfo2 = this.typeInfo.IsGenericTypeDefinition
+			var activatedTypeInfo = this.typeInfo.IsGenericTypeDefinition
 				? ResolveGenericType(typeInfo, requestKey)
 				: typeInfo;
 			
 			// This read is outside the lock; ResolveConstructor checks again inside it, so only
 			// one thread builds the delegate.
-			if (typeInfo2.DelegateInfo == null)
+			if (activatedTypeInfo.DelegateInfo == null)
 			{
-				ResolveConstructor(typeInfo2);
+				ResolveConstructor(activatedTypeInfo);
 			}
 
-			var parameters = new object[typeInfo2.Parameters.Length];
-			for (var i = 0; i < typeInfo2.Parameters.Length; i++)
+			var parameters = new object[activatedTypeInfo.Parameters.Length];
+			for (var i = 0; i < activatedTypeInfo.Parameters.Length; i++)
 			{
-				parameters[i] = ResolveParameter(context, typeInfo2.Parameters[i]);
+				parameters[i] = ResolveParameter(context, activatedTypeInfo.Parameters[i]);
 			}
 
 			object result;
@@ -98,16 +98,16 @@ namespace Meldemex.Core.Container.Activators
 			// applies to every closed generic built from it.
 			if (typeInfo.ActivatorInterceptor != null)
 			{
-				result = typeInfo.ActivatorInterceptor.Process(typeInfo2.Type, parameters);
+				result = typeInfo.ActivatorInterceptor.Process(activatedTypeInfo.Type, parameters);
 			}
 			else
 			{
-				result = typeInfo2.Delegate(parameters);
+				result = activatedTypeInfo.Delegate(parameters);
 			}
 			
-			var key2 = new ObjectInstanceCacheKey(requestKey, typeInfo2.GenericArguments, false, this);
+			var cacheKey = new ObjectInstanceCacheKey(requestKey, activatedTypeInfo.GenericArguments, false, this);
 
-			return new ObjectInstanceCacheItem(key2, result, true, true);
+			return new ObjectInstanceCacheItem(cacheKey, result, true, true);
 		}
 		
 		private object ResolveParameter(IResolutionScope scope, TypeActivatorParameterInfo parameterInfo)
@@ -117,28 +117,28 @@ namespace Meldemex.Core.Container.Activators
 				&& parameterInfo.IsIEnumerable == false)
 			{
 				// Not an array or generic IEnumerable, do a simple resolve.
-				var requestKey2 = new RegistryKey(null, parameterInfo.ResolvedParameterType);
-				var resolved = scope.Get(requestKey2);
+				var parameterKey = new RegistryKey(null, parameterInfo.ResolvedParameterType);
+				var resolved = scope.Get(parameterKey);
 				return resolved;
 			}
 
 			// It is type of array or generic IEnumerable, check if we can resolve it via explicitly via IEnumerable<T>
 			// T[] or IEnumerable<T> is in our list, just return it.
-			var requestKey3 = new RegistryKey(null, parameterInfo.ParameterInfo.ParameterType);
+			var collectionKey = new RegistryKey(null, parameterInfo.ParameterInfo.ParameterType);
 
 			object explicitlyResolved;
 			// An explicit registration of the whole array or IEnumerable type wins over collecting
 			// the element registrations.
-			if (scope.TryGet(requestKey3, out explicitlyResolved))
+			if (scope.TryGet(collectionKey, out explicitlyResolved))
 			{
 				return explicitlyResolved;
 			}
 
 			// Resolve the child type then cast it to the appropriate type.
-			var requestKey4 = new RegistryKey(null, parameterInfo.ResolvedParameterType);
+			var elementKey = new RegistryKey(null, parameterInfo.ResolvedParameterType);
 			// With no element registrations the parameter gets an empty collection rather than
 			// failing.
-			if (scope.TryGetAll(requestKey4, out object[] resolvedEnumerable) == false)
+			if (scope.TryGetAll(elementKey, out object[] resolvedEnumerable) == false)
 			{
 				resolvedEnumerable = new object[0];
 			}

@@ -40,13 +40,13 @@ namespace Meldemex.Core.Container.Scanning
 			
 			if (scanConfig.LoadModules)
 			{
-				var types2 = types.Where(
+				var concreteClasses = types.Where(
 					x => x.IsValueType == false &&
 						 x.IsInterface == false &&
                          x.IsAbstract == false
 				).ToArray();
 
-				var classesImplementingIContainerModule = types2.Where(
+				var classesImplementingIContainerModule = concreteClasses.Where(
 					x => typeof(IContainerModule).IsAssignableFrom(x)
 				).ToArray();
 
@@ -74,7 +74,7 @@ namespace Meldemex.Core.Container.Scanning
 					container.ConfigureWithModule(instance);
 				}
 
-				var classesImplementingIContainerModuleInitializer = types2.Where(
+				var classesImplementingIContainerModuleInitializer = concreteClasses.Where(
 					x => typeof(IContainerModuleInitializer).IsAssignableFrom(x)
 				).ToArray();
 
@@ -125,26 +125,26 @@ namespace Meldemex.Core.Container.Scanning
 			}
 		}
 
-		private bool TypeIsExcludedFromScan(Type type1)
+		private bool TypeIsExcludedFromScan(Type type)
 		{
 			// Passing true also finds the attribute when it is declared on a base class.
-			var customAttributes = type1.GetCustomAttributes(typeof (ExcludeFromScanAttribute), true);
+			var customAttributes = type.GetCustomAttributes(typeof (ExcludeFromScanAttribute), true);
 			return customAttributes.Any();
 		}
 
-		private bool HasExclude(ConventionConfig conventionConfig, Type type1)
+		private bool HasExclude(ConventionConfig conventionConfig, Type type)
 		{
 			var excludeWhens = conventionConfig.GetExcludeWhens();
 			return excludeWhens.Any(
-				x => x(type1)
+				x => x(type)
 			);
 		}
 
-		private bool HasInclude(ConventionConfig conventionConfig, Type type1)
+		private bool HasInclude(ConventionConfig conventionConfig, Type type)
 		{
 			var includeWhens = conventionConfig.GetIncludeWhens();
 			return includeWhens.Any(
-				x => x(type1)
+				x => x(type)
 			);
 		}
 	}
