@@ -194,8 +194,7 @@ namespace Meldemex.Core.Collections
                 }
 
                 // Copied to an array so callers cannot cast back to and change the internal list.
-                var children = _tree._nodesByParentId[Id].ToArray();
-                return children;
+                return _tree._nodesByParentId[Id].ToArray();
             }
 
             #endregion

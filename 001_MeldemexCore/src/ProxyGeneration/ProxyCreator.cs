@@ -52,8 +52,7 @@ namespace Meldemex.Core.ProxyGeneration
             BuildInterceptors(typeToProxy, interceptors, proxyOptions);
 
             // args are passed to the base class constructor of the proxy.
-            var model = proxyGenerator.CreateClassProxy(typeToProxy, proxyOptions, args, interceptors.ToArray());
-            return model;
+            return proxyGenerator.CreateClassProxy(typeToProxy, proxyOptions, args, interceptors.ToArray());
         }
 
         public T Create<T>(params object[] args)

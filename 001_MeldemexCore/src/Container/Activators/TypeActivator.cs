@@ -118,8 +118,7 @@ namespace Meldemex.Core.Container.Activators
 			{
 				// Not an array or generic IEnumerable, do a simple resolve.
 				var parameterKey = new RegistryKey(null, parameterInfo.ResolvedParameterType);
-				var resolved = scope.Get(parameterKey);
-				return resolved;
+				return scope.Get(parameterKey);
 			}
 
 			// It is type of array or generic IEnumerable, check if we can resolve it via explicitly via IEnumerable<T>
