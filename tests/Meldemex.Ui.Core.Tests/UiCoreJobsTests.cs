@@ -123,6 +123,20 @@ namespace Meldemex.Ui.Core.Tests
         }
 
         [Fact]
+        public void Task_processor_reports_a_failing_completion_callback_once_and_clears_the_busy_state()
+        {
+            var events = new EventManager();
+            var screen = new TaskScreen();
+
+            new AsyncTaskProcessor(events).DoAsyncSequential(screen, t => t.Task(() => { }).Task(() => { }),
+                () => throw new InvalidOperationException("callback failed"), "Saving");
+
+            Assert.True(SpinWait.SpinUntil(() => events.Reported.Count > 0, 5000));
+            Assert.Equal("callback failed", Assert.Single(events.Reported).Message);
+            Assert.False(screen.IsBusy);
+        }
+
+        [Fact]
         public void Property_observer_runs_the_actions_of_the_changed_property_and_bumps_dependents()
         {
             var gauge = UiContainer.Root.Value.Get<IProxyCreator>().Create<Gauge>();
