@@ -278,7 +278,7 @@ namespace Meldemex.Ui.Core.Controls.ListDragDrop
                         // DoDragDrop blocks until the drag ends, so the cleanup below runs only
                         // after a drop or cancel. No drag starts while the selector has no
                         // selection.
-                        if (TargetSelector.SelectedIndex != -1)
+                        if (TargetSelector.SelectedIndex != unselectedIndex)
                         {
                             DragDrop.DoDragDrop(sender as DependencyObject, data, DragDropEffects.Move);
                         }
@@ -643,7 +643,7 @@ namespace Meldemex.Ui.Core.Controls.ListDragDrop
             /// </summary>
             private void QueryContinueDrag(object sender, QueryContinueDragEventArgs e)
             {
-                if (TargetSelector.SelectedIndex == -1)
+                if (TargetSelector.SelectedIndex == unselectedIndex)
                 {
                     e.Action = DragAction.Cancel;
                 }
