@@ -673,8 +673,7 @@ namespace Meldemex.Ui.Core.Controls.ListDragDrop
                 {
                     // The preview is built once per drag in the source list's adorner layer; later
                     // calls only move it.
-                    var topContainer = _sourceItemsControl;
-                    var layer = AdornerLayer.GetAdornerLayer(topContainer);
+                    var layer = AdornerLayer.GetAdornerLayer(_sourceItemsControl);
                     _draggedAdorner = new ListDraggedAdorner(_draggedData,
                         GetDragDropTemplate(_sourceItemsControl), _sourceItemContainer, layer);
                 }
