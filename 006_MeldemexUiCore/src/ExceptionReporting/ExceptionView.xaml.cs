@@ -40,9 +40,9 @@ namespace Meldemex.Ui.Core.ExceptionReporting
             OkButton.ToolTip = ok;
             OkButton.Click += (a, b) => Close();
 
-            var box = LocalizedStrings["copy_to_clipboard"];
-            CopyToCliboardButton.Content = box;
-            CopyToCliboardButton.ToolTip = box;
+            var copy = LocalizedStrings["copy_to_clipboard"];
+            CopyToCliboardButton.Content = copy;
+            CopyToCliboardButton.ToolTip = copy;
             CopyToCliboardButton.Click += (a, b) => CopyToClipBoardCommand();
         }
 
