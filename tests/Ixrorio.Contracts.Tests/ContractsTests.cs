@@ -1,6 +1,8 @@
 using System;
 using System.Data.SqlTypes;
+using System.Linq;
 using Ixrorio.Contracts.Domain.Bridging.Primitives;
+using Ixrorio.Contracts.Domain.FieldComputer;
 using Ixrorio.Contracts.Domain.MobileSurvey;
 using Ixrorio.Contracts.Domain.MobileSurvey.Incoming;
 using Ixrorio.Contracts.Domain.MobileSurvey.Outgoing;
@@ -52,6 +54,26 @@ namespace Ixrorio.Contracts.Tests
             Assert.True(survey.HasExistingFacilityMaintenance);
             Assert.False(survey.HasExistingFacilityOpenMaintenance);
             Assert.False(survey.HasNewFacilitySubFacilities);
+        }
+
+        [Fact]
+        public void Completed_survey_counts_information_readings_of_a_new_site_as_new_site_information()
+        {
+            const string upload = @"{ ""SurveyedSites"": [ { ""FacilityPipelineId"": null, ""InformationReadings"": [ { ""ModifiedDateTime"": ""2024-05-01T08:30:00Z"" } ] } ] }";
+
+            Assert.True(JsonConvert.DeserializeObject<CompletedSurvey>(upload, JsonUtils.Settings).HasNewFacilityInformation);
+        }
+
+        [Fact]
+        public void Field_computer_frame_read_back_from_json_keeps_the_id_its_prompts_point_to()
+        {
+            var frame = new FieldComputerFrame { FacilityName = "TP-1" };
+            frame.AddPromptData(new FieldComputerPromptData());
+
+            var read = JsonConvert.DeserializeObject<FieldComputerFrame>(JsonConvert.SerializeObject(frame));
+
+            Assert.Equal(frame.Id, read.Id);
+            Assert.Equal(read.Id, read.FrameData.Single().FrameId);
         }
 
         [Fact]
