@@ -52,10 +52,8 @@ namespace Ixrorio.Contracts.Domain.FieldComputer
                 // Every lowercase "g" is removed, not just a suffix, and then the outer spaces are
                 // trimmed. For example, "1/2/2020" with "3:04g" gives "1/2/2020 3:04". If both
                 // parts are null, the result is an empty string.
-                var dateTimeString = "{0} {1}".FormatWith(Date, Time)
+                return "{0} {1}".FormatWith(Date, Time)
                     .Replace("g", "").Trim();
-
-                return dateTimeString;
             }
         }
 

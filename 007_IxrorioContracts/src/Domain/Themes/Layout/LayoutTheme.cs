@@ -19,8 +19,7 @@ namespace Ixrorio.Contracts.Domain.Themes.Layout
         {
             get
             {
-                var paperSetting = Settings?.Paper ?? 0;
-                return paperSetting;
+                return Settings?.Paper ?? 0;
             }
         }
 
@@ -40,8 +39,7 @@ namespace Ixrorio.Contracts.Domain.Themes.Layout
         {
             get
             {
-                var fontSetting = Settings?.Font;
-                return fontSetting;
+                return Settings?.Font;
             }
         }
 
