@@ -154,6 +154,21 @@ namespace Ixrorio.Core.Tests
         }
 
         [Fact]
+        public void Connection_settings_file_without_entries_has_no_active_connection()
+        {
+            var file = Path.Combine(Directory.GetCurrentDirectory(), Root.Value.Get<IIxrorioConnectionSetting>().File);
+            File.WriteAllText(file, "<DbConnections />");
+            try
+            {
+                Assert.Null(Root.Value.Get<IConnectionFromConfigResolver>().GetActiveConnectionFromConfigFile());
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void Path_locator_finds_a_file_as_given_or_by_name_under_a_folder_of_the_working_directory()
         {
             var folder = Guid.NewGuid().ToString("N");
@@ -214,6 +229,15 @@ namespace Ixrorio.Core.Tests
             Assert.Equal(OutputMedium.Screen, scope.Get<OutputMedium>());
             Assert.Equal(new FacilityCode("TP"), scope.Get<FacilityCode>());
             Assert.Equal(2, scope.Get<IEnumerable<FacilityCode>>().Count());
+        }
+
+        [Fact]
+        public void Caching_scope_gets_all_facility_codes_from_its_scope_though_it_holds_the_selected_one()
+        {
+            var scope = new CachingExpressionScope(Root.Value.CreateChildContainer(x => x.Set(new FacilityCode("RT"))), new[] { new FacilityCode("TP") }, Type.EmptyTypes);
+
+            Assert.Equal(new FacilityCode("TP"), scope.Get<FacilityCode>());
+            Assert.Equal(new object[] { new FacilityCode("RT") }, scope.GetAll(typeof(FacilityCode)));
         }
 
         [Fact]

@@ -1,15 +1,18 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using Ixrorio.Core.ActivationKeys;
 using Ixrorio.Core.Data;
 using Ixrorio.Core.Excel;
+using Ixrorio.Core.Images;
 using Ixrorio.Core.PickLists;
 using Ixrorio.Core.Security;
 using Ixrorio.Core.Services;
@@ -58,6 +61,23 @@ namespace Ixrorio.Core.Tests
             Assert.Null(new FileFormatService().GetFileFormat("a.pdf"));
             Assert.Equal("Excel files(*.xlsx)|*.xlsx|CSV (Comma delimited) files(*.csv)|*.csv",
                 FileFormat.GetOpenFileDialogFilter(new[] { FileFormat.Excel, FileFormat.CSV }));
+        }
+
+        [Fact]
+        public void Gps_coordinates_with_a_decimal_point_parse_alike_under_a_comma_decimal_culture()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var coordinate = new GpsCoordinatesParser().Parse("{G12.5,-3.25}");
+                Assert.Equal(12.5m, coordinate.Latitude);
+                Assert.Equal(-3.25m, coordinate.Longitude);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
