@@ -242,7 +242,6 @@ namespace Ixrorio.Core.Excel
             var maxColumn = worksheet.Cells.MaxColumn + 1;
             if (maxRow == 0 || maxColumn == 0)
                 return new DataTable();
-            //56269: CSV uploads take a long time to error
             if (maxRow > 1048576)
                 throw new Exception("You may not have more than {0} rows in your import file.".FormatWith((int)1048576));
 
