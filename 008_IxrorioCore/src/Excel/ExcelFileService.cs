@@ -243,7 +243,7 @@ namespace Ixrorio.Core.Excel
             if (maxRow == 0 || maxColumn == 0)
                 return new DataTable();
             if (maxRow > 1048576)
-                throw new Exception("You may not have more than {0} rows in your import file.".FormatWith((int)1048576));
+                throw new Exception("You may not have more than {0} rows in your import file.".FormatWith(1048576));
 
             // The export keeps the header row as its first data row.
             var dataTable = worksheet.Cells.ExportDataTableAsString(0, 0, maxRow, maxColumn, true);
