@@ -136,8 +136,7 @@ namespace Ixrorio.Core.Collections
         /// <returns>True if node is an ancestor (direct or indirect), else false.</returns>
         public bool IsDescendantOf(T node, out Ancestry<T, TRelatedByRef>[] relatedBy)
         {
-            var returnValue = IsDescendantOf(cx => cx.Equals(node), out relatedBy);
-            return returnValue;
+            return IsDescendantOf(cx => cx.Equals(node), out relatedBy);
         }
 
         /// <summary>

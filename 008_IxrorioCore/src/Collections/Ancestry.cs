@@ -53,8 +53,7 @@ namespace Ixrorio.Core.Collections
             Ancestry<T, TRelatedByRef>[] relatedBy;
 
             // Walks the ancestors of the parent's tree; AncestralTree must be set or this throws.
-            var returnValue = AncestralTree.IsDescendantOf(node, out relatedBy);
-            return returnValue;
+            return AncestralTree.IsDescendantOf(node, out relatedBy);
         }
 
         /// <summary>
@@ -68,8 +67,7 @@ namespace Ixrorio.Core.Collections
 
             Ancestry<T, TRelatedByRef>[] relatedBy;
 
-            var returnValue = AncestralTree.IsDescendantOf(nodeCriteria, out relatedBy);
-            return returnValue;
+            return AncestralTree.IsDescendantOf(nodeCriteria, out relatedBy);
         }
 
         #region Node Modifiers
