@@ -119,8 +119,7 @@ namespace Ixrorio.Core.Notifications
         [Return(ReturnFlags.Required)]
         public IStatusWriterRegistration RegisterProgressStatusCallback([NotNull] Action<string, double> statusCallback)
         {
-            var registration= TryRegister(statusCallback, x => new ProgressStatusWriterCallback((Action<string, double>)x));
-            return registration;
+            return TryRegister(statusCallback, x => new ProgressStatusWriterCallback((Action<string, double>)x));
         }
 
 

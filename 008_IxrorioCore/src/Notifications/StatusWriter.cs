@@ -28,8 +28,7 @@ namespace Ixrorio.Core.Notifications
         [Return(ReturnFlags.Required)]
         public IStatusWriterRegistration RegisterStatusCallback([NotNull] Action<string> statusCallback)
         {
-            var registration = TryRegister(statusCallback, x => new StatusWriterCallback((Action<string>)x));
-            return registration;
+            return TryRegister(statusCallback, x => new StatusWriterCallback((Action<string>)x));
         }
 
 
