@@ -80,8 +80,7 @@ namespace Ixrorio.Core.Scope
 
             if (isCachable && _cache.IsFresh(type))
             {
-                var item = (T[])_cache.Get(type);
-                return item;
+                return (T[])_cache.Get(type);
             }
 
             var items = _scope.GetAll<T>();
@@ -100,8 +99,7 @@ namespace Ixrorio.Core.Scope
 
             if (isCachable && _allCache.IsFresh(type))
             {
-                var item = (object[]) _allCache.Get(type);
-                return item;
+                return (object[]) _allCache.Get(type);
             }
 
             var items = _scope.GetAll(type);
