@@ -33,14 +33,14 @@ namespace Ixrorio.Core.Services
 
             // The sender always comes from the registry or this default; the caller's from
             // argument is not used.
-            string from2 = (string)Registry.GetValue(Constants.IxrorioHostedKeyName, "FromEmail", null)
+            string senderAddress = (string)Registry.GetValue(Constants.IxrorioHostedKeyName, "FromEmail", null)
                 ?? "pcsmail@no-reply.example";
 
             var client = new SendGridClient(keyValue);
 
             var msg = new SendGridMessage()
             {
-                From = new EmailAddress(from2, "IXRORIO Mail"),
+                From = new EmailAddress(senderAddress, "IXRORIO Mail"),
                 Subject = subject,
                 PlainTextContent = message
             };
