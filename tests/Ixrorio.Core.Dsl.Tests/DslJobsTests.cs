@@ -187,6 +187,14 @@ namespace Ixrorio.Core.Dsl.Tests
         }
 
         [Fact]
+        public void Like_binds_tighter_than_or()
+        {
+            var row = new Row();
+            row.Values["Site.Name"] = "North";
+            Assert.Equal(true, Dsl.Run("${Site.Name} = 'South' OR ${Site.Name} LIKE 'N*'", row));
+        }
+
+        [Fact]
         public void Errors_are_reported_with_their_position()
         {
             var syntax = Assert.Throws<IxrorioException>(() => Get<ICommonDslParser>().Parse("1 + * 2"));
@@ -232,6 +240,19 @@ namespace Ixrorio.Core.Dsl.Tests
             // the SQL builder casts by the resolved types
             Assert.Equal("[Site].[Name] = CONVERT(NVARCHAR(MAX), [Reading].[Count])", Sql("${Site.Name} = ${Reading.Count}"));
             Assert.Equal("DATEADD(d, (2 * -1), [Reading].[Taken])", Sql("${Reading.Taken} - 2"));
+        }
+
+        [Fact]
+        public void A_predicate_used_as_a_value_is_1_when_it_holds()
+        {
+            Assert.Equal("[Reading].[Active] = CASE WHEN ([Reading].[Voltage] > 1) THEN 1 ELSE 0 END",
+                Sql("${Reading.Active} = (${Reading.Voltage} > 1)"));
+        }
+
+        [Fact]
+        public void Braces_in_a_string_of_a_condition_reach_the_sql()
+        {
+            Assert.Equal("[Site].[Name] = N'{none}' AND [Reading].[Voltage] > 1", Sql("${Site.Name} = '{none}' AND ${Reading.Voltage} > 1"));
         }
 
         [Fact]
