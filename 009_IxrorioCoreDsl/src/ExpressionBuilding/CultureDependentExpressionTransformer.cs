@@ -25,22 +25,22 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
                                          {
                                              typeof(AddHoursNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(AddHoursNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          },
                                          {
                                              typeof(AddDaysNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(AddDaysNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          },
                                          {
                                              typeof(AddMonthsNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(AddMonthsNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          },
                                          {
                                              typeof(AddYearsNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(AddYearsNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          },
                                          {
                                              typeof(ArrayLiteralNode),
@@ -50,7 +50,7 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
                                          {
                                              typeof(BetweenFunctionNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(BetweenFunctionNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          },
                                          {
                                              typeof(BinaryExpressionNode),
@@ -64,12 +64,12 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
                                          {
                                              typeof(ConcatFunctionNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(ConcatFunctionNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          },
                                          {
                                              typeof(ContainsFunctionNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(ContainsFunctionNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          },
                                          {
                                              typeof(DateNode),
@@ -83,17 +83,17 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
                                          {
                                              typeof(DateAddNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(DateAddNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          },
                                          {
                                              typeof(DateDiffNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(DateDiffNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          },
                                          {
                                              typeof(FirstOfMonthNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(FirstOfMonthNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          },
                                          {
                                              typeof(FunctionNode),
@@ -116,12 +116,12 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
                                          {
                                              typeof(IifFunctionNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(IifFunctionNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          },
                                          {
                                              typeof(IsNullFunctionNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(IsNullFunctionNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          },
                                          {
                                              typeof(LiteralNode),
@@ -130,17 +130,17 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
                                          {
                                              typeof(LocalizeFunctionNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(LocalizeFunctionNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          },
                                          {
                                              typeof(MaxFunctionNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(MaxFunctionNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          },
                                          {
                                              typeof(MinFunctionNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(MinFunctionNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          },
                                          {
                                              typeof(NewIdNode),
@@ -158,7 +158,7 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
                                          {
                                              typeof(NvlFunctionNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(NvlFunctionNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          },
                                          {
                                              typeof(ObjectPropertyNode),
@@ -172,12 +172,12 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
                                          {
                                              typeof(ShuntRatingToFactorFunctionNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(ShuntRatingToFactorFunctionNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          },
                                          {
                                              typeof(StrFunctionNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(StrFunctionNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          },
                                          {
                                              typeof(StringNode),
@@ -194,22 +194,22 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
                                          {
                                              typeof(TrimEndFunctionNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(TrimEndFunctionNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          },
                                          {
                                              typeof(TrimFunctionNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(TrimFunctionNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          },
                                          {
                                              typeof(TrimStartFunctionNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(TrimStartFunctionNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          },
                                          {
                                              typeof(TruncateTimeFunctionNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(TruncateTimeFunctionNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          },
                                          {
                                              typeof(TupleNode),
@@ -223,7 +223,7 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
                                          {
                                              typeof(YearFunctionNode),
                                              (builder, node, cultureInfo) =>
-                                                 builder.Build((FunctionNode)(YearFunctionNode)node, cultureInfo)
+                                                 builder.Build((FunctionNode)node, cultureInfo)
                                          }
                                  };
 
