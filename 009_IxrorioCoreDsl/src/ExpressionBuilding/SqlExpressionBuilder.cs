@@ -133,12 +133,12 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
         /// </summary>
         private string InnerBuild(AstNode node)
         {
-            Func<SqlExpressionBuilder, AstNode, string> val;
+            Func<SqlExpressionBuilder, AstNode, string> build;
             _dispatchTable
-                .TryGetValue(node.GetType(), out val);
-            if (val != null)
+                .TryGetValue(node.GetType(), out build);
+            if (build != null)
             {
-                var sqlFragment = val(this, node);
+                var sqlFragment = build(this, node);
                 if (sqlFragment == null) return null;
                 return sqlFragment.Trim();
             }
@@ -226,9 +226,9 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
         {
             statement = null;
 
-            var typeIsDateTime = parseInfo.LeftUnderlyingType == typeof(DateTime);
+            var leftIsDateTime = parseInfo.LeftUnderlyingType == typeof(DateTime);
             var rightIsDateTime = parseInfo.RightUnderlyingType == typeof(DateTime);
-            if (!typeIsDateTime && !rightIsDateTime)
+            if (!leftIsDateTime && !rightIsDateTime)
             {
                 return false;
             }
@@ -246,7 +246,7 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
             // Note the argument order: {0} is the right operand and {1} the left. For example,
             // left = Jan 3 12:00 and right = Jan 1 00:00 gives DATEDIFF(hh, right, left) = 60, and
             // 60/24.0 = 2.5, which CEILING makes 3.
-            if (parseInfo.Node.Op == "-" && typeIsDateTime && rightIsDateTime)
+            if (parseInfo.Node.Op == "-" && leftIsDateTime && rightIsDateTime)
             {
                 statement = ("CONVERT(int, CASE WHEN {0} > {1} THEN FLOOR(DATEDIFF(hh, {0}, {1})/24.0) " +
                              "ELSE CEILING(DATEDIFF(hh, {0}, {1})/24.0) END)")
@@ -264,7 +264,7 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
 
             // A number added to or subtracted from a date is taken as days. For subtraction the
             // number is negated, so "d - 3" becomes DATEADD(d, (3 * -1), d).
-            if (typeIsDateTime && rightIsNumeric)
+            if (leftIsDateTime && rightIsNumeric)
             {
                 // support simple date time addition...oh c'mon you know u want it :)
                 // this is presumed to be days that are being added.
