@@ -86,17 +86,17 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
             argumentTypes = NormalizeArgumentTypes(argumentTypes);
 
             var allowedMatches = new List<CachedMethodInfo>();
-            foreach (var predicate in overloads)
+            foreach (var overload in overloads)
             {
-                switch (IsCompatibleSignature(predicate, argumentTypes))
+                switch (IsCompatibleSignature(overload, argumentTypes))
                 {
                     case MatchType.Exact:
                         // An exact match wins at once, even if an earlier overload was only
                         // convertible.
-                        return predicate.Method;
+                        return overload.Method;
 
                     case MatchType.Convertible:
-                        allowedMatches.Add(predicate);
+                        allowedMatches.Add(overload);
                         break;
 
                     default:
@@ -151,15 +151,15 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
             types = NormalizeArgumentTypes(types);
 
             // Distinct is lazy and is re-enumerated by First, Count and Skip below.
-            var type = types.Distinct();
-            var firstType = type.First();
+            var distinctTypes = types.Distinct();
+            var firstType = distinctTypes.First();
 
-            if (type.Count() == 1)
+            if (distinctTypes.Count() == 1)
             {
                 return firstType;
             }
 
-            var theRest = type.Skip(1);
+            var theRest = distinctTypes.Skip(1);
             // Covers the case where the first type is itself the common base of all others.
             if (theRest.All(x => firstType.IsAssignableFrom(x)))
             {
@@ -178,17 +178,17 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
 
             types = NormalizeArgumentTypes(types);
 
-            var type = types.Distinct();
-            var firstType = type.First();
+            var distinctTypes = types.Distinct();
+            var firstType = distinctTypes.First();
 
-            if (type.Count() == 1)
+            if (distinctTypes.Count() == 1)
             {
                 // With a single type, this returns the first interface reflection lists for it, or
                 // null if it has none.
                 return firstType.GetInterfaces().FirstOrDefault();
             }
 
-            var theRest = type.Skip(1);
+            var theRest = distinctTypes.Skip(1);
             // check each interface for commonality
             var interfaces = firstType.GetInterfaces();
             foreach (var interfaceType in interfaces)
