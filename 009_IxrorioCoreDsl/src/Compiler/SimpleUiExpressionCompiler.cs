@@ -48,8 +48,8 @@ namespace Ixrorio.Core.Dsl.Compiler
 
             // Only a root that is a binary expression can be simple. Function calls, literals and
             // nested trees give a non-simple result.
-            var expressionNodeNode = _dslParser.Parse(dslExpression) as BinaryExpressionNode;
-            if (expressionNodeNode == null)
+            var binaryExpressionNode = _dslParser.Parse(dslExpression) as BinaryExpressionNode;
+            if (binaryExpressionNode == null)
             {
                 return new SimpleUiExpression
                 {
@@ -57,8 +57,8 @@ namespace Ixrorio.Core.Dsl.Compiler
                 };
             }
 
-            var left = GetStringValue(expressionNodeNode.Left);
-            var right = GetStringValue(expressionNodeNode.Right);
+            var left = GetStringValue(binaryExpressionNode.Left);
+            var right = GetStringValue(binaryExpressionNode.Right);
 
             // Both operands must be a string, number or system field literal; any other operand,
             // such as a nested expression, makes it non-simple.
@@ -73,7 +73,7 @@ namespace Ixrorio.Core.Dsl.Compiler
             return new SimpleUiExpression
             {
                 Left = left,
-                Operator = expressionNodeNode.Op,
+                Operator = binaryExpressionNode.Op,
                 Right = right,
                 IsSimpleExpression = true
             };
