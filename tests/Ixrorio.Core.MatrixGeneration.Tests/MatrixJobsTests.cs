@@ -74,6 +74,9 @@ namespace Ixrorio.Core.MatrixGeneration.Tests
             return c.Get<IDynaGridMatrixHydrator>().HydrateMatrices(c.Get<IReadOnlyMatrixCoordinatorMatrixFactory>(), configuration, spec, filter ?? new FilterData());
         }
 
+        /// <summary>One property attribute row, as PropertyAddition holds it.</summary>
+        internal static object[] Attribute(string parent, string property, string attribute, string value) { return new object[] { Guid.NewGuid(), parent, property, attribute, value }; }
+
         internal static object Trait<T>(IMatrixRow row, MetaPropertyKey key) { return row[new MatrixProperty(key.ParentKey.ParentName, key.PropertyName, typeof(T).Name)]; }
 
         [Fact]
@@ -154,6 +157,44 @@ namespace Ixrorio.Core.MatrixGeneration.Tests
             Assert.Equal(false, Trait<TraitType.IsPickList>(row, Reading));
         }
 
+        [Fact]
+        public void A_reading_over_its_field_maximum_is_flagged_where_the_decimal_separator_is_a_comma()
+        {
+            string detail = Wkmk.TestPointDetailInspection.OnReading.ParentKey.ParentName, info = Wkmk.TestPointDetailInformation.IxrorioFieldName.ParentKey.ParentName;
+            var db = new ScriptedDb()
+                .With("MetaParentAddition", "Id,Name,DataLevel", new object[] { Guid.NewGuid(), detail, "subinsp" }, new object[] { Guid.NewGuid(), info, "subinfo" }, new object[] { Guid.NewGuid(), "TestPointInspection", "insp" })
+                .With("PropertyAddition", "Id,ParentName,PropertyName,AttributeName,Value",
+                    Attribute(detail, "Id", "SqlDataType", "uniqueidentifier"), Attribute(info, "Id", "SqlDataType", "uniqueidentifier"), Attribute(detail, "OnReading", "SqlDataType", "numeric"), Attribute(info, "IxrorioFieldName", "SqlDataType", "nvarchar"),
+                    Attribute("TestPointInspection", "PipeToSoil", "SqlDataType", "numeric"), Attribute("TestPointInspection", "PipeToSoil", "Size", "5"), Attribute("TestPointInspection", "PipeToSoil", "Decimals", "2"));
+            var keys = new[] { Wkmk.TestPointDetailInspection.Id, Wkmk.TestPointDetailInformation.Id, Wkmk.TestPointDetailInspection.OnReading, Wkmk.TestPointDetailInformation.IxrorioFieldName };
+            var spec = Spec(keys);
+            var c = Connect(db, q => new FacilityMatrixResult { Columns = keys, Rows = new[] { new object[] { Guid.NewGuid(), Guid.NewGuid(), 1000m, "PipeToSoil" } } }, spec);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var row = Hydrate(c, spec).Matrix.GetRows().Single();
+
+                Assert.Equal(true, Trait<TraitType.HasError>(row, Wkmk.TestPointDetailInspection.OnReading));
+                Assert.Equal("1000 exceeds maximum value of 999,99", Trait<TraitType.ErrorMessage>(row, Wkmk.TestPointDetailInspection.OnReading));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        [Fact]
+        public void A_sub_table_keeps_accented_names_from_its_stored_xml()
+        {
+            var layers = Key("Layers");
+            var db = Survey();
+            db.Tables["PropertyAddition"].Rows.Add(Guid.NewGuid(), "TestPoint", "Layers", "SqlDataType", "nvarchar");
+            var spec = Spec(Id, layers);
+            var c = Connect(db, q => new FacilityMatrixResult { Columns = new[] { Id, layers }, Rows = new[] { new object[] { Guid.NewGuid(), "<Table><Layout Name=\"10\" /><Item Name=\"Café\" /></Table>" } } }, spec);
+
+            var table = (Ixrorio.Core.SubTables.SubTableDefinition)Trait<TraitType.SubTableDefinition>(Hydrate(c, spec).Matrix.GetRows().Single(), layers);
+
+            Assert.Equal("Café", table.GridItemsSource[0]["Name"]);
+        }
+
         /// <summary>Pipeline facility rows (point, and whether the row is on the pipeline's series, which runs from 0 to 1000 feet) hydrated through the grid's chain.</summary>
         internal static IMatrixRow[] PipelineRows(params Tuple<long, bool>[] points)
         {
@@ -201,6 +242,27 @@ namespace Ixrorio.Core.MatrixGeneration.Tests
         }
 
         [Fact]
+        public void A_stationary_survey_row_with_no_pipeline_shows_an_empty_milepost()
+        {
+            var survey = Wkmk.StationarySurvey.Milepost.ParentKey.ParentName;
+            var db = new ScriptedDb()
+                .With("MetaParentAddition", "Id,Name,DataLevel", new object[] { Guid.NewGuid(), survey, "info" }, new object[] { Guid.NewGuid(), "Pipeline", "pipeline" })
+                .With("PropertyAddition", "Id,ParentName,PropertyName,AttributeName,Value",
+                    Attribute(survey, "Id", "SqlDataType", "uniqueidentifier"), Attribute("Pipeline", "Id", "SqlDataType", "uniqueidentifier"),
+                    Attribute(survey, "Point", "SqlDataType", "bigint"), Attribute(survey, "Alpha", "SqlDataType", "nvarchar"),
+                    Attribute(survey, "Milepost", "SqlDataType", "nvarchar"), Attribute(survey, "RelativeMilepost", "SqlDataType", "nvarchar"));
+            var keys = new[] { Wkmk.StationarySurvey.Id, Wkmk.Pipeline.Id, Wkmk.StationarySurvey.Point, Wkmk.StationarySurvey.Alpha, Wkmk.StationarySurvey.Milepost, Wkmk.StationarySurvey.RelativeMilepost };
+            var spec = Spec(keys);
+            var c = Connect(db, q => new FacilityMatrixResult { Columns = keys, Rows = new[] { new object[] { Guid.NewGuid(), null, 500L, "", "", "" } } }, spec);
+
+            c.Get<IExpressionLateResolver>().Resolve(new[] { Wkmk.StationarySurvey.Milepost, Wkmk.StationarySurvey.RelativeMilepost }, new[] { "OutputExpression" });
+
+            var row = Hydrate(c, spec).Matrix.GetRows().Single();
+            Assert.Equal("", Trait<TraitType.Value>(row, Wkmk.StationarySurvey.Milepost));
+            Assert.Equal("", Trait<TraitType.Value>(row, Wkmk.StationarySurvey.RelativeMilepost));
+        }
+
+        [Fact]
         public void Location_format_pick_list_reads_the_pipeline_default_and_offers_only_formats_it_converts_to()
         {
             var pipeline = Guid.NewGuid();
@@ -217,6 +279,21 @@ namespace Ixrorio.Core.MatrixGeneration.Tests
             Assert.Equal(pipeline, ((IDataParameter)endpoints.Parameters["@PipelineId"]).Value);
             var format = db.Last("SELECT DefaultLocationFormat");
             Assert.Equal(pipeline, ((IDataParameter)format.Parameters["@PipelineId"]).Value);
+        }
+
+        [Fact]
+        public void Changing_a_pipeline_milepost_reaches_the_derived_feet_that_it_invalidates()
+        {
+            var db = new ScriptedDb()
+                .With("MetaParentAddition", "Id,Name,DataLevel", new object[] { Guid.NewGuid(), "Facility", "facility" }, new object[] { Guid.NewGuid(), "Facility_Pipeline", "facilitypipeline" })
+                .With("PropertyAddition", "Id,ParentName,PropertyName,AttributeName,Value",
+                    Attribute("Facility", "Id", "SqlDataType", "uniqueidentifier"), Attribute("Facility", "Feet", "SqlDataType", "numeric"), Attribute("Facility", "Feet", "DerivedField", "Feet"),
+                    Attribute("Facility_Pipeline", "Id", "SqlDataType", "uniqueidentifier"), Attribute("Facility_Pipeline", "Facility_PipelineMilepost", "SqlDataType", "nvarchar"));
+            var keys = new[] { Wkmk.Facility.Id, Wkmk.Facility.Feet, Wkmk.Facility_Pipeline.Id, Wkmk.Facility_Pipeline.Facility_PipelineMilepost };
+
+            var configuration = Host.Connect(db).Get<IMatrixConductorMatrixPropertyConfigurationFactory>().Create(keys, new[] { TP });
+
+            Assert.Contains(Wkmk.Facility.Feet.ToMatrixProperty(), configuration.GetPropertiesThatDependOnMeRecursive(Wkmk.Facility_Pipeline.Facility_PipelineMilepost.ToMatrixProperty()));
         }
 
         [Fact]
