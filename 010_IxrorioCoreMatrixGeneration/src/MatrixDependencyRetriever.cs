@@ -64,13 +64,13 @@ namespace Ixrorio.Core.MatrixGeneration
 			{
 				var property = definition.MatrixProperty;
 
-				var tr = attributeNames.Where(a => TraitType.TranslateAttributeFromDslToTraitType(a) == property.Trait).ToArray();
+				var attributes = attributeNames.Where(a => TraitType.TranslateAttributeFromDslToTraitType(a) == property.Trait).ToArray();
 
 				// A set, so a dependency reached through several attributes or derived rules is
 				// added to list once.
 				var dependsOn = new HashSet<MatrixProperty>();
 
-				foreach (var attributeName in tr)
+				foreach (var attributeName in attributes)
 				{
 					var dependencies = _metaPropertyProvider
 						.GetBootstrapMetadataDependenciesRecursive(property.ToMetaPropertyKey(), attributeName)
@@ -134,24 +134,24 @@ namespace Ixrorio.Core.MatrixGeneration
 
 			foreach (var dep in derivedFieldMetaInfo.GetInvalidationDependencies())
 			{
-				var ds = dep.DependsOn.ToMatrixProperty();
+				var source = dep.DependsOn.ToMatrixProperty();
 
-				// Without restriction dxs holds the source itself; when restricting, only sources
+				// Without restriction sources holds the source itself; when restricting, only sources
 				// the restricter keeps for the facility codes are added; the recursion still runs either way.
-				var dxs = new[] { ds };
+				var sources = new[] { source };
 				if(restrictWithinFacilityCodes)
 				{
-					dxs = _propertyKeyToFacilityCodesRestricter.Restrict(ds.WrapInEnumerable(), facilityCodes).ToArray();
+					sources = _propertyKeyToFacilityCodesRestricter.Restrict(source.WrapInEnumerable(), facilityCodes).ToArray();
 				}
 
-				foreach (var d in dxs)
+				foreach (var d in sources)
 				{
 					dependsOn.Add(d);
 				}
 
 				// Recursion has no visited check, so a cycle among derived fields would not
 				// terminate.
-				GetDerivedFieldDependency(dependsOn, ds, restrictWithinFacilityCodes, facilityCodes);
+				GetDerivedFieldDependency(dependsOn, source, restrictWithinFacilityCodes, facilityCodes);
 			}
 		}
 
