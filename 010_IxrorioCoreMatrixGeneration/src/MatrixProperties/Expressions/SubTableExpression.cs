@@ -102,7 +102,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
                     var years = items[i].Attributes[2];
                     var months = items[i].Attributes[3];
                     var userInterval = items[i].Attributes[1];
-                    var guiming = items[i].Attributes[4];
+                    var last = items[i].Attributes[4];
                     var scheduleLabel = scheduleLabelProvider.GetFriendlyNameFor(Convert.ToInt32(years.Value),
                         Convert.ToInt32(userInterval.Value));
 
@@ -116,7 +116,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
                     var monthAsString = monthEnumAsInt.HasValue ? new DateTime(DateTime.Now.Year, monthEnumAsInt.Value, 1).ToString("MMMM") : string.Empty;
                     row.Add(months.Name, $"{monthAsString} ");
 
-                    row.Add(guiming.Name, guiming.Value);
+                    row.Add(last.Name, last.Value);
                     grid.Add(i, row);
                 }
             }
