@@ -88,10 +88,10 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.
         {
             // SingleOrDefault throws if a key belongs to more than one pair, so each key must
             // appear in only one pair.
-            var mileposSeriesPair = _relevantPairs.SingleOrDefault(m =>
+            var milepostSeriesPair = _relevantPairs.SingleOrDefault(m =>
                 m.MilepostKey == propertyModel.MetaPropertyKey || m.SeriesKey == propertyModel.MetaPropertyKey);
 
-            if (mileposSeriesPair == null)
+            if (milepostSeriesPair == null)
             {
                 throw new IxrorioException("Strategy called with MetaPropertyKey that should have failed CanHandle.");
             }
@@ -103,7 +103,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.
                 return FormattingExpressions.Background(propertyModel, scope);
             }
 
-            var seriesId = (Guid?)scope.GetRowValue(mileposSeriesPair.SeriesKey);
+            var seriesId = (Guid?)scope.GetRowValue(milepostSeriesPair.SeriesKey);
 
             SeriesDto seriesData = null;
 
@@ -112,7 +112,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.
                 seriesData = _seriesSelectionProviderFactory.Create().GetSeriesById((Guid)seriesId);
             }
 
-            if (seriesData == null && mileposSeriesPair.SeriesRequired)
+            if (seriesData == null && milepostSeriesPair.SeriesRequired)
             {
                 return ERROR_COLOR;
             }
@@ -120,8 +120,8 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions.Strategies.
             // The point is read from the column named by the milepost's MilepostPointColumn
             // attribute, not from the milepost key itself.
             var milepostKey =
-                new MetaPropertyKey(mileposSeriesPair.MilepostKey.ParentKey,
-                    mileposSeriesPair.MilepostKey.GetAttributeValue<string>(m => m.MilepostPointColumn,
+                new MetaPropertyKey(milepostSeriesPair.MilepostKey.ParentKey,
+                    milepostSeriesPair.MilepostKey.GetAttributeValue<string>(m => m.MilepostPointColumn,
                         _metaPropertyProvider));
             var point = (long?)scope.GetRowValue(milepostKey);
             if (point == null)
