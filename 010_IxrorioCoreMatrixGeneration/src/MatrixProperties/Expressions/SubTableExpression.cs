@@ -164,7 +164,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
                     string stringKey = subTableRow.Keys.ElementAt(i);
                     // The width is the Layout value plus one to match the header grid; for
                     // example, width "5" pads each cell to 6 characters.
-                    var value = (int)(Convert.ToInt32(columnLengths[stringKey]) + 1);//SubTableHeaderGridView adds 1 to amount of characters
+                    var value = Convert.ToInt32(columnLengths[stringKey]) + 1;//SubTableHeaderGridView adds 1 to amount of characters
                     string valueAsString = subTableRow[stringKey];
                     
                     // The first column is left-aligned and the others right-aligned, so text
