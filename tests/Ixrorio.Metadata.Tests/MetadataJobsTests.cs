@@ -10,9 +10,11 @@ using Ixrorio.Contracts.Metadata.Dsl;
 using Ixrorio.Contracts.Metadata.MetaModules;
 using Ixrorio.Contracts.Query.Bridging.Primitives;
 using Ixrorio.Contracts.Query.Facilities.Queries;
+using Ixrorio.Contracts.Query.Filters.Primitives;
 using Ixrorio.Contracts.Specification;
 using Ixrorio.Contracts.Specification.Reports;
 using Ixrorio.Core;
+using Ixrorio.Core.Collections;
 using Ixrorio.Core.Excel;
 using Ixrorio.Contracts.Specification.OutputSpecification.Primitives;
 using Ixrorio.Contracts.Specification.OutputSpecification.Primitives.BasedOn;
@@ -40,6 +42,7 @@ using Ixrorio.Metadata.MetaPropertyAttributes.Installed;
 using Ixrorio.Metadata.MetaScheduling;
 using Ixrorio.Metadata.MetaScheduling.Installed;
 using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.FacilityTypeThemes;
+using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.FsoiProviders;
 using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.LayoutThemes.SummaryLayoutTheme;
 using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.ScenarioGuids;
 using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts;
@@ -282,6 +285,22 @@ namespace Ixrorio.Metadata.Tests
         }
 
         [Fact]
+        public void Descendants_are_found_through_foreign_keys_even_where_two_parents_point_at_each_other()
+        {
+            var db = new ScriptedDb()
+                .With("MetaParentAddition", "Id,Name,Parent", new object[] { Guid.NewGuid(), "Station", "VM" },
+                    new object[] { Guid.NewGuid(), "Pump", "VM" }, new object[] { Guid.NewGuid(), "Valve", "VM" })
+                .With("PropertyAddition", "Id,ParentName,PropertyName,AttributeName,Value",
+                    new object[] { Guid.NewGuid(), "Pump", "StationId", "SqlDataType", "uniqueidentifier" },
+                    new object[] { Guid.NewGuid(), "Pump", "ValveId", "SqlDataType", "uniqueidentifier" },
+                    new object[] { Guid.NewGuid(), "Valve", "PumpId", "SqlDataType", "uniqueidentifier" });
+            AncestralTree<IParentModel, IPropertyModel>[] descendants;
+            MetadataChain.Connect(db).Get<IMetaPropertyProviderModel>().GetDescendantsOf(new MetaParentKey("Station"), out descendants);
+
+            Assert.Equal(2, descendants.Length);
+        }
+
+        [Fact]
         public void Dsl_runs_in_the_expression_context_translates_captions_checks_cycles_and_sends_its_variables_as_sql_parameters()
         {
             var db = new ScriptedDb().With("FacilityAddition", "Id,FacilityCode,Name,Module,IsDeleted", new object[] { Guid.NewGuid(), "UV", "Utility Valve", "VM", false })
@@ -319,6 +338,23 @@ namespace Ixrorio.Metadata.Tests
             }
             Assert.Equal("Utility Valve", command.Parameters["@facilityName_UV"].Value);
             Assert.Equal("Schedule", command.Parameters["@basedOnMode"].Value);
+        }
+
+        [Fact]
+        public void Two_facility_names_in_one_sql_expression_are_sent_as_two_parameters()
+        {
+            var db = new ScriptedDb().With("FacilityAddition", "Id,FacilityCode,Name,Module,IsDeleted",
+                new object[] { Guid.NewGuid(), "UV", "Utility Valve", "VM", false }, new object[] { Guid.NewGuid(), "RG", "Regulator", "VM", false });
+            var c = MetadataChain.Connect(db);
+            var resolver = c.GetAll<IDslVariableResolverStrategy>().OfType<FacilityNameResolver>().Single();
+            string[] found;
+            resolver.ContainsDslVariables("$FacilityName.UV = 'a' OR $FacilityName.RG = 'b'", out found);
+            var command = new SqlCommand();
+            resolver.AddSqlParameters(command, new GetFacilityMatrixQuery(), found);
+
+            Func<string, object> sent = e => command.Parameters[c.Get<ISqlExpressionCompiler>().Compile(e)(new SqlColumns())].Value;
+            Assert.Equal("Utility Valve", sent("$FacilityName.UV"));
+            Assert.Equal("Regulator", sent("$FacilityName.RG"));
         }
 
         [Fact]
@@ -373,6 +409,19 @@ namespace Ixrorio.Metadata.Tests
             Assert.Equal("9D63F0AE-6537-4A80-8CF6-B95144990577", match(OutputClassType.Inspection, OutputMedium.Output, FacilitySpecificOutputTypeMode.NonPOP, "UV").FsoGuid);
             Assert.Equal("0cff7de2-f98b-4e8f-bb9c-8c6361137b13", match(OutputClassType.DataCollectionReport, OutputMedium.Output, FacilitySpecificOutputTypeMode.ModuleFacilityTypes, "UV").FsoGuid);
             Assert.Equal(fsoi.ToString(), match(OutputClassType.Information, OutputMedium.Screen, FacilitySpecificOutputTypeMode.MultipleFacilities, "UV").FsoiGuid);
+        }
+
+        [Fact]
+        public void An_output_instance_with_two_stored_filter_overrides_still_loads_its_override()
+        {
+            var serializer = MetadataChain.Root.Value.Get<IObjectSerializer>();
+            Guid fsoi = Guid.NewGuid();
+            Func<string, object[]> row = header => new object[] { fsoi, Guid.NewGuid(),
+                serializer.Serialize(typeof(FilterData), new FilterData { Groups = new[] { new FilterGroupData { Header = header, Criteria = new FilterCriterionData[0] } } }) };
+            var db = new ScriptedDb().With("FacilitySpecificOutputInstanceOverride", "FSOInstanceId,Id,SerializedFilterDefinition", row("first"), row("second"));
+
+            var overrides = MetadataChain.Connect(db).Get<IOverridesFacilitySpecificOutputInstancesProvider>();
+            Assert.Equal("second", overrides.GetOverride(fsoi).Groups.Single().Header);
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Xml.Linq;
 using Ixrorio.Contracts.Domain.SystemOptions.Primatives;
 using Ixrorio.Contracts.Metadata.MetaModules;
 using Ixrorio.Core;
@@ -10,6 +11,7 @@ using Ixrorio.Core.SystemOptions;
 using Ixrorio.Metadata.MetaModules;
 using Ixrorio.Metadata.MetaModules.Additions;
 using Ixrorio.Metadata.MetaProperties;
+using Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts;
 using Ixrorio.Metadata.Rules;
 using Ixrorio.Metadata.SystemOptions;
 using Ixrorio.Metadata.SystemOptions.Options.Editing;
@@ -52,6 +54,19 @@ namespace Ixrorio.Metadata.Tests
             }
             Assert.Equal(committed + 1, OpenConnection.Committed);
             Assert.All(db.Sent, x => Assert.NotNull(x.Transaction));
+        }
+
+        [Fact]
+        public void Form_theme_overrides_merged_together_keep_their_content_as_written()
+        {
+            var db = new ScriptedDb();
+            const string content = "{\"Caption\":\"a[b]]>c &amp; d\"}";
+            MetadataChain.Connect(db).Get<ITransactionBoundary>().Execute((c, t) => c.Get<IFormThemeOverrideRepository>().Merge(
+                Enumerable.Range(0, 2).Select(i => { var o = new FormThemeOverride { Id = Guid.NewGuid() }; o.SetSerializedContent(content); return o; }).ToArray()));
+
+            var xml = (string)((SqlParameterCollection)db.Last("MERGE FormThemeOverride").Parameters)["@entityXml"].Value;
+            var read = XElement.Parse("<r>" + xml + "</r>").Elements().Select(x => x.Element("SerializedContent").Value);
+            Assert.Equal(new[] { content, content }, read);
         }
 
         [Fact]
@@ -132,6 +147,17 @@ namespace Ixrorio.Metadata.Tests
             Assert.False(violated(irf, "0.5", null));
             Assert.False(violated(Wkmk.TestPointInspection.TestPointInspectionStructurePs, "0.5", 0.1m));
             Assert.False(violated(irf, "high", 0.1m));
+        }
+
+        [Fact]
+        public void Protection_and_casing_rule_flags_nothing_when_the_structure_reading_is_cleared()
+        {
+            var strings = MetadataChain.Connect(new ScriptedDb()).Get<ILocalizedStrings>();
+            EditValueResult<ProtectionAndCasingCriteriaResult> result = null;
+            new ProtectionAndCasingCriteriaEditValueProcess(() => true, r => result = r, null, strings, new ProtectionAndCasingCriteriaViolatedParameters
+                { MetaPropertyKey = Wkmk.TestPointInspection.TestPointInspectionStructurePs, TargetStructurePS = -0.85m, IsCasingPSActive = true, CasingPSValue = -0.5m }).Process();
+
+            Assert.False(result.OutsideOfTheRules);
         }
 
         [Fact]
