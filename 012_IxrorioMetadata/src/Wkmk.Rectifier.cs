@@ -3,9 +3,10 @@ using Ixrorio.Core.Primitives;
 namespace Ixrorio.Metadata
 {
     /// <summary>
-    /// The rectifier key classes that the generated key files lack (the chunk between Wkmk.6.cs and
+    /// The rectifier key classes that the generated key files lack (the chunk between
+    /// Wkmk.PipelineMaintenanceThroughRectifierAnodeInformation.cs and
     /// SchedulingFacilityTypeFacilityLevelOverride.cs): the keys the code uses, each named like its
-    /// field. RectifierAnodeInformation's AsMetaParentKey is in Wkmk.6.cs.
+    /// field. RectifierAnodeInformation's AsMetaParentKey is in the first of those.
     /// </summary>
     public partial class Wkmk
     {

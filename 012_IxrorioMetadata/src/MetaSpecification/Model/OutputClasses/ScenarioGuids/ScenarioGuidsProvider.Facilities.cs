@@ -11,7 +11,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.ScenarioGuids
 {
     /// <summary>
     /// The index and the facility lists the installed scenario catalogue
-    /// (ScenarioGuidsProvider.2.cs) is built from.
+    /// (ScenarioGuidsProvider.Installed.cs) is built from.
     /// </summary>
     public partial class ScenarioGuidsProvider
     {
