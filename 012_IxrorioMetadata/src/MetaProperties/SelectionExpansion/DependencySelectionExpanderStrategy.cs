@@ -28,11 +28,9 @@ namespace Ixrorio.Metadata.MetaProperties.SelectionExpansion {
     /// </summary>
     public IEnumerable<MetaPropertyKey> GetExpandedKeys(IRenderedDataContext renderedDataContext, MetaPropertyKey key, bool isRequestedKey, ISet<MetaPropertyKey> limited) {
       var p = _metaPropertyProviderModel.GetProperty(key);
-      // Derived properties without output or display value expressions return no keys. Whether
-      // such a property's dependencies matter is the reverse of what this variable's name
-      // suggests.
-      var isDependencyValueRelevant = p.IsDerived() && !p.HasOutputExpression && !p.HasDisplayValueExpression;
-      if (isDependencyValueRelevant)
+      // Derived properties without output or display value expressions return no keys.
+      var isDependencyValueIrrelevant = p.IsDerived() && !p.HasOutputExpression && !p.HasDisplayValueExpression;
+      if (isDependencyValueIrrelevant)
         return Enumerable.Empty<MetaPropertyKey>();
 
       var allExpandedDirectDependencies = _metadataAttributesProvider.GetAttributes()
