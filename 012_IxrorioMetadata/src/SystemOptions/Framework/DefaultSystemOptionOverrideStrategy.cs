@@ -14,7 +14,6 @@ using Ixrorio.Contracts.Domain.SystemOptions.Primatives;
 
 using Ixrorio.Metadata.SystemOptions.Framework;
 using Ixrorio.Metadata.SystemOptions.Options;
-using U = Ixrorio.Metadata.SystemOptions.Options;
 
 namespace Ixrorio.Metadata.SystemOptions.Framework
 {
