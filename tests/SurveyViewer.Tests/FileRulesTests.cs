@@ -154,5 +154,21 @@ namespace SurveyViewer.Tests
                 Assert.Throws<IxrorioException>(() => Get<IPickListDictionaryBuilder>().ReadPickLists(dat, frames));
             }
         }
+
+        [Fact]
+        public void Vls_an_item_with_only_a_key_shows_its_key()
+        {
+            using (var survey = new Survey())
+            {
+                var dat = survey.Write("k.dat",
+                    Row((0, "TP"), (7, "L"), (23, "8"), (26, "TP")),
+                    Row((0, "Condition"), (3, "V"), (17, "COND"), (21, "TestPointInspection"), (22, "Condition")));
+                survey.Write("k.VLS", "COND" + Sep + "GOOD" + Sep + "POOR\tPoor");
+
+                var cond = Get<IPickListDictionaryBuilder>().ReadPickLists(dat, Get<IDatFileParser>().ParseData(dat).Frames).Single().Value;
+
+                Assert.Equal(new[] { "GOOD:GOOD", "POOR:Poor" }, cond.Items.Select(i => i.Key + ":" + i.Display));
+            }
+        }
     }
 }

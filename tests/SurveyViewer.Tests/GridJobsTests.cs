@@ -99,6 +99,27 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
+        public void D8_an_edit_written_back_marks_the_file_as_changed()
+        {
+            var row = Grid(Context()).GetRows().Last();
+            Assert.False(_facade.IsDirty);
+
+            row.Row[StructurePs] = "-0.900";
+            row.Row.TriggerMatrixRowNotify(new MatrixRowNotifyMessage.RowEditCompleted { OnSuccess = () => { } });
+
+            Assert.True(_facade.IsDirty);
+        }
+
+        [Fact]
+        public void D8_an_enabling_expression_raises_to_a_power_before_adding()
+        {
+            var compile = Get<Ixrorio.DataViewer.Core.Dsl.Compiler.IDataViewerExpressionCompiler>();
+
+            Assert.Equal(true, compile.Compile("2 ^ 3 + 1 == 9")(null));
+            Assert.Equal(false, compile.Compile("2 ^ 3 + 1 == 16")(null));
+        }
+
+        [Fact]
         public void D8_a_pick_list_choice_on_a_v_type_prompt_is_stored_as_its_key_and_written_back_to_its_frame()
         {
             var condition = Column("TestPointInspection", "Condition");
