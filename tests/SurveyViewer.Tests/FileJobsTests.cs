@@ -19,7 +19,7 @@ using static SurveyViewer.Tests.DataViewerChain;
 
 namespace SurveyViewer.Tests
 {
-    /// <summary>D3-D6, D10: opening, importing and saving survey files and viewing the survey settings.</summary>
+    /// <summary>Opening, importing and saving survey files and viewing the survey settings.</summary>
     public class FileJobsTests
     {
         /// <summary>The previous survey, as the handheld keeps it next to the DAT: its frames as JSON, older values.</summary>
@@ -33,7 +33,7 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
-        public void D3_a_dat_file_opens_with_its_pick_lists_sorts_header_and_history()
+        public void A_dat_file_opens_with_its_pick_lists_sorts_header_and_history()
         {
             using (var survey = new Survey())
             {
@@ -72,7 +72,7 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
-        public void D4_the_survey_settings_list_the_headers_settings_by_their_shown_names()
+        public void The_survey_settings_list_the_headers_settings_by_their_shown_names()
         {
             using (var survey = new Survey())
             {
@@ -89,7 +89,7 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
-        public void D5_import_lists_the_handhelds_dat_files_and_fetches_one_with_its_companions()
+        public void Import_lists_the_handhelds_dat_files_and_fetches_one_with_its_companions()
         {
             var program = AppDomain.CurrentDomain.BaseDirectory;
             var psData = Path.Combine(program, "External", "Handheld", "C_Drive", "BTS", "PsData");
@@ -142,7 +142,7 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
-        public void D6_dva_and_hist_files_open_through_the_strategy_chooser()
+        public void Dva_and_hist_files_open_through_the_strategy_chooser()
         {
             using (var survey = new Survey())
             {
@@ -203,7 +203,7 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
-        public void D10_save_writes_a_dva_that_opens_again()
+        public void Save_writes_a_dva_that_opens_again()
         {
             using (var survey = new Survey())
             {
@@ -221,7 +221,7 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
-        public void D10_a_reopened_dva_saved_again_keeps_one_other_item_and_one_of_each_derived_prompt()
+        public void A_reopened_dva_saved_again_keeps_one_other_item_and_one_of_each_derived_prompt()
         {
             using (var survey = new Survey())
             {

@@ -25,7 +25,7 @@ using static SurveyViewer.Tests.DataViewerChain;
 namespace SurveyViewer.Tests
 {
     /// <summary>
-    /// D7-D9, D11-D14, D19: the grid's data for a loaded file, through the facade and the coordinators as
+    /// The grid's data for a loaded file, through the facade and the coordinators as
     /// GridCollaborator and the history screen make them (their column creators are DevExpress
     /// controls, so the screens are not made here, and GridCollaborator is made without them).
     /// </summary>
@@ -56,7 +56,7 @@ namespace SurveyViewer.Tests
         private static string[] Values(IEnumerable<MatrixDynamicRow> rows, MatrixProperty column) => rows.Select(r => (string)r.Row[column]).ToArray();
 
         [Fact]
-        public void D7_readings_and_maintenance_grids_show_the_files_facilities_pages_rows_and_states()
+        public void Readings_and_maintenance_grids_show_the_files_facilities_pages_rows_and_states()
         {
             Assert.Equal(new[] { "TP:Test Point" }, _facade.FacilityTypes.Select(t => t.FacilityCode.Token + ":" + t.FacilityName));
             Assert.True(_facade.HasReadingRecords && _facade.HasMaintenanceRecords && _facade.HasHistoryRecords);
@@ -84,7 +84,7 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
-        public void D8_an_edit_completed_on_a_row_is_written_back_to_its_frame()
+        public void An_edit_completed_on_a_row_is_written_back_to_its_frame()
         {
             var row = Grid(Context()).GetRows().Last();
             var saved = false;
@@ -99,7 +99,7 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
-        public void D8_an_edit_written_back_marks_the_file_as_changed()
+        public void An_edit_written_back_marks_the_file_as_changed()
         {
             var row = Grid(Context()).GetRows().Last();
             Assert.False(_facade.IsDirty);
@@ -111,7 +111,7 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
-        public void D8_an_enabling_expression_raises_to_a_power_before_adding()
+        public void An_enabling_expression_raises_to_a_power_before_adding()
         {
             var compile = Get<Ixrorio.DataViewer.Core.Dsl.Compiler.IDataViewerExpressionCompiler>();
 
@@ -120,7 +120,7 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
-        public void D8_a_pick_list_choice_on_a_v_type_prompt_is_stored_as_its_key_and_written_back_to_its_frame()
+        public void A_pick_list_choice_on_a_v_type_prompt_is_stored_as_its_key_and_written_back_to_its_frame()
         {
             var condition = Column("TestPointInspection", "Condition");
             var row = Grid(Context()).GetRows().Last();
@@ -134,7 +134,7 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
-        public void D9_sort_items_come_from_the_vls_and_order_the_rows_by_the_chosen_site_number_part()
+        public void Sort_items_come_from_the_vls_and_order_the_rows_by_the_chosen_site_number_part()
         {
             var shell = new Shell();
             var sorts = Get<ISortItemsController>().SortItems(1, new[] { "Route", "Milepost" }, shell, shell);
@@ -151,7 +151,7 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
-        public void D11_history_grid_shows_the_previous_readings_from_the_hist_file()
+        public void History_grid_shows_the_previous_readings_from_the_hist_file()
         {
             var history = Get<IFactory<IDataViewerHistoryMatrixCoordinator>>().Create(x => x.Set<IFieldDataFacade>(_facade).Set(Context()));
 
@@ -170,7 +170,7 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
-        public void D12_readings_are_checked_for_required_values_and_their_range()
+        public void Readings_are_checked_for_required_values_and_their_range()
         {
             var grid = Grid(Context());
             var rows = grid.GetRows().ToArray();
@@ -193,7 +193,7 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
-        public void D13_pick_lists_from_the_vls_reach_the_grid_with_their_dynamic_parent()
+        public void Pick_lists_from_the_vls_reach_the_grid_with_their_dynamic_parent()
         {
             var condition = _facade.GetPickList("COND");
             var repair = _facade.GetPickList("REPAIR");
@@ -212,7 +212,7 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
-        public void D13_a_condition_edit_clears_a_same_page_dependent_whose_key_left_the_list()
+        public void A_condition_edit_clears_a_same_page_dependent_whose_key_left_the_list()
         {
             // Cause, on page 1 beside Condition, offers W only while Condition is GOOD; Repair, on page 2, depends on Condition too.
             var dat = Survey.Dat.Take(6).Append(Survey.Dat[5].Replace("Condition", "Cause").Replace("COND", "CAUSE").Replace("GOOD", "W")).Concat(Survey.Dat.Skip(6));
@@ -227,7 +227,7 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
-        public void D14_column_chooser_reorders_and_resets_the_readings_columns()
+        public void Column_chooser_reorders_and_resets_the_readings_columns()
         {
             var shell = new Shell();
             var context = Context();
@@ -266,7 +266,7 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
-        public void D19_an_edited_row_is_dirty_and_reset_reverts_it_while_an_unedited_row_is_not()
+        public void An_edited_row_is_dirty_and_reset_reverts_it_while_an_unedited_row_is_not()
         {
             // As DataFileViewModel makes it, less the grid's column creators (DevExpress controls on WPF, which Mono lacks).
             var grid = Get<IFactory<IGridCollaborator>>().Create(x => x.Set(Context()).Set(_facade).Set<IDataViewerColumnCreatorFactory>(() => null));
@@ -283,7 +283,7 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
-        public void D7_an_attachment_columns_template_is_filled_from_its_resource()
+        public void An_attachment_columns_template_is_filled_from_its_resource()
         {
             // AttachmentControlCreator.GenerateTemplate's steps up to XamlReader.Parse (WPF), with the values
             // DefaultInputGuidStrategy gives for an editable field.

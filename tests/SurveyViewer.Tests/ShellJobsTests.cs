@@ -24,13 +24,13 @@ using static SurveyViewer.Tests.DataViewerChain;
 namespace SurveyViewer.Tests
 {
     /// <summary>
-    /// D2, D15, D16, D18: the licence screen, the shell's menu buttons and About flyout, the About box's
+    /// The licence screen, the shell's menu buttons and About flyout, the About box's
     /// licence release, the SQL error texts of the exception report.
     /// </summary>
     public class ShellJobsTests
     {
         [Fact]
-        public void D2_licence_screen_shows_the_device_the_programs_key_rule_and_the_servers_refusal_in_the_programs_texts()
+        public void Licence_screen_shows_the_device_the_programs_key_rule_and_the_servers_refusal_in_the_programs_texts()
         {
             // RootViewModel.OnInitialize: the licence does not validate, so the licence screen is made (and initialized).
             Assert.False(Get<IFactory<ILicenseManager>>().Create().TryValidateLicense(out _));
@@ -62,7 +62,7 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
-        public void D15_shell_shows_the_configured_menu_buttons_and_opens_the_about_flyout()
+        public void Shell_shows_the_configured_menu_buttons_and_opens_the_about_flyout()
         {
             // ShellViewModel itself does not load here (OnItemDropped takes WPF's DragEventArgs), nor does
             // its home screen (DataFileRegionViewModel), and Exit ends in Application.Current.Shutdown:
@@ -82,7 +82,7 @@ namespace SurveyViewer.Tests
         }
 
         [Fact]
-        public void D16_about_box_releases_the_licence_and_the_root_returns_to_the_licence_screen()
+        public void About_box_releases_the_licence_and_the_root_returns_to_the_licence_screen()
         {
             var licence = Get<ILicenseManager>();
             Assert.False(licence.TryActivate("0123-4567-89AB-CDEF-0123-4567-89AB-CDEF", out var refused));
@@ -111,7 +111,7 @@ namespace SurveyViewer.Tests
         /// are called in its order.
         /// </summary>
         [Fact]
-        public void D18_sql_errors_get_their_texts_and_only_connection_failures_end_the_program()
+        public void Sql_errors_get_their_texts_and_only_connection_failures_end_the_program()
         {
             var manager = Get<IFactory<IExceptionManager>>().Create();
             string Report(int number, out bool endsProgram)
