@@ -43,8 +43,7 @@ namespace Ixrorio.DataViewer.Core.Dsl.Compiler
 				// second parser.
 				var standardFieldComputer = _expressionBuilder.Build(field);
 				var ast = _dslParser.Parse(standardFieldComputer);
-				var foo = _cSharpExpressionBuilder.BuildExpression(ast);
-				return foo;
+				return _cSharpExpressionBuilder.BuildExpression(ast);
 			}
 			catch (Exception ex)
 			{
