@@ -261,60 +261,60 @@ namespace Ixrorio.DataViewer.Ui.Controls.PickList
 
                 if (Definition.AllowMultiSelect)
                 {
-                    var items2 = items.Select(PickListMapper.Map<PickListItem, MultiPickListItemViewModel>)
+                    var sourceItems = items.Select(PickListMapper.Map<PickListItem, MultiPickListItemViewModel>)
                         .Select(SetReadAndEditStyle)
                         .ToList();
 
-                    var items3 = SelectedItemsSource.Select(PickListMapper.Map<PickListItem, MultiPickListItemViewModel>)
+                    var selectedItems = SelectedItemsSource.Select(PickListMapper.Map<PickListItem, MultiPickListItemViewModel>)
                         .Select(SetReadAndEditStyle)
                         .ToList();
 
                     // The stored "OTHER" item carries the free-text answer as its Display; copying it
                     // onto the list entry makes the drop-down show what was typed rather than the
                     // generic label.
-                    var otherItem = items3.Find(i => string.Equals("OTHER", i.Key));
+                    var otherItem = selectedItems.Find(i => string.Equals("OTHER", i.Key));
                     if (otherItem != null)
                     {
-                        var item = items2.Find(i => string.Equals("OTHER", i.Key));
+                        var item = sourceItems.Find(i => string.Equals("OTHER", i.Key));
                         if (item != null)
                         {
                             item.Display = otherItem.Display;
                         }
                     }
 
-                    ItemsSource = items2;
+                    ItemsSource = sourceItems;
                     // Multi selection needs both EditValue and SelectedItems set to the mapped stored
                     // items; SelectedItems is cleared first so earlier choices do not remain.
-                    EditValue = items3;
+                    EditValue = selectedItems;
                     SelectedItems.Clear();
-                    foreach (var item in items3)
+                    foreach (var item in selectedItems)
                     {
                         SelectedItems.Add(item);
                     }
                 }
                 else
                 {
-                    var items2 = items.Select(PickListMapper.Map<PickListItem, SinglePickListItemViewModel>)
+                    var sourceItems = items.Select(PickListMapper.Map<PickListItem, SinglePickListItemViewModel>)
                         .Select(SetReadAndEditStyle)
                         .ToList();
 
                     // Single selection shows only the first stored item; any further stored items are
                     // ignored, and an empty source leaves SelectedItem null.
-                    var items3 = SelectedItemsSource.Select(PickListMapper.Map<PickListItem, SinglePickListItemViewModel>)
+                    var selectedItem = SelectedItemsSource.Select(PickListMapper.Map<PickListItem, SinglePickListItemViewModel>)
                         .Select(SetReadAndEditStyle)
                         .FirstOrDefault();
 
-                    if (items3 != null && string.Equals("OTHER", items3.Key))
+                    if (selectedItem != null && string.Equals("OTHER", selectedItem.Key))
                     {
-                        var item = items2.Find(i => string.Equals("OTHER", i.Key));
+                        var item = sourceItems.Find(i => string.Equals("OTHER", i.Key));
                         if (item != null)
                         {
-                            item.Display = items3.Display;
+                            item.Display = selectedItem.Display;
                         }
                     }
 
-                    ItemsSource = items2;
-                    SelectedItem = items3;
+                    ItemsSource = sourceItems;
+                    SelectedItem = selectedItem;
                 }
             }
             finally
