@@ -24,7 +24,7 @@ namespace Ixrorio.DataViewer.Ui.Core.Controls
             }
 
             var inputLength = (int) (length - decimals - firstFormatSpecialCharIndex).Value;
-            var maskPlaceholder = (char) 35; // this is the '#' symbol
+            var maskPlaceholder = '#';
             var inputPattern = new string(maskPlaceholder, inputLength) + "0";
             // With zero decimals no separator is added, so length 4 gives "###0".
             var delimiter = decimals > 0 ? "." : "";
