@@ -50,25 +50,25 @@ namespace Ixrorio.DataViewer.Screens.Coordinators
                 return;
             }
 
-            var killers = ((frames as FieldComputerFrame[]) ?? frames).ToArray();
+            var sourceFrames = frames.ToArray();
 
-            Version = killers.GetVersion();
+            Version = sourceFrames.GetVersion();
 
-            var killerList = new List<FieldComputerFrame>();
+            var copies = new List<FieldComputerFrame>();
 
-            foreach (var killer in killers)
+            foreach (var frame in sourceFrames)
             {
                 // Each frame and its prompt data are copied so renumbering pages and replacing
                 // values leave the caller's objects untouched.
-                var copyKiller = new FieldComputerFrame(killer.Id);
-                FrameCopier.CopyFrame(killer, copyKiller);
-                var killerDatas = killer.FrameData.Select(FrameCopier.CopyFrameData).ToArray();
-                var fields = ExtractPages(killerDatas);
-                copyKiller.FrameData = fields.OrderBy(fd => fd.PageNumber).ToList();
-                killerList.Add(copyKiller);
+                var copy = new FieldComputerFrame(frame.Id);
+                FrameCopier.CopyFrame(frame, copy);
+                var frameData = frame.FrameData.Select(FrameCopier.CopyFrameData).ToArray();
+                var fields = ExtractPages(frameData);
+                copy.FrameData = fields.OrderBy(fd => fd.PageNumber).ToList();
+                copies.Add(copy);
             }
 
-            Frames = killerList.ToArray();
+            Frames = copies.ToArray();
         }
 
         private IEnumerable<FieldComputerPromptData> ExtractPages(FieldComputerPromptData[] frameData)
@@ -128,17 +128,17 @@ namespace Ixrorio.DataViewer.Screens.Coordinators
             {
                 return result;
             }
-            foreach (var killer in frames)
+            foreach (var frame in frames)
             {
                 // Pages are listed once each in ascending order, and only page 1 starts selected.
-                var pages = killer.FrameData.Select(fd => fd.PageNumber).Distinct()
+                var pages = frame.FrameData.Select(fd => fd.PageNumber).Distinct()
                                   .OrderBy(x => x).ToArray()
                                   .Select(x => new PageViewModel(0, true)
                                   {
                                       PageNumber = x,
                                       IsSelected = x == 1
                                   }).ToArray();
-                result.Add(killer.Id, pages);
+                result.Add(frame.Id, pages);
             }
             return result;
         }
