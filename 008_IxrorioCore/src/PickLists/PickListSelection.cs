@@ -35,7 +35,7 @@ namespace Ixrorio.Core.PickLists
             {
                 // Each capture is one run of characters other than '´' enclosed by '´'. Input such
                 // as "´A´´OTHER•x´" gives "A" and "OTHER•x".
-                var itemRegex = new Regex("({0}(?<raw>[^{0}]+){0})+".FormatWith('´'));
+                var itemRegex = new Regex("({0}(?<raw>[^{0}]+){0})+".FormatWith(PickListConstants.ListItemDelimiter));
                 var match = itemRegex.Match(serializedSelection);
                 var rawMatchGroup = match.Groups["raw"];
                 var strItems =
@@ -83,9 +83,9 @@ namespace Ixrorio.Core.PickLists
             {
 
                 if (item.Key == "OTHER")
-                    builder.AppendFormat("{0}{1}{2}{3}{0}", '´', item.Key, '•', item.DisplayIfKeyIsOther);
+                    builder.AppendFormat("{0}{1}{2}{3}{0}", PickListConstants.ListItemDelimiter, item.Key, PickListConstants.OtherDelimiter, item.DisplayIfKeyIsOther);
                 else
-                    builder.AppendFormat("{0}{1}{0}", '´', item.Key);
+                    builder.AppendFormat("{0}{1}{0}", PickListConstants.ListItemDelimiter, item.Key);
 
             }
 
@@ -109,7 +109,7 @@ namespace Ixrorio.Core.PickLists
         private static PickListSelectionItem CreatePickListSelectionItemFromString(string strValue)
         {
             // Only the first two parts are used; any further '•' text is dropped.
-            var splitters = strValue.Split(new[] { '•' });
+            var splitters = strValue.Split(new[] { PickListConstants.OtherDelimiter });
 
             return new PickListSelectionItem
             {

@@ -122,7 +122,7 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
             // Wraps an "other" value in "´" on both sides before parsing, so the whole text
             // becomes one item for PickListSelection.
             if (value != null && IsOtherValue(value))
-                value = "{0}{1}{0}".FormatWith('´', value);
+                value = "{0}{1}{0}".FormatWith(PickListConstants.ListItemDelimiter, value);
 
             return new PickListSelection(value);
         }

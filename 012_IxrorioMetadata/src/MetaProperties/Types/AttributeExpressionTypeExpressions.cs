@@ -216,7 +216,7 @@ namespace Ixrorio.Metadata.MetaProperties.Types
       {
          // Removes every '´' from keys and display text on both save and load; null passes through
          // as null.
-         return s?.Replace('´'.ToString(), "");
+         return s?.Replace(PickListConstants.ListItemDelimiter.ToString(), "");
       }
 
       private static PickListDefinition GetEmptyPickListDefinition()

@@ -90,7 +90,7 @@ namespace Ixrorio.DataViewer.Metadata.MatrixProperties
             }
             // Separators are removed before matching, so a value wrapped in separators still
             // counts as Other when the rest begins with "OTHER•" in any case.
-            return value.ToString().Replace(Constants.PICKLIST_MULTI_SEPARATOR.ToString(), "").ToUpper().StartsWith("{0}{1}".FormatWith("OTHER", '•'));
+            return value.ToString().Replace(Constants.PICKLIST_MULTI_SEPARATOR.ToString(), "").ToUpper().StartsWith("{0}{1}".FormatWith("OTHER", PickListConstants.OtherDelimiter));
         }
 
         private static PickListSelection CreatePickListSelectionForMultiOrOther(string value)

@@ -1354,7 +1354,7 @@ namespace Ixrorio.DataViewer.Screens.Viewer
 
 		private static string StripDelimiter(string s)
 		{
-			return s?.Replace('´'.ToString(), "");
+			return s?.Replace(PickListConstants.ListItemDelimiter.ToString(), "");
 		}
 
 		/// <summary>
