@@ -222,6 +222,7 @@ namespace Ixrorio.Core.Dsl.Tests
 
             Assert.Equal("[Reading].[Voltage] IS NULL", Sql("${Reading.Voltage} = null"));
             Assert.Null(Get<IFieldComputerExpressionCompiler>().Compile("${Reading.Voltage} = null"));
+            Assert.Null(Get<IFieldComputerExpressionCompiler>().Compile("NOT (${Reading.Voltage} = null)"));
         }
 
         [Fact]
