@@ -76,9 +76,10 @@ namespace Meldemex.Core.FileSystem
             {
                 // A target path with no folder part is copied into the current directory,
                 // so no folder is created for it.
-                if(!string.IsNullOrEmpty(Path.GetDirectoryName(fileName)) && !DirectoryExists(Path.GetDirectoryName(fileName)))
+                var folder = Path.GetDirectoryName(fileName);
+                if(!string.IsNullOrEmpty(folder) && !DirectoryExists(folder))
                 {
-                    Directory.CreateDirectory(Path.GetDirectoryName(fileName) ?? string.Empty);
+                    Directory.CreateDirectory(folder);
                 }
                 
                 // There is no overwrite, so an existing target file makes this return false.
