@@ -53,7 +53,6 @@ namespace Ixrorio.Core.Services
                     var credential = new System.Net.NetworkCredential(_username, _password);
                     smtpClient.UseDefaultCredentials = false;
                     smtpClient.Credentials = credential;
-                    smtpClient.EnableSsl = enableSsl;
                 }
 
                 mailMessage.From = fromEmail;
