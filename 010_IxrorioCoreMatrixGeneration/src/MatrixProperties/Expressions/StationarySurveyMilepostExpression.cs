@@ -19,14 +19,15 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
             var pipelineIdKey = Pipeline.Id;
             // A row with no pipeline id gives an empty output, as SetMilepostInput
             // tolerates it too.
-            if (!((Guid?)cx.GetRowValue(pipelineIdKey)).HasValue)
+            var pipelineId = (Guid?)cx.GetRowValue(pipelineIdKey);
+            if (!pipelineId.HasValue)
                 return string.Empty;
             return MilepostExpressions.GetFormattedMilepost(
                 cx,
                 (long?)cx.GetRowValue(pointKey),
                 (string)cx.GetRowValue(alphaKey),
                 null,
-                (Guid)cx.GetRowValue(pipelineIdKey),
+                pipelineId.Value,
                 false).TrimEnd(new char[] { });
         }
 
@@ -56,14 +57,15 @@ namespace Ixrorio.Core.MatrixGeneration.MatrixProperties.Expressions
             var alphaKey = StationarySurvey.Alpha;
             var pipelineIdKey = Pipeline.Id;
 
-            if (!((Guid?)cx.GetRowValue(pipelineIdKey)).HasValue)
+            var pipelineId = (Guid?)cx.GetRowValue(pipelineIdKey);
+            if (!pipelineId.HasValue)
                 return string.Empty;
             return MilepostExpressions.GetFormattedMilepost(
                 cx,
                 (long?)cx.GetRowValue(pointKey),
                 (string)cx.GetRowValue(alphaKey),
                 null,
-                (Guid)cx.GetRowValue(pipelineIdKey),
+                pipelineId.Value,
                 false).TrimEnd(new char[] { });
         }
     }
