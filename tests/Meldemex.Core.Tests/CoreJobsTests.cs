@@ -131,6 +131,11 @@ namespace Meldemex.Core.Tests
             Assert.Equal("Hello Ann", container.Get<IGreeter>().Greet("Ann"));
             Assert.IsType<CountNamesHandler>(container.Get<IQueryHandler<CountNames, int>>());
             Assert.Same(container.Get<IAiEventAggregator>(), container.Get<IPublishEvents>());
+
+            // With no assembly named, the scan reads the assembly that calls it.
+            var scanned = new ImmutableContainer(container.Get<Meldemex.Core.Reflection.IFastTypeReflector>());
+            new Scanner().Scan(scanned, s => s.WithDefaultConvention());
+            Assert.Equal("Hello Ann", scanned.Get<IGreeter>().Greet("Ann"));
         }
 
         [Fact]

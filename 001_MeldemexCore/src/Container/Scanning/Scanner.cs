@@ -8,11 +8,13 @@ namespace Meldemex.Core.Container.Scanning
 	{
 		/// <summary>
 		/// Runs the config action first, then registers modules and initializers when asked, and
-		/// then applies each convention to every type in the assembly.
+		/// then applies each convention to every type in the assembly. With no assembly named, the
+		/// assembly that calls Scan is scanned.
 		/// </summary>
 		public void Scan(IConfigContainer container, Action<IScanConfig> action)
 		{
 			var scanConfig = new ScanConfig();
+			scanConfig.Assembly(Assembly.GetCallingAssembly());
 			action(scanConfig);
 
 			Type[] types;
