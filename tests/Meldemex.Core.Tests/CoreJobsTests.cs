@@ -226,6 +226,12 @@ namespace Meldemex.Core.Tests
             var result = new ObjectComparer(Root.Value.Get<Meldemex.Core.Reflection.IFastTypeReflector>()).Compare(new Reading { Code = "CP1", Value = 1 }, new Reading { Code = "CP1", Value = 2 });
             Assert.False(result.AreEquivalent);
             Assert.Equal(new[] { "Value" }, result.PropertyComparisons.Where(x => !x.AreEquivalent).Select(x => x.Path).ToArray());
+
+            // A nested object is looked into only when deep is asked for.
+            var comparer = new ObjectComparer(Root.Value.Get<Meldemex.Core.Reflection.IFastTypeReflector>());
+            Probe first = new Probe { Reading = new Reading { Code = "CP1" } }, second = new Probe { Reading = new Reading { Code = "CP2" } };
+            Assert.Equal(new[] { "Reading" }, comparer.Compare(first, second).PropertyComparisons.Where(x => !x.AreEquivalent).Select(x => x.Path).ToArray());
+            Assert.Equal(new[] { "Reading", "Reading.Code" }, comparer.Compare(first, second, true).PropertyComparisons.Where(x => !x.AreEquivalent).Select(x => x.Path).ToArray());
         }
 
         [Fact]

@@ -10,8 +10,9 @@ namespace Meldemex.Core.Diff
 {
     /// <summary>
     /// Compares two objects property by property, matching properties by name so the two sides may
-    /// be of different types. Nested objects and enumerables are compared recursively, and each
-    /// nested result's path is prefixed with its parent's path.
+    /// be of different types. With deep set, nested objects and enumerables are compared
+    /// recursively, and each nested result's path is prefixed with its parent's path; without it
+    /// they are compared with Equals.
     /// </summary>
     public class ObjectComparer : IObjectComparer
     {
@@ -107,15 +108,15 @@ namespace Meldemex.Core.Diff
                         // invariant-culture rules count as equivalent.
                         equivalent = leftString.Equals(rightString, StringComparison.InvariantCulture);
                     }
-                    else if (leftType.IsValueType || rightType.IsValueType || leftValue is string || rightValue is string)
+                    else if (!deep || leftType.IsValueType || rightType.IsValueType || leftValue is string || rightValue is string)
                     {
-                        // A scalar or string on only one side is compared directly.
+                        // A scalar or string on only one side, or any pair in a shallow
+                        // comparison, is compared directly.
                         equivalent = leftValue.Equals(rightValue);
                     }
                     else
                     {
-                        // Any other pair of non-null reference values recurses. The deep flag is
-                        // passed along but never changes the control flow here.
+                        // Any other pair of non-null reference values recurses when deep is set.
                         recursive = Compare(leftValue, rightValue, deep, filter);
                         foreach (PropertyComparerResult result in recursive.PropertyComparisons)
                         {
