@@ -97,6 +97,7 @@ namespace Meldemex.Core.Tests
     }
 
     public class Probe { public object Reading { get; set; } }
+    public class Cells { public string Code { get; set; } public string this[int column] { get { return Code; } } }
 
     [DataContract]
     public class Reading
@@ -232,6 +233,8 @@ namespace Meldemex.Core.Tests
             Probe first = new Probe { Reading = new Reading { Code = "CP1" } }, second = new Probe { Reading = new Reading { Code = "CP2" } };
             Assert.Equal(new[] { "Reading" }, comparer.Compare(first, second).PropertyComparisons.Where(x => !x.AreEquivalent).Select(x => x.Path).ToArray());
             Assert.Equal(new[] { "Reading", "Reading.Code" }, comparer.Compare(first, second, true).PropertyComparisons.Where(x => !x.AreEquivalent).Select(x => x.Path).ToArray());
+            // An indexer is not a property to compare.
+            Assert.Equal(new[] { "Code" }, comparer.Compare(new Cells { Code = "CP1" }, new Cells { Code = "CP2" }).PropertyComparisons.Where(x => !x.AreEquivalent).Select(x => x.Path).ToArray());
         }
 
         [Fact]

@@ -152,12 +152,12 @@ namespace Meldemex.Core.Diff
             return lookup.GetOrAdd(type, x =>
             {
                 TypeComparerInfo info = new TypeComparerInfo { Type = type };
-                PropertyInfo[] pis = type.GetProperties(BindingFlags.Public | BindingFlags.Instance);
+                PropertyInfo[] pis = type.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.GetIndexParameters().Length == 0).ToArray();
                 IFtrDelegateInfo[] dls = new IFtrDelegateInfo[pis.Length];
                 for (int i = 0; i < pis.Length; i++)
                 {
                     // One getter delegate is built for each public instance property. Indexed
-                    // properties are not excluded here.
+                    // properties are left out, as they have no value without an index.
                     dls[i] = ftr.GetPropertyGetterDelegate(pis[i], typeof(Func<object, object>));
                 }
 
