@@ -58,7 +58,6 @@ namespace Meldemex.Ui.Core.Text
         public bool TryCopyToClipboard(out string errorMessage)
         {
             errorMessage = null;
-            Clipboard.Clear();
             string txt = Build();
             var tries = 0;
             Exception exception = null;
@@ -68,6 +67,7 @@ namespace Meldemex.Ui.Core.Text
             {
                 try
                 {
+                    Clipboard.Clear();
                     Clipboard.SetData(DataFormats.UnicodeText, txt);
                     // Reset so that a success after failed attempts returns true.
                     exception = null;
