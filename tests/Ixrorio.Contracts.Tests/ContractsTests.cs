@@ -7,6 +7,7 @@ using Ixrorio.Contracts.Domain.MobileSurvey;
 using Ixrorio.Contracts.Domain.MobileSurvey.Incoming;
 using Ixrorio.Contracts.Domain.MobileSurvey.Outgoing;
 using Ixrorio.Contracts.Query.Bridging.Primitives;
+using Ixrorio.Contracts.Query.PropertySources.Customization.Primitives;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -101,6 +102,12 @@ namespace Ixrorio.Contracts.Tests
             var before = DateTime.Now.AddDays(-7);
             var stepped = TimeInterval.Weekly.AddTo(null);
             Assert.InRange(stepped, before.AddSeconds(-1), DateTime.Now.AddDays(-7).AddSeconds(1));
+        }
+
+        [Fact]
+        public void Replacement_value_set_to_replace_with_null_shows_a_label()
+        {
+            Assert.Equal("Replace With Null", new EditableReplacementValue { ReplaceWithNull = true }.DisplayName);
         }
     }
 }

@@ -15,8 +15,8 @@ namespace Ixrorio.Contracts.Query.PropertySources.Customization.Primitives
         public MetaPropertyKey Property { get; set; }
 
         /// <summary>
-        /// The date flag takes priority. Otherwise Value is shown, and a null Value throws even
-        /// when ReplaceWithNull is set.
+        /// The date flag takes priority, then the replace-with-null flag. Otherwise Value is shown,
+        /// and a null Value throws.
         /// </summary>
         public string DisplayName
         {
@@ -24,6 +24,7 @@ namespace Ixrorio.Contracts.Query.PropertySources.Customization.Primitives
             {
                 
                 if (UseCreateHistoryRecordUsingDate) return "Create History Record Using Date";
+                if (ReplaceWithNull) return "Replace With Null";
                 return Value.ToString();
             }
         }
