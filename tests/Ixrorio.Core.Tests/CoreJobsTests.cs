@@ -339,6 +339,10 @@ namespace Ixrorio.Core.Tests
             Assert.Equal("TP-1", matrix.Get(id, code));
             Assert.Equal("TP-1 (12.5 m)", matrix.Get(rowKey, label));
             Assert.Single(matrix.GetRows());
+
+            var otherKey = new MatrixRowKey(new[] { new MatrixOwnerKey("Facility", IdPair.NewTransient()) });
+            var other = matrix.CreateRow(otherKey);
+            Assert.Same(other, matrix.Get(rowKey, s => s.GetRow(otherKey)));
         }
     }
 }

@@ -176,13 +176,9 @@ namespace Ixrorio.Core.Matrix
             _matrix.GetRow(RowKey).SetRowState(value);
         }
 
-        /// <summary>
-        /// Always returns the row for the scope's own RowKey; the matrixRowKey argument is not
-        /// used.
-        /// </summary>
         public IMatrixRow GetRow(MatrixRowKey matrixRowKey)
         {
-            return _matrix.GetRow(RowKey);
+            return _matrix.GetRow(matrixRowKey);
         }
 
         public bool TryGet(Type pluginType, out object instance)
