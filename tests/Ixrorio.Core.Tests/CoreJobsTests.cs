@@ -59,6 +59,12 @@ namespace Ixrorio.Core.Tests
         public int HandleQuery(CountPipes query) { return new[] { "P-1", "P-2", "R-1" }.Count(x => x.StartsWith(query.Prefix)); }
     }
 
+    public class MatrixErrors : IMatrixOnErrorListener
+    {
+        public MatrixProperty Last;
+        public void OnError(Exception exception, MatrixProperty mp, MatrixRowKey rowKey) { Last = mp; }
+    }
+
     /// <summary>Registers the test handlers and the counting connection, as a part's registry does.</summary>
     public class TestRegistry : IImmutableContainerModule
     {
@@ -343,6 +349,11 @@ namespace Ixrorio.Core.Tests
             var otherKey = new MatrixRowKey(new[] { new MatrixOwnerKey("Facility", IdPair.NewTransient()) });
             var other = matrix.CreateRow(otherKey);
             Assert.Same(other, matrix.Get(rowKey, s => s.GetRow(otherKey)));
+
+            var errors = new MatrixErrors();
+            Assert.Null(((dynamic)new MatrixDynamicRow(matrix.GetRow(rowKey), errors)).Pipe.Code.Value);
+            Assert.Equal(new MatrixProperty("Pipe", "Code", "Value"), errors.Last);
+            Assert.Throws<IxrorioException>(() => ((dynamic)new MatrixDynamicRow(matrix.GetRow(rowKey))).Pipe.Code.Value);
         }
     }
 }

@@ -170,14 +170,15 @@ namespace Ixrorio.Core.Matrix
 				{
 					var mp = new MatrixProperty(_parentName, _propertyName, binder.Name);
 					result = null;
-					// Read failures are swallowed and give null, so a failing computed trait shows
-					// empty in a binding instead of throwing.
+					// Read failures go to the error listener (which rethrows when none was given);
+					// if it returns, the trait reads as null.
 					try
 					{
 						result = _matrixRow[mp];
 					}
-					catch
+					catch (Exception exception)
 					{
+						_onErrorListener.OnError(exception, mp, _matrixRow.RowKey);
 					}
 					return true;
 				}
