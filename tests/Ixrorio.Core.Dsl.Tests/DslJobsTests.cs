@@ -261,6 +261,17 @@ namespace Ixrorio.Core.Dsl.Tests
         {
             Assert.Equal(3, Run("DateDiff(day, Date('2020-01-03 12:00'), Date('2020-01-01'))"));
             Assert.Equal(-1, Run("Date('2020-01-01') - Date('2020-01-01 06:00')"));
+            var culture = CultureInfo.CurrentCulture;
+            try
+            {
+                // a date literal reads the same on a day/month machine as the filter builder writes it
+                CultureInfo.CurrentCulture = new CultureInfo("en-GB");
+                Assert.Equal(new DateTime(2020, 1, 5), Run("Date('01/05/2020')"));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
             Assert.Equal(new DateTime(2024, 6, 1), Run("FirstOfMonth(AddMonths(1, #{TODAY}))"));
             Assert.Equal(0.1m, Run("ShuntRatingToFactor('5A/50mV')"));
             Assert.Equal(3m, Run("ROUND(2.5, 0)"));

@@ -34,8 +34,8 @@ namespace Ixrorio.Core.Dsl.Ast
 
 			var date = this.GetCleanDate(treeNode);
 
-			// Parsing uses the current culture, so the same literal can be valid on one machine
-			// and rejected on another.
+			// Parsing uses the invariant culture, so the same literal reads the same on every
+			// machine: yyyy-MM-dd or MM/dd/yyyy, as the DSL's producers write it.
 			if (!this.TryParseDate(date, out result))
 			{
 				throw new IxrorioException(
@@ -52,7 +52,7 @@ namespace Ixrorio.Core.Dsl.Ast
 
 		private bool TryParseDate(string value, out DateTime date)
 		{
-			return DateTime.TryParse(value, CultureInfo.CurrentCulture, DateTimeStyles.None, out date);
+			return DateTime.TryParse(value, CultureInfo.InvariantCulture, DateTimeStyles.None, out date);
 		}
 
 		/// <summary>

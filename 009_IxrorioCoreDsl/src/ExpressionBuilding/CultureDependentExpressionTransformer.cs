@@ -408,7 +408,8 @@ namespace Ixrorio.Core.Dsl.ExpressionBuilding
 
         /// <summary>
         /// The "G" format gives the culture's short date followed by its long time. The text inside
-        /// DATE('...') is therefore only readable back under the same culture.
+        /// DATE('...') is therefore only readable back under the same culture, not as a DSL date
+        /// literal, which is read with the invariant culture.
         /// </summary>
         private string Build(DateNode node, CultureInfo cultureInfo)
         {
