@@ -135,6 +135,7 @@ namespace Ixrorio.Core.Dsl.Tests
         {
             Assert.Equal("iif([Voltage-2] == 1 && .t., 'a', alltrim( [Name-2] ))",
                 Get<IFieldComputerExpressionCompiler>().Compile("IIF(${Reading.Voltage} = 1 AND true, 'a', TRIM(${Site.Name}))", 2, null));
+            Assert.Equal("[Name] == 'O''Hara'", Get<IFieldComputerExpressionCompiler>().Compile("${Site.Name} = 'O''Hara'"));
         }
 
         [Fact]
@@ -142,6 +143,7 @@ namespace Ixrorio.Core.Dsl.Tests
         {
             Assert.Equal("${Reading.Taken} > DATE('31.01.2020 00:00:00') AND ${Reading.Voltage} < 1.5",
                 Get<ICultureDependentExpressionCompiler>().Compile("${Reading.Taken} > Date('2020-01-31') AND ${Reading.Voltage} < 1.5", new CultureInfo("de-DE")));
+            Assert.Equal("${Site.Name} = 'O''Hara'", Get<ICultureDependentExpressionCompiler>().Compile("${Site.Name} = 'O''Hara'", new CultureInfo("de-DE")));
         }
 
         [Fact]
