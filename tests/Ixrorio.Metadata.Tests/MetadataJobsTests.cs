@@ -358,6 +358,19 @@ namespace Ixrorio.Metadata.Tests
         }
 
         [Fact]
+        public void A_filter_on_a_text_value_with_a_quote_keeps_the_value_as_one_dsl_string()
+        {
+            var db = new ScriptedDb().With("MetaParentAddition", "Id,Name,Parent", new object[] { Guid.NewGuid(), "Valve", "VM" })
+                .With("PropertyAddition", "Id,ParentName,PropertyName,AttributeName,Value", new object[] { Guid.NewGuid(), "Valve", "Remarks", "SqlDataType", "nvarchar" });
+            var criterion = new FilterCriterionData { FilterOperator = FilterOperator.IsEqualTo, FilterProperty = new MetaPropertyKeyToken { ParentName = "Valve", PropertyName = "Remarks" },
+                ArgumentValue1 = new FilterExpressionData { LiteralValue = "O'Brien" } };
+            var built = MetadataChain.Connect(db).Get<Ixrorio.Metadata.FilterExpressions.IFilterDslExpressionBuilder>()
+                .BuildFilterDslExpression(new FilterData { Groups = new[] { new FilterGroupData { Criteria = new[] { criterion } } } });
+
+            Assert.Equal("(${Valve.Remarks} = 'O''Brien')", built);
+        }
+
+        [Fact]
         public void Bridge_definition_validator_reports_files_maps_and_keys()
         {
             var validator = MetadataChain.Connect(new ScriptedDb()).Get<IBridgeDefinitionValidator>();

@@ -181,7 +181,7 @@ namespace Ixrorio.Metadata.FilterExpressions
 
 			if (type == typeof(string))
 			{
-				return "'{0}'".FormatWith(rawValue);
+				return "'{0}'".FormatWith(rawValue.Replace("'", "''"));
 			}
 
 			if (type == typeof(Guid))
