@@ -86,6 +86,19 @@ namespace Ixrorio.Metadata.Tests
         }
 
         [Fact]
+        public void A_facility_code_gets_its_own_parent_at_a_data_level_and_another_code_the_generic_one()
+        {
+            var db = new ScriptedDb()
+                .With("FacilityAddition", "Id,FacilityCode,Name,Module,IsDeleted", new object[] { Guid.NewGuid(), "UV", "Utility Valve", "VM", false }, new object[] { Guid.NewGuid(), "RG", "Regulator", "VM", false })
+                .With("MetaParentAddition", "Id,Name,Parent,DataLevel,FacilityType", new object[] { Guid.NewGuid(), "ValveInspection", "VM", "facinsp", null },
+                    new object[] { Guid.NewGuid(), "UtilityValveInspection", "VM", "facinsp", "UV" });
+            var parents = MetadataChain.Connect(db).Get<Ixrorio.Metadata.MetaParents.IMetaParentKeyForDataLevelAndFacilityCode>();
+
+            Assert.Equal(new MetaParentKey("UtilityValveInspection"), parents.GetMetaParentForDataLevelAndFacilityCode(DataLevel.facinsp, new FacilityCode("UV")));
+            Assert.Equal(new MetaParentKey("ValveInspection"), parents.GetMetaParentForDataLevelAndFacilityCode(DataLevel.facinsp, new FacilityCode("RG")));
+        }
+
+        [Fact]
         public void A_user_gets_only_the_modules_the_module_licence_activates_in_their_order()
         {
             var available = MetadataChain.Connect(new ScriptedDb()).Get<IAvailableUserModulesProvider>().GetAvailableModulesForUser(Guid.NewGuid());

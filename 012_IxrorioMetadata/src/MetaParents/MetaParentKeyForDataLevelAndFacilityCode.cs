@@ -82,10 +82,11 @@ namespace Ixrorio.Metadata.MetaParents
             }
 
             var availableParents = this._metaPropertyProvider.GetAllPhysicalMetaParentKeys().Where(x => this.GetDataLevel(x).GetValueOrDefault() == dataLevel);
-            // A parent with no FacilityType takes the requested token, so it always matches. With
-            // a null code, only parents whose FacilityType is null match. SingleOrDefault throws
-            // if more than one parent matches.
-            var exactMatch = availableParents.SingleOrDefault(x => (this.GetFacilityType(x) ?? (facilityCode == null ? null : facilityCodeAsBase.Token)) == (facilityCode == null ? null : facilityCodeAsBase.Token));
+            // The parent whose FacilityType is the requested token wins; failing that, the parent
+            // with no FacilityType serves any code. With a null code, only parents whose
+            // FacilityType is null match. SingleOrDefault throws if two parents tie.
+            var exactMatch = availableParents.SingleOrDefault(x => this.GetFacilityType(x) == (facilityCode == null ? null : facilityCodeAsBase.Token))
+                ?? availableParents.SingleOrDefault(x => this.GetFacilityType(x) == null);
             if (exactMatch != null)
             {
                 return exactMatch;
