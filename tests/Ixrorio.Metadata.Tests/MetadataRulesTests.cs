@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using Ixrorio.Contracts.Domain.SystemOptions.Primatives;
 using Ixrorio.Contracts.Metadata.MetaModules;
@@ -67,6 +68,21 @@ namespace Ixrorio.Metadata.Tests
             var xml = (string)((SqlParameterCollection)db.Last("MERGE FormThemeOverride").Parameters)["@entityXml"].Value;
             var read = XElement.Parse("<r>" + xml + "</r>").Elements().Select(x => x.Element("SerializedContent").Value);
             Assert.Equal(new[] { content, content }, read);
+        }
+
+        [Fact]
+        public void Summary_theme_additions_merged_together_are_inserted_with_their_ids_as_one_is()
+        {
+            var db = new ScriptedDb();
+            Func<int, string> insertedColumns = n =>
+            {
+                MetadataChain.Connect(db).Get<ITransactionBoundary>().Execute((c, t) => c.Get<ISummaryThemeAdditionRepository>()
+                    .Merge(Enumerable.Range(0, n).Select(i => new SummaryThemeAddition { Id = Guid.NewGuid() }).ToArray()));
+                return Regex.Match(db.Last("MERGE SummaryThemeAddition").CommandText, @"NOT MATCHED BY TARGET THEN\s+INSERT \(([^)]*)\)").Groups[1].Value;
+            };
+
+            Assert.Contains("Id,", insertedColumns(1));
+            Assert.Equal(Regex.Replace(insertedColumns(1), @"\s+", ""), Regex.Replace(insertedColumns(2), @"\s+", ""));
         }
 
         [Fact]

@@ -217,9 +217,9 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts
         /// <returns>Merged entities.</returns>
         public SummaryThemeAddition[] Merge(params SummaryThemeAddition[] entities)
         {
-            // One entity goes through MergeSingle and keeps its Id on insert. Several entities go
-            // through MergeMulti, where inserted rows receive table-generated Ids. An empty array
-            // returns an empty array without touching the database.
+            // One entity goes through MergeSingle, several through MergeMulti; either way an
+            // inserted row keeps the Id passed in. An empty array returns an empty array without
+            // touching the database.
             if(entities.Length == 1)
             {
                 var entity = this.MergeSingle(entities[0]);
@@ -262,7 +262,7 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts
         {
             using(var cmd = this._commandFactory.CreateNew())
             {
-                // Unlike MergeMulti, the insert branch here writes the caller's Id explicitly, so
+                // As in MergeMulti, the insert branch here writes the caller's Id explicitly, so
                 // a new row keeps the Id passed in. The staging table variable lets MERGE use a
                 // single-row SOURCE built from the parameters.
                 cmd.CommandText = @"  DECLARE @mergeTable TABLE (BasedOnMode INT, FacilitySpecificOutputId UNIQUEIDENTIFIER, Id UNIQUEIDENTIFIER, 
@@ -324,8 +324,8 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts
             string query = sb.ToString();
             using(var cmd = this._commandFactory.CreateNew())
             {
-                // The insert branch leaves out Id, so a new row takes whatever Id the table
-                // generates, and any Id the caller set is not kept. OUTPUT INSERTED captures both
+                // The insert branch writes the caller's Id, so a new row keeps the Id passed in,
+                // as in MergeSingle. OUTPUT INSERTED captures both
                 // updated and newly inserted rows, so the returned set holds one row per merged
                 // source row, with the stored Ids. The row order is not tied to the order of the
                 // input array.
@@ -359,9 +359,9 @@ namespace Ixrorio.Metadata.MetaSpecification.Model.OutputClasses.Themes.Layouts
                                 TARGET.ThemeAccessLevel = SOURCE.ThemeAccessLevel, TARGET.ThemeType = SOURCE.ThemeType,
                                 TARGET.UserProfileId = SOURCE.UserProfileId
                         WHEN NOT MATCHED BY TARGET THEN
-                            INSERT (BasedOnMode, FacilitySpecificOutputId, Name, SerializedContent, 
+                            INSERT (BasedOnMode, FacilitySpecificOutputId, Id, Name, SerializedContent, 
                                 ThemeAccessLevel, ThemeType, UserProfileId)
-                            VALUES (SOURCE.BasedOnMode, SOURCE.FacilitySpecificOutputId, SOURCE.Name, SOURCE.SerializedContent,
+                            VALUES (SOURCE.BasedOnMode, SOURCE.FacilitySpecificOutputId, SOURCE.Id, SOURCE.Name, SOURCE.SerializedContent,
                             SOURCE.ThemeAccessLevel, SOURCE.ThemeType, SOURCE.UserProfileId)
                         OUTPUT INSERTED.BasedOnMode, INSERTED.FacilitySpecificOutputId, INSERTED.Id, INSERTED.Name, 
                                 INSERTED.SerializedContent, INSERTED.ThemeAccessLevel, INSERTED.ThemeType, 
