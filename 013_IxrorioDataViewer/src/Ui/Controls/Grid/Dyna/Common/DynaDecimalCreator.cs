@@ -45,9 +45,8 @@ namespace Ixrorio.DataViewer.Ui.Controls.Grid.Dyna.Common
                 Name = "PART_Editor"
             };
             listTextBlock.SetValue(TextEdit.MarginProperty, new Thickness(0));
-            // IsEnabled follows isreadonly directly, so the list is enabled only when isreadonly
-            // is true.
-            listTextBlock.SetValue(UIElement.IsEnabledProperty, isreadonly);
+            // A read-only field gets a disabled list; an editable one an enabled list.
+            listTextBlock.SetValue(UIElement.IsEnabledProperty, !isreadonly);
             // Shows the DisplayValue trait's items rather than the raw decimal.
             listTextBlock.SetValue(ListTextBlock.ItemsSourceProperty, _dynaCreator.MakeTemplateBindingFor(column.ToMatrixPropertyTraitType<MatrixTraitType.DisplayValue>().ToBindingPath()));
             return listTextBlock;
