@@ -157,7 +157,7 @@ namespace Ixrorio.DataViewer.Ui.Controls.Grid.Dyna.Composition.Strategies
                 gridColumn.Binding = _dynaCreator.MakeBindingFor(column.ToBindingPath(), converter);
                 return gridColumn;
             }
-            // The editor is built in Required form mode with isEditAllowed false.
+            // The editor is built in Required form mode with isForm false.
             gridColumn.EditTemplate = new ControlTemplate() { VisualTree = _dynaPickListCreator.MakeEditForPickList(column, DynaFormMode.Required, isForm: false) };
             return gridColumn;
         }
