@@ -60,12 +60,12 @@ namespace Ixrorio.Metadata.Tests
             public IDbDataParameter CreateParameter() { return inner.CreateParameter(); }
             public void Prepare() { }
             public void Dispose() { }
-            public int ExecuteNonQuery() { db.Sent.Add(this); return 1; }
-            public object ExecuteScalar() { db.Sent.Add(this); return db.Scalar; }
+            public int ExecuteNonQuery() { lock (db.Sent) db.Sent.Add(this); return 1; }
+            public object ExecuteScalar() { lock (db.Sent) db.Sent.Add(this); return db.Scalar; }
             public IDataReader ExecuteReader() { return ExecuteReader(CommandBehavior.Default); }
             public IDataReader ExecuteReader(CommandBehavior behavior)
             {
-                db.Sent.Add(this);
+                lock (db.Sent) db.Sent.Add(this);
                 var from = Regex.Match(CommandText, @"\bFROM\s+(?:dbo\.)?\[?(\w+)", RegexOptions.IgnoreCase);
                 DataTable table;
                 if (!from.Success || !db.Tables.TryGetValue(from.Groups[1].Value, out table)) table = new DataTable();
